@@ -1,0 +1,28 @@
+-- ClinicApp tables (MariaDB). Ids are supplied by the program (MAX+1); columns follow the positional INSERT ... VALUES.
+
+-- Patients and their places (state = City.cID, city = Town.tID, family = FixedObjects.objValue of objType 'family')
+CREATE TABLE Patient (pID INT PRIMARY KEY, fullName VARCHAR(200), dRegister DATETIME, vFirst DATETIME, age DATETIME,
+  sex VARCHAR(10), family INT, state INT, city INT, address VARCHAR(500), phone VARCHAR(50), mobile VARCHAR(50),
+  email VARCHAR(200), info TEXT, blood VARCHAR(20), preSmoke TINYINT(1), isSomke TINYINT(1), preStatus TEXT,
+  preSurgery TEXT, `sensitive` TEXT, familyDis TEXT, oldDis TEXT, otherprops TEXT, tag VARCHAR(100), serialNum VARCHAR(50));
+CREATE TABLE City (cID INT PRIMARY KEY, cName VARCHAR(200));
+CREATE TABLE Town (tID INT PRIMARY KEY, tName VARCHAR(200), cID INT);
+
+-- Lookups and text labels
+CREATE TABLE FixedObjects (objID INT PRIMARY KEY, objType VARCHAR(50), objName VARCHAR(200), objNameEn VARCHAR(200), objValue INT, tag VARCHAR(100));
+CREATE TABLE TextLabels (lID INT PRIMARY KEY, lTextAr VARCHAR(500), lTextEn VARCHAR(500));
+
+-- Radiology image types, subtypes (image regions) and their report properties
+CREATE TABLE RadImageType (tID INT PRIMARY KEY, tName VARCHAR(200), tPrice DOUBLE);
+CREATE TABLE RadImageSubType (sID INT PRIMARY KEY, tID INT, sName VARCHAR(200));
+CREATE TABLE RadImageSubTypeProp (pID INT PRIMARY KEY, subID INT, pName VARCHAR(200));
+
+-- Radiology visits, their images and the images' property values
+CREATE TABLE RadVisit (vID INT PRIMARY KEY, pID INT, vDate DATETIME, vTransDoctor VARCHAR(200), vTransDoctorSex VARCHAR(10), vImgPath VARCHAR(500));
+CREATE TABLE RadImages (mID INT PRIMARY KEY, vID INT, mDiagnosis TEXT, typeID INT, subTypeID INT);
+CREATE TABLE RadImagProp (id INT PRIMARY KEY, imgID INT, propID INT, value TEXT);
+
+-- Radiology payments, payment lines per image and insurance
+CREATE TABLE RadVisitPayment (PID INT PRIMARY KEY, VID INT, INS TINYINT(1), Amount DOUBLE, Discount DOUBLE, Info VARCHAR(500));
+CREATE TABLE RadVisitPaymentDetails (DID INT PRIMARY KEY, PID INT, ImgID INT, DetailID INT, Amount DOUBLE, Info VARCHAR(500));
+CREATE TABLE RadInsuranceDetails (IncID INT PRIMARY KEY, CID INT, VID INT, INumber VARCHAR(100), Approved TINYINT(1), ClaimNum VARCHAR(100));
