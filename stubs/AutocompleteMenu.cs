@@ -1,7 +1,8 @@
 // Stand-in for the AutocompleteMenu control library (namespace AutocompleteMenuNS).
 // A small replacement: while typing in a text box the menu is attached to, the items that start
 // with the word being typed are listed under the caret (Ctrl+Space lists them at once); Enter or a
-// click puts one in its place. (A drop-down list rather than the TextBox's own AutoCompleteCustomSource, which multiline boxes ignore.)
+// click puts one in its place. A list of its own, as the TextBox's AutoCompleteCustomSource is
+// ignored by multiline boxes, which the forms use.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -207,7 +207,7 @@ namespace CrystalDecisions.Windows.Forms
     /// <summary>Shows the report source's text in a read-only box.</summary>
     public class CrystalReportViewer : Control
     {
-        readonly TextBox box = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill };
+        readonly TextBox box = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false };
         object source;
 
         public CrystalReportViewer() { Controls.Add(box); }
@@ -216,6 +216,12 @@ namespace CrystalDecisions.Windows.Forms
         public ToolPanelViewType ToolPanelView { get; set; }
         public BorderStyle BorderStyle { get => box.BorderStyle; set => box.BorderStyle = value; }
         public object ReportSource { get => source; set { source = value; ShowReport(); } }
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            box.Bounds = ClientRectangle; // the box fills the viewer (Dock.Fill is not kept here under Mono)
+        }
 
         public override void Refresh()
         {

@@ -5,7 +5,7 @@ using DAL;
 using System.Data;
 
 using System.Text.RegularExpressions;
-namespace ClinicApp.Radiology.DBC
+namespace ClinicApp.DBC
 {
     /// <summary>
     /// ClassName : Patient
