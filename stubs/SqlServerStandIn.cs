@@ -1,7 +1,8 @@
 // Stand-in for a SQL Server ADO.NET provider (System.Data.SqlClient), reached by the program through
 // System.Data.Common under the invariant name "System.Data.SqlClient.StandIn". SQL Server can't be had
 // here: every statement goes to MariaDB through MySqlConnector instead, after the few T-SQL forms the
-// program's SQL uses are rewritten (ISNULL, SELECT TOP n, 'True'/'False' written into bit columns).
+// program's SQL uses are rewritten (ISNULL, SELECT TOP n, 'True'/'False' written into bit columns,
+// the column name sensitive, which MariaDB reserves).
 // The connection string is a MySqlConnector one. String literals are read as SQL Server reads them
 // (a backslash is a plain character).
 using System;
@@ -144,6 +145,8 @@ namespace Stubs.SqlServerStandIn
                 string w = W(k);
                 if (Is(k, "ISNULL") && Is(k + 1, "("))
                     t[s[k]] = "IFNULL";
+                else if (Is(k, "sensitive")) // a column name, reserved in MariaDB only
+                    t[s[k]] = "`" + w + "`";
                 else if (Is(k, "SELECT") && Is(k + 1, "TOP") && int.TryParse(W(k + 2), out int n))
                 {
                     // SELECT TOP n ... → SELECT ... LIMIT n, at the end of the statement or subquery.

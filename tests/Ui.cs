@@ -64,3 +64,16 @@ namespace ClinicApp.Tests
         }
     }
 }
+
+namespace ClinicApp.Tests
+{
+    public static class Db
+    {
+        /// <summary>Empties the tables a test fills, so each test starts behind the trial limits.</summary>
+        public static void Clear(params string[] tables)
+        {
+            foreach (string t in tables)
+                DAL.TransDB.Instance.ExecuteTrans("DELETE FROM " + t);
+        }
+    }
+}
