@@ -457,7 +457,9 @@ namespace ClinicApp.PL
                 if (!String.IsNullOrEmpty(path) && Directory.Exists(path))
                 {
                     string[] fileList = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories);
-                    String[] imageFileNames = fileList.Where(fs => imagePattern.Contains(Path.GetExtension(fs.ToLower()))).ToArray();
+                    // The encoder names are upper-case ("*.JPEG,*.PNG"), so the extension is
+                    // compared upper-cased.
+                    String[] imageFileNames = fileList.Where(fs => imagePattern.Contains(Path.GetExtension(fs.ToUpper()))).ToArray();
 
                     foreach (string filename in imageFileNames)
                     {

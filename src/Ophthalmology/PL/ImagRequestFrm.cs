@@ -56,7 +56,7 @@ namespace ClinicApp.Ophthalmology.PL
                 // The table is rebuilt from the "EyeImgType" values on each fill, so earlier edits
                 // are lost.
                 dgv_imgs.Rows.Clear();
-                DataTable anaT = DBC.PublicValues.GetAllPublicValuesAsDataTable("EyeImgType");
+                DataTable anaT = ClinicApp.DBC.PublicValues.GetAllPublicValuesAsDataTable("EyeImgType");
                 int i = 0;
                 foreach (DataRow row in anaT.Rows)
                 {
