@@ -26,3 +26,20 @@ CREATE TABLE RadImagProp (id INT PRIMARY KEY, imgID INT, propID INT, value TEXT)
 CREATE TABLE RadVisitPayment (PID INT PRIMARY KEY, VID INT, INS TINYINT(1), Amount DOUBLE, Discount DOUBLE, Info VARCHAR(500));
 CREATE TABLE RadVisitPaymentDetails (DID INT PRIMARY KEY, PID INT, ImgID INT, DetailID INT, Amount DOUBLE, Info VARCHAR(500));
 CREATE TABLE RadInsuranceDetails (IncID INT PRIMARY KEY, CID INT, VID INT, INumber VARCHAR(100), Approved TINYINT(1), ClaimNum VARCHAR(100));
+
+-- Visit core: visits (otherProps = the specialty's findings as XML), payments, insurance, surgery, lab results,
+-- reviews, prescriptions (adviceID > 0: a chosen advice), autocomplete words and the user-kept value lists
+CREATE TABLE Visit (vID INT PRIMARY KEY, pID INT, vDate DATETIME, offers TEXT, story TEXT, aiko TEXT, endoscopy TEXT, diagnosis TEXT,
+  treatment TEXT, notes TEXT, aikoImgUrl VARCHAR(500), aikoImgType VARCHAR(200), otherProps MEDIUMTEXT);
+CREATE TABLE VisitPriceSlice (SID INT PRIMARY KEY, Name VARCHAR(200), Amount FLOAT);
+CREATE TABLE VisitPayment (PID INT PRIMARY KEY, VID INT, SID INT, Amount FLOAT, Discount FLOAT, Info VARCHAR(500));
+CREATE TABLE PaymentDetails (DID INT PRIMARY KEY, PID INT, DetailID INT, Amount FLOAT, Info VARCHAR(500));
+CREATE TABLE InsuranceCo (IID INT PRIMARY KEY, Name VARCHAR(200), PercentAmount INT);
+CREATE TABLE InsuranceDetails (IncID INT PRIMARY KEY, CID INT, VID INT, INumber VARCHAR(100), Approved TINYINT(1), ClaimNum VARCHAR(100));
+CREATE TABLE Surgery (surID INT PRIMARY KEY, vID INT, pID INT, sDate DATETIME, sName VARCHAR(500), sPlace VARCHAR(500), info TEXT);
+CREATE TABLE ResultLab (resID INT PRIMARY KEY, vID INT, res_aID INT, rVal VARCHAR(200), isMain TINYINT(1));
+CREATE TABLE Review (rID INT PRIMARY KEY, vID INT, rDate DATETIME, info TEXT);
+CREATE TABLE Perscription (perID INT PRIMARY KEY, vID INT, drugName VARCHAR(200), calName VARCHAR(200), pCnt VARCHAR(50), hUse VARCHAR(500),
+  notes TEXT, adviceID INT);
+CREATE TABLE VisitSpec (word VARCHAR(200), wType VARCHAR(20));
+CREATE TABLE PublicValues (vID INT PRIMARY KEY, vName VARCHAR(200), vType VARCHAR(50));

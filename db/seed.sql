@@ -115,3 +115,6 @@ INSERT INTO FixedObjects (objID, objType, objName, objNameEn, objValue, tag) VAL
 (8, 'visitStatus', 'مريض جديد', 'New patient', 0, NULL),
 (9, 'visitStatus', 'مريض مسجل', 'Registered patient', 1, NULL),
 (10, 'visitDetailsType', 'صور شعاعية', 'Imaging', 1, NULL);
+
+-- Visit core: the default visit price slice (SID 1) the visit forms start each visit with
+INSERT INTO VisitPriceSlice (SID, Name, Amount) VALUES (1, 'كشفية', 0);
