@@ -118,3 +118,8 @@ INSERT INTO FixedObjects (objID, objType, objName, objNameEn, objValue, tag) VAL
 
 -- Visit core: the default visit price slice (SID 1) the visit forms start each visit with
 INSERT INTO VisitPriceSlice (SID, Name, Amount) VALUES (1, 'كشفية', 0);
+
+-- Ophthalmology: lens types (the glasses request names vID 1 and 2) and eye-image types for the image request
+INSERT INTO PublicValues (vID, vName, vType) VALUES (1, 'عادية', 'LensType'), (2, 'ليزرية', 'LensType'),
+(3, 'تصوير مقطعي للشبكية OCT', 'EyeImgType'), (4, 'تصوير قاع العين', 'EyeImgType'), (5, 'تصوير الأوعية بالفلوريسين', 'EyeImgType'),
+(6, 'الساحة البصرية', 'EyeImgType'), (7, 'طبوغرافيا القرنية', 'EyeImgType'), (8, 'إيكو العين', 'EyeImgType');
