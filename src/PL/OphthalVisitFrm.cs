@@ -218,8 +218,8 @@ namespace ClinicApp.PL
                     this.txt_NearRIpd.Text = vep.NearRIpd;
 
                     // This relies on FillComboBoxData having bound the list with ValueMember
-                    // "vID".
-                    this.cbx_LensesType.SelectedValue = vep.LensesType;
+                    // "vID", a number: the stored text is matched as that number.
+                    this.cbx_LensesType.SelectedValue = Convert.ToInt32(vep.LensesType);
                 }
                 else
                 {
