@@ -1523,49 +1523,6 @@ namespace ClinicApp.PL
         }
 
         /// <summary>
-        /// Each enumeration asks VisitSpec again for the words of the textbox's Tag type, so words
-        /// saved later show up without rebuilding the collection. The Tag is read once in the
-        /// constructor and must be non-null. A null word list yields no items.
-        /// </summary>
-        internal class DynamicCollection : IEnumerable<AutocompleteItem>
-        {
-            TextBoxBase tb;
-            string textBoxType;
-            public DynamicCollection(TextBoxBase tb)
-            {
-                this.tb = tb;
-                textBoxType = tb.Tag.ToString();
-            }
-            public IEnumerator<AutocompleteItem> GetEnumerator()
-            {
-
-                return BuildList().GetEnumerator();
-
-            }
-            System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
-            {
-
-                return GetEnumerator();
-
-            }
-            IEnumerable<AutocompleteItem> BuildList()
-            {
-                List<string> wordsList = VisitSpec.GetAllWordsbyType(textBoxType);
-                if (wordsList != null)
-                {
-
-                    foreach (string word in wordsList)
-                    {
-                        AutocompleteItem item = new AutocompleteItem(word);
-                        yield return item;
-                    }
-
-                }
-
-            }
-
-        }
-        /// <summary>
         /// Transfor data from GridView to DataTable.
         /// </summary>
         public DataTable DataGridView2DataTable_Perscription(DataTable dt_Perscription)
@@ -1945,7 +1902,7 @@ namespace ClinicApp.PL
             }
         }
         #endregion
-        private static String NegNumbers = "-0123456789";
+        internal static String NegNumbers = "-0123456789";
         /// <summary>
         /// When isOnlyNumber is set, only digits, '-', '.' and backspace get through. The position
         /// and count of '-' and '.' are not checked, so text like "1-.2." can be typed and must be

@@ -5,6 +5,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
 using System.Windows.Forms;
+using static ClinicApp.PL.EarNoseThroatVisitFrm;
 namespace ClinicApp.PL
 {
     partial class OphthalVisitFrm
