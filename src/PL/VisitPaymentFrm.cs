@@ -55,7 +55,9 @@ namespace ClinicApp.PL
             foreach (PaymentDetails d in PayDeList)
                 dgv_details.Rows.Add(d.DetailID, d.Amount.ToString(), d.Info);
             DataTable companies = InsuranceCo.GetAllInsuranceCoAsDataTable();
-            companies.Rows.InsertAt(companies.NewRow(), 0);
+            DataRow none = companies.NewRow();
+            none["IID"] = 0;
+            companies.Rows.InsertAt(none, 0);
             cbx_insurCo.DataSource = companies;
             cbx_insurCo.DisplayMember = "Name";
             cbx_insurCo.ValueMember = "IID";
