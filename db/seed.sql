@@ -115,3 +115,12 @@ INSERT INTO FixedObjects (objID, objType, objName, objNameEn, objValue, tag) VAL
 (8, 'visitStatus', 'مريض جديد', 'New patient', 0, NULL),
 (9, 'visitStatus', 'مريض مسجل', 'Registered patient', 1, NULL),
 (10, 'visitDetailsType', 'صور شعاعية', 'Imaging', 1, NULL);
+
+-- Patient card: states (City) and towns (Town)
+INSERT INTO TextLabels (lID, lTextAr, lTextEn) VALUES
+(451, 'اسم المحافظة مطلوب', 'State name is required'),
+(452, 'اسم المدينة مطلوب', 'Town name is required'),
+(453, 'المحافظة مطلوبة', 'State is required'),
+(454, 'هل تريد حذف هذه المحافظة؟', 'Delete this state?'),
+(455, 'المحافظة', 'State'),
+(456, 'هل تريد حذف هذه المدينة؟', 'Delete this town?');

@@ -54,13 +54,22 @@ namespace ClinicApp.Tests
 
         public static T Get<T>(object owner, string field)
         {
-            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+            return (T)Member(owner, t => t.GetField(field, All)).GetValue(owner);
         }
 
         /// <summary>Calls a form's own handler, as the control wired to it would.</summary>
         public static object Call(object owner, string method, params object[] args)
         {
-            return owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args);
+            return Member(owner, t => t.GetMethod(method, All)).Invoke(owner, args);
+        }
+
+        const BindingFlags All = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+
+        /// <summary>The member of the owner's class or of the nearest base class (a thin subclass's form keeps its controls in the base).</summary>
+        static M Member<M>(object owner, Func<Type, M> find) where M : MemberInfo
+        {
+            for (Type t = owner.GetType(); ; t = t.BaseType)
+                if (find(t) is M m) return m;
         }
     }
 }

@@ -25,7 +25,7 @@ namespace ClinicApp.Radiology
             new AdminTools.CommonUtilities.CultureLanguageTools().SetCurrentCulture(this);
         }
 
-        public void SetItemDataOnForm(Radiology.DBC.Patient pat)
+        public void SetItemDataOnForm(ClinicApp.DBC.Patient pat)
         {
             try
             {
@@ -92,7 +92,7 @@ namespace ClinicApp.Radiology
 
         private void SetNewItemId()
         {
-            txt_patId.Text = Radiology.DBC.Patient.GetNewPatientID().ToString();
+            txt_patId.Text = ClinicApp.DBC.Patient.GetNewPatientID().ToString();
         }
         private void ResetAllFormFields()
         {
@@ -109,7 +109,7 @@ namespace ClinicApp.Radiology
             }
         }
 
-        private void InstanceItemObject(Radiology.DBC.Patient pat)
+        private void InstanceItemObject(ClinicApp.DBC.Patient pat)
         {
             try
             {
@@ -223,7 +223,7 @@ namespace ClinicApp.Radiology
                 case "update":
                     {
                         // In "update" mode the caller must set patID before the form loads.
-                        Radiology.DBC.Patient pat = Radiology.DBC.Patient.GetPatientById(patID);
+                        ClinicApp.DBC.Patient pat = ClinicApp.DBC.Patient.GetPatientById(patID);
                         // If no patient has this id, the fields are left as they were, and saving
                         // would update using the id box contents.
                         if (pat != null)
@@ -332,13 +332,13 @@ namespace ClinicApp.Radiology
                 {
                     case "New":
                         {
-                            Radiology.DBC.Patient pat = new Radiology.DBC.Patient();
+                            ClinicApp.DBC.Patient pat = new ClinicApp.DBC.Patient();
                             InstanceItemObject(pat);
                             if (pat.Is_Valid)
                             {
                                 if (!pat.Is_Exist())
                                 {
-                                    if (Radiology.DBC.Patient.AddPatient(pat))
+                                    if (ClinicApp.DBC.Patient.AddPatient(pat))
                                     {
                                         MessageBox.Show(tlt.GetTextLabel(1), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
@@ -389,13 +389,13 @@ namespace ClinicApp.Radiology
                     case "update":
                         {
 
-                            Radiology.DBC.Patient pat = new Radiology.DBC.Patient();
+                            ClinicApp.DBC.Patient pat = new ClinicApp.DBC.Patient();
                             InstanceItemObject(pat);
                             if (pat.Is_Valid)
                             {
                                 // The row to update is chosen by the id in the disabled id box,
                                 // which was filled when the patient was loaded.
-                                if (Radiology.DBC.Patient.UpdatePatient(pat, Convert.ToInt32(txt_patId.Text)))
+                                if (ClinicApp.DBC.Patient.UpdatePatient(pat, Convert.ToInt32(txt_patId.Text)))
                                 {
                                     MessageBox.Show(tlt.GetTextLabel(2), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                                 }
@@ -465,7 +465,7 @@ namespace ClinicApp.Radiology
         public  void CheckDemo()
         {
             // The form closes once five or more patients exist.
-            if (Radiology.DBC.Patient.GetPatientCount() >= 5)
+            if (ClinicApp.DBC.Patient.GetPatientCount() >= 5)
             {
                 MessageBox.Show(tlt.GetTextLabel(207), "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 this.Close();
