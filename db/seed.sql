@@ -124,3 +124,8 @@ INSERT INTO TextLabels (lID, lTextAr, lTextEn) VALUES
 (454, 'هل تريد حذف هذه المحافظة؟', 'Delete this state?'),
 (455, 'المحافظة', 'State'),
 (456, 'هل تريد حذف هذه المدينة؟', 'Delete this town?');
+
+-- Radiology visit form
+INSERT INTO TextLabels (lID, lTextAr, lTextEn) VALUES
+(457, 'ملف الصورة مطلوب', 'Image file is required'),
+(458, 'القيمة', 'Value');

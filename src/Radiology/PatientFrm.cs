@@ -358,7 +358,7 @@ namespace ClinicApp.Radiology
                                         if (Convert.ToInt32(txt_patId.Text) > 0 && DAL.System_Varibles._USER_TYPE == 0)
                                         {
                                             this.Opacity = 0.75;
-                                            new Radiology.PL.RadVisitFrm()
+                                            Radiology.PL.RadVisitFrm visFrm = new Radiology.PL.RadVisitFrm()
                                             {
                                                 form_mode = "New",
                                                 txt_patId = {
@@ -367,7 +367,10 @@ namespace ClinicApp.Radiology
                                                 txt_patName = {
                                                     Text = txt_patName.Text
                                                 }
-                                            }.ShowDialog();
+                                            };
+                                            visFrm.CheckDemo();
+                                            if (!visFrm.IsDisposed)
+                                                visFrm.ShowDialog();
                                             this.Opacity = 1;
                                         }
                                     }

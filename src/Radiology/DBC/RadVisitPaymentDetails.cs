@@ -482,9 +482,9 @@ namespace ClinicApp.Radiology.DBC
             string _result = " ";
             try
             {
-                // Returns statement text only; it matches on DID with the given number, and the
+                // Returns statement text only; it matches the payment's details on PID, and the
                 // caller must run it.
-                _result = "DELETE FROM RadVisitPaymentDetails WHERE DID = " + _payId + " ; ";
+                _result = "DELETE FROM RadVisitPaymentDetails WHERE PID = " + _payId + " ; ";
                 return _result;
             }
             catch (Exception ex) { BL.MyTools.ShowError(ex); }

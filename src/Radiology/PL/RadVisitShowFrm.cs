@@ -5,14 +5,11 @@ using System.Windows.Forms;
 using ClinicApp.Radiology.DBC;
 using ClinicApp.Radiology.BL;
 using ClinicApp.Radiology.ReportFrom;
-using ClinicApp.BL;
 using ClinicApp.DBC;
 
 using CrystalDecisions.CrystalReports.Engine;
 using CrystalDecisions.Shared;
 
-using ClinicApp.Labtory.PL;
-using ClinicApp.Labtory.BL;
 
 
 namespace ClinicApp.Radiology.PL
@@ -197,13 +194,16 @@ namespace ClinicApp.Radiology.PL
                 // Dims this form while the modal editor is open; restored after ShowDialog
                 // returns.
                 Opacity = 0.75;
-                new RadVisitFrm
+                RadVisitFrm visFrm = new RadVisitFrm
                 {
                     form_mode = "update",
                     visitID = visitID,
                     txt_patId = { Text = txt_patId.Text },
                     txt_patName = { Text = txt_patName.Text }
-                }.ShowDialog();
+                };
+                visFrm.CheckDemo();
+                if (!visFrm.IsDisposed)
+                    visFrm.ShowDialog();
                 Opacity = 1;
                 // Reloads after editing since the dialog may have changed the date or doctor shown
                 // here.
@@ -297,13 +297,16 @@ namespace ClinicApp.Radiology.PL
                 int visitID = Convert.ToInt32(dgv_radVisitShow.Rows[currentMouseClickRow].Cells["vId"].Value);
 
                 Opacity = 0.75;
-                new RadVisitFrm
+                RadVisitFrm visFrm = new RadVisitFrm
                 {
                     form_mode = "update",
                     visitID = visitID,
                     txt_patId = { Text = txt_patId.Text },
                     txt_patName = { Text = txt_patName.Text }
-                }.ShowDialog();
+                };
+                visFrm.CheckDemo();
+                if (!visFrm.IsDisposed)
+                    visFrm.ShowDialog();
                 Opacity = 1;
                 this.FillDgvData();
 
