@@ -30,7 +30,12 @@ namespace ClinicApp.Tests
                 "INSERT INTO Patient (pID, fullName) VALUES (1, 'سامر')");
         }
 
-        public void Dispose() { Environment.CurrentDirectory = oldDir; }
+        public void Dispose()
+        {
+            string dir = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = oldDir;
+            Directory.Delete(dir, true);
+        }
 
         static string ImageFile(string name)
         {

@@ -41,8 +41,6 @@ namespace ClinicApp.Radiology.PL
         private void RadVisitFrm_Load(object sender, EventArgs e)
         {
             cbx_doctorSex.Items.AddRange(culture == "ar" ? new object[] { "ذكر", "أنثى" } : new object[] { "Male", "Female" });
-            cbx_subType.DisplayMember = "sName";
-            cbx_subType.ValueMember = "sID";
             cbx_imgType.DisplayMember = "tName";
             cbx_imgType.ValueMember = "tID";
             cbx_imgType.DataSource = RadImageType.GetAllRadImageTypeAsDataTable();
@@ -174,6 +172,8 @@ namespace ClinicApp.Radiology.PL
         private void cbx_imgType_SelectedValueChanged(object sender, EventArgs e)
         {
             cbx_subType.DataSource = cbx_imgType.SelectedValue is int ? RadImageSubType.GetAllRadImageSubTypeByTypeIDAsDataTable((int)cbx_imgType.SelectedValue) : null;
+            cbx_subType.DisplayMember = "sName";
+            cbx_subType.ValueMember = "sID";
             cbx_subType.SelectedIndex = -1;
         }
 
