@@ -55,6 +55,12 @@ namespace ClinicApp.Tests
             Ui.Get<ComboBox>(frm, "cbx_city").SelectedValue = 3;
             Assert.Equal(new[] { Label(2) }, Ui.Run(() => Save(frm)));
             Assert.Equal("سامر علي|2|2|3", Cell("SELECT CONCAT(fullName,'|',family,'|',state,'|',city) FROM Patient WHERE pID=1"));
+
+            // F10 starts a new patient with nothing of the last one chosen
+            Ui.Call(frm, "PatientFrm_KeyDown", frm, new KeyEventArgs(Keys.F10));
+            frm.txt_patName.Text = "هدى";
+            Assert.Equal(new[] { Label(1) }, Ui.Run(() => Save(frm)));
+            Assert.Equal("هدى|0|0|0", Cell("SELECT CONCAT(fullName,'|',family,'|',state,'|',city) FROM Patient WHERE pID=2"));
             frm.Close();
         }
 

@@ -104,6 +104,13 @@ namespace ClinicApp.Radiology
                 // Date pickers keep their current values.
                 if ((c is TextBox) || (c is ComboBox))
                     c.Text = string.Empty;
+                // Clearing the text leaves a bound box's choice in place; a bound box's first -1 can
+                // stop at the first item, so it is set twice.
+                if (c is ComboBox)
+                {
+                    ((ComboBox)c).SelectedIndex = -1;
+                    ((ComboBox)c).SelectedIndex = -1;
+                }
 
 
             }

@@ -138,6 +138,8 @@ namespace ClinicApp.Radiology.PL
         private void NewImage()
         {
             currentImage = -1;
+            // a bound box's first -1 can stop at the first item
+            cbx_imgType.SelectedIndex = -1;
             cbx_imgType.SelectedIndex = -1;
             cbx_subType.DataSource = null;
             dgv_props.Rows.Clear();
