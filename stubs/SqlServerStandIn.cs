@@ -6,6 +6,7 @@
 // The connection string is a MySqlConnector one. String literals are read as SQL Server reads them
 // (a backslash is a plain character).
 using System;
+using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
@@ -23,10 +24,7 @@ namespace Stubs.SqlServerStandIn
         public override DbConnection CreateConnection() => new StandInConnection();
         public override DbCommand CreateCommand() => new StandInCommand();
         public override DbParameter CreateParameter() => new MySqlParameter();
-        public override DbDataAdapter CreateDataAdapter() => new StandInDataAdapter();
     }
-
-    public sealed class StandInDataAdapter : DbDataAdapter { }
 
     public sealed class StandInConnection : DbConnection
     {
@@ -41,7 +39,6 @@ namespace Stubs.SqlServerStandIn
         public override string DataSource => Inner.DataSource;
         public override string ServerVersion => Inner.ServerVersion;
         public override ConnectionState State => Inner.State;
-        protected override DbProviderFactory DbProviderFactory => SqlServerStandInFactory.Instance;
 
         public override void Open()
         {
@@ -81,18 +78,75 @@ namespace Stubs.SqlServerStandIn
         protected override DbParameter CreateDbParameter() => inner.CreateParameter();
         public override int ExecuteNonQuery() => Ready().ExecuteNonQuery();
         public override object ExecuteScalar() => Ready().ExecuteScalar();
-        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => Ready().ExecuteReader(behavior);
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => new StandInDataReader(Ready().ExecuteReader(behavior));
 
         private MySqlCommand Ready()
         {
             inner.Connection = connection.Inner;
-            inner.CommandText = CommandType == CommandType.Text ? TSql.Rewrite(CommandText, () => TSql.SchemaOf(inner)) : CommandText;
+            inner.CommandText = TSql.Rewrite(CommandText, () => TSql.SchemaOf(inner));
             return inner;
         }
 
         protected override void Dispose(bool disposing)
         {
             if (disposing) inner.Dispose();
+            base.Dispose(disposing);
+        }
+    }
+
+    /// <summary>
+    /// MySqlConnector's reader, reporting no key columns in its schema, as SQL Server does unless asked for
+    /// key info: DataTable.Load would otherwise make a primary key and fold joined rows that share it.
+    /// </summary>
+    public sealed class StandInDataReader : DbDataReader
+    {
+        private readonly DbDataReader r;
+        internal StandInDataReader(DbDataReader reader) { r = reader; }
+
+        public override DataTable GetSchemaTable()
+        {
+            DataTable schema = r.GetSchemaTable();
+            if (schema != null)
+                foreach (DataRow row in schema.Rows)
+                    row["IsKey"] = row["IsUnique"] = false;
+            return schema;
+        }
+        public override int Depth => r.Depth;
+        public override int FieldCount => r.FieldCount;
+        public override bool HasRows => r.HasRows;
+        public override bool IsClosed => r.IsClosed;
+        public override int RecordsAffected => r.RecordsAffected;
+        public override object this[int ordinal] => r[ordinal];
+        public override object this[string name] => r[name];
+        public override bool Read() => r.Read();
+        public override bool NextResult() => r.NextResult();
+        public override void Close() => r.Close();
+        public override bool GetBoolean(int ordinal) => r.GetBoolean(ordinal);
+        public override byte GetByte(int ordinal) => r.GetByte(ordinal);
+        public override long GetBytes(int ordinal, long dataOffset, byte[] buffer, int bufferOffset, int length) => r.GetBytes(ordinal, dataOffset, buffer, bufferOffset, length);
+        public override char GetChar(int ordinal) => r.GetChar(ordinal);
+        public override long GetChars(int ordinal, long dataOffset, char[] buffer, int bufferOffset, int length) => r.GetChars(ordinal, dataOffset, buffer, bufferOffset, length);
+        public override string GetDataTypeName(int ordinal) => r.GetDataTypeName(ordinal);
+        public override DateTime GetDateTime(int ordinal) => r.GetDateTime(ordinal);
+        public override decimal GetDecimal(int ordinal) => r.GetDecimal(ordinal);
+        public override double GetDouble(int ordinal) => r.GetDouble(ordinal);
+        public override IEnumerator GetEnumerator() => new DbEnumerator(this);
+        public override Type GetFieldType(int ordinal) => r.GetFieldType(ordinal);
+        public override float GetFloat(int ordinal) => r.GetFloat(ordinal);
+        public override Guid GetGuid(int ordinal) => r.GetGuid(ordinal);
+        public override short GetInt16(int ordinal) => r.GetInt16(ordinal);
+        public override int GetInt32(int ordinal) => r.GetInt32(ordinal);
+        public override long GetInt64(int ordinal) => r.GetInt64(ordinal);
+        public override string GetName(int ordinal) => r.GetName(ordinal);
+        public override int GetOrdinal(string name) => r.GetOrdinal(name);
+        public override string GetString(int ordinal) => r.GetString(ordinal);
+        public override object GetValue(int ordinal) => r.GetValue(ordinal);
+        public override int GetValues(object[] values) => r.GetValues(values);
+        public override bool IsDBNull(int ordinal) => r.IsDBNull(ordinal);
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing) r.Dispose();
             base.Dispose(disposing);
         }
     }

@@ -22,6 +22,7 @@ namespace ClinicApp.Tests
         [Fact]
         public void ImageTypes_AddEditDelete_AndRefusals()
         {
+            Db.Clear("RadImageSubType", "RadImages");
             var frm = Ui.Show(new RadImageTypeManagementFrm());
             var grid = Ui.Get<DataGridView>(frm, "dgv_imgType");
             int before = grid.Rows.Count;
@@ -51,6 +52,37 @@ namespace ClinicApp.Tests
             Ui.Call(frm, "btn_new_Click", null, EventArgs.Empty);
             Ui.Get<TextBox>(frm, "txt_tName").Text = "";
             Assert.Equal(new[] { Label(321) }, Ui.Run(() => Ui.Call(frm, "btn_save_Click", null, EventArgs.Empty)));
+            frm.Close();
+        }
+    
+        [Fact]
+        public void SubTypeProperties_AddEditDelete_AndRefusals()
+        {
+            Db.Clear("RadImagProp", "RadImageSubTypeProp", "RadImageSubType");
+            TransDB.Instance.ExecuteTrans("INSERT INTO RadImageSubType VALUES (1, 1, 'رئة')");
+            var frm = Ui.Show(new RadImageSubTypePropManagementFrm());
+            var grid = Ui.Get<DataGridView>(frm, "dgv_prop");
+            var subType = Ui.Get<ComboBox>(frm, "cbx_subType");
+
+            Ui.Get<TextBox>(frm, "txt_pName").Text = "الحجم";
+            Assert.Equal(new[] { Label(325) }, Ui.Run(() => Ui.Call(frm, "btn_save_Click", null, EventArgs.Empty)));
+            subType.SelectedValue = 1;
+            Assert.Equal(new[] { Label(1) }, Ui.Run(() => Ui.Call(frm, "btn_save_Click", null, EventArgs.Empty)));
+            Assert.Equal("رئة", grid.Rows[0].Cells["subName"].Value);
+
+            ClickRow(frm, "dgv_prop", "dgv_prop_MouseDown", 0);
+            Ui.Get<TextBox>(frm, "txt_pName").Text = "الشكل";
+            Assert.Equal(new[] { Label(2) }, Ui.Run(() => Ui.Call(frm, "btn_save_Click", null, EventArgs.Empty)));
+            Assert.Equal("الشكل", grid.Rows[0].Cells["pName"].Value);
+
+            int pID = Convert.ToInt32(grid.Rows[0].Cells["pID"].Value);
+            TransDB.Instance.ExecuteTrans("INSERT INTO RadImagProp VALUES (1, 1, @p0, 'x')", pID);
+            ClickRow(frm, "dgv_prop", "dgv_prop_MouseDown", 0, MouseButtons.Right);
+            Assert.Equal(new[] { Label(388) }, Ui.Run(() => Ui.Call(frm, "deleteToolStripMenuItem_Click", null, EventArgs.Empty)));
+            Db.Clear("RadImagProp");
+            ClickRow(frm, "dgv_prop", "dgv_prop_MouseDown", 0, MouseButtons.Right);
+            Assert.Equal(new[] { Label(353), Label(3) }, Ui.Run(() => Ui.Call(frm, "deleteToolStripMenuItem_Click", null, EventArgs.Empty)));
+            Assert.Equal(0, grid.Rows.Count);
             frm.Close();
         }
     }
