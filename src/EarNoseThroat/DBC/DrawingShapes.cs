@@ -170,9 +170,8 @@ namespace ClinicApp.EarNoseThroat.DBC
 
         public String DeleteShapesByGraphID_query(int _graphID)
         {
-            // Returns no SQL, so the update and delete batches carry no statement that removes
-            // points.
-            return "";
+            // Removes the graph's points, so the update and delete batches replace them.
+            return " DELETE FROM EarAudioGraphPoints WHERE graphID = " + _graphID + " ; ";
         }
 
         private static string SqlText(string _value)
@@ -267,10 +266,10 @@ namespace ClinicApp.EarNoseThroat.DBC
                             if (Math.Abs(L.Y - right_ear_Shapes[i].Location.Y) < threshold&&right_ear_Shapes[i].num_ear == era_num)
                             {
                                 right_ear_Shapes.RemoveAt(i);
-                                // ShapeNumber of later marks is raised by one after a removal.
+                                // ShapeNumber of later marks is lowered by one after a removal.
                                 for (int j=i;j<right_ear_Shapes.Count;j++)
                                 {
-                                    right_ear_Shapes[j].ShapeNumber=right_ear_Shapes[j].ShapeNumber+1;
+                                    right_ear_Shapes[j].ShapeNumber=right_ear_Shapes[j].ShapeNumber-1;
                                 }
                                 // Steps back so that the element shifted into slot i is checked
                                 // too.
@@ -336,7 +335,7 @@ namespace ClinicApp.EarNoseThroat.DBC
                         left_ear_Shapes.RemoveAt(i);
                         for (int j = i; j < left_ear_Shapes.Count; j++)
                         {
-                            left_ear_Shapes[j].ShapeNumber = left_ear_Shapes[j].ShapeNumber + 1;
+                            left_ear_Shapes[j].ShapeNumber = left_ear_Shapes[j].ShapeNumber - 1;
                         }
                         i--;
                     }
@@ -399,7 +398,7 @@ namespace ClinicApp.EarNoseThroat.DBC
                         therd_ear_Shapes.RemoveAt(i);
                         for (int j = i; j < therd_ear_Shapes.Count; j++)
                         {
-                            therd_ear_Shapes[j].ShapeNumber = therd_ear_Shapes[j].ShapeNumber + 1;
+                            therd_ear_Shapes[j].ShapeNumber = therd_ear_Shapes[j].ShapeNumber - 1;
                         }
                         i--;
                     }

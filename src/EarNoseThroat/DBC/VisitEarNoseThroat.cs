@@ -155,8 +155,10 @@ namespace ClinicApp.EarNoseThroat.DBC
             {
                 string query = Visit.UpdateVisit_UpdatePatientInfo_Doctor_query(_vis, _vis.VID, pat, pID);
 
-                // Uses the audiogram's own AID as the row key, and _audio must not be null here.
-                query += EarAudioGraph.UpdateEarAudioGraph_query(_audio, _audio.AID);
+                // Uses the audiogram's own AID as the row key; an audiogram not stored yet is
+                // inserted, and a visit without one adds nothing.
+                if (_audio != null)
+                    query += EarAudioGraph.Is_Exist(_audio.AID) ? EarAudioGraph.UpdateEarAudioGraph_query(_audio, _audio.AID) : EarAudioGraph.AddEarAudioGraph_query(_audio);
 
                 isSuccessful = TransDB.Instance.ExecuteTrans(query);
             }
