@@ -26,3 +26,10 @@ CREATE TABLE RadImagProp (id INT PRIMARY KEY, imgID INT, propID INT, value TEXT)
 CREATE TABLE RadVisitPayment (PID INT PRIMARY KEY, VID INT, INS TINYINT(1), Amount DOUBLE, Discount DOUBLE, Info VARCHAR(500));
 CREATE TABLE RadVisitPaymentDetails (DID INT PRIMARY KEY, PID INT, ImgID INT, DetailID INT, Amount DOUBLE, Info VARCHAR(500));
 CREATE TABLE RadInsuranceDetails (IncID INT PRIMARY KEY, CID INT, VID INT, INumber VARCHAR(100), Approved TINYINT(1), ClaimNum VARCHAR(100));
+
+-- Ear-nose-throat audiograms of a visit and their marks (earID 1 right, 2 left, 3 third chart)
+CREATE TABLE EarAudioGraph (aID INT PRIMARY KEY, vID INT, odaudio TEXT, ogaudio TEXT, indice VARCHAR(500), binEn VARCHAR(500),
+  d250 TINYINT(1), d500 TINYINT(1), d1000 TINYINT(1), d2000 TINYINT(1), d4000 TINYINT(1),
+  g250 TINYINT(1), g500 TINYINT(1), g1000 TINYINT(1), g2000 TINYINT(1), g4000 TINYINT(1),
+  machine VARCHAR(200), tester VARCHAR(200), info TEXT);
+CREATE TABLE EarAudioGraphPoints (graphID INT, earID INT, pointX INT, pointY INT, color VARCHAR(50), width INT, type VARCHAR(20), KEY (graphID));
