@@ -17,7 +17,6 @@ using AdminTools.CommonUtilities;
 using AutocompleteMenuNS;
 using ClinicApp.EarNoseThroat.DBC;
 using ClinicApp.EarNoseThroat.Reports;
-using ClinicApp.EarNoseThroat.ReportsFroms;
 
 namespace ClinicApp.PL
 {
@@ -209,7 +208,8 @@ namespace ClinicApp.PL
             txt_visId.Text = new Visit().GetNewVisitID().ToString();
             vID = Convert.ToInt32(txt_visId.Text);
             // Pending child data is dropped so the next visit does not inherit the previous
-            // visit's labs, reviews, prescriptions, surgery or images.
+            // visit's labs, reviews, prescriptions, surgery, audiogram or images.
+            earGraph = null;
             imagesPathList = null;
             deletedImagesPathList = null;
             visitLab = null;
