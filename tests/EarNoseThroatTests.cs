@@ -18,7 +18,7 @@ namespace ClinicApp.Tests
 
         static void Reset()
         {
-            Db.Clear("Visit", "VisitPayment", "PaymentDetails", "EarAudioGraph", "EarAudioGraphPoints", "Patient");
+            Db.Clear("Visit", "VisitPayment", "PaymentDetails", "VisitSpec", "EarAudioGraph", "EarAudioGraphPoints", "Patient");
             TransDB.Instance.ExecuteTrans("INSERT INTO Patient VALUES (@p0, @p1, NOW(), NOW(), NOW(), @p2, 1, 1, 1, @p3, @p3, @p3, @p3, @p3, 'A+', 0, 0, @p3, @p3, @p3, @p3, @p3, @p3, @p3, @p3)",
                 PatID, "مريض أذن", "ذكر", "");
         }
