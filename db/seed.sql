@@ -129,3 +129,5 @@ INSERT INTO TextLabels (lID, lTextAr, lTextEn) VALUES
 INSERT INTO TextLabels (lID, lTextAr, lTextEn) VALUES
 (457, 'ملف الصورة مطلوب', 'Image file is required'),
 (458, 'القيمة', 'Value');
+-- Visit core: the default visit price slice (SID 1) the visit forms start each visit with
+INSERT INTO VisitPriceSlice (SID, Name, Amount) VALUES (1, 'كشفية', 0);
