@@ -43,3 +43,10 @@ CREATE TABLE Perscription (perID INT PRIMARY KEY, vID INT, drugName VARCHAR(200)
   notes TEXT, adviceID INT);
 CREATE TABLE VisitSpec (word VARCHAR(200), wType VARCHAR(20));
 CREATE TABLE PublicValues (vID INT PRIMARY KEY, vName VARCHAR(200), vType VARCHAR(50));
+
+-- Ear-nose-throat audiograms of a visit and their marks (earID 1 right, 2 left, 3 third chart)
+CREATE TABLE EarAudioGraph (aID INT PRIMARY KEY, vID INT, odaudio TEXT, ogaudio TEXT, indice VARCHAR(500), binEn VARCHAR(500),
+  d250 TINYINT(1), d500 TINYINT(1), d1000 TINYINT(1), d2000 TINYINT(1), d4000 TINYINT(1),
+  g250 TINYINT(1), g500 TINYINT(1), g1000 TINYINT(1), g2000 TINYINT(1), g4000 TINYINT(1),
+  machine VARCHAR(200), tester VARCHAR(200), info TEXT);
+CREATE TABLE EarAudioGraphPoints (graphID INT, earID INT, pointX INT, pointY INT, color VARCHAR(50), width INT, type VARCHAR(20), KEY (graphID));

@@ -116,6 +116,19 @@ INSERT INTO FixedObjects (objID, objType, objName, objNameEn, objValue, tag) VAL
 (9, 'visitStatus', 'مريض مسجل', 'Registered patient', 1, NULL),
 (10, 'visitDetailsType', 'صور شعاعية', 'Imaging', 1, NULL);
 
+-- Patient card: states (City) and towns (Town)
+INSERT INTO TextLabels (lID, lTextAr, lTextEn) VALUES
+(451, 'اسم المحافظة مطلوب', 'State name is required'),
+(452, 'اسم المدينة مطلوب', 'Town name is required'),
+(453, 'المحافظة مطلوبة', 'State is required'),
+(454, 'هل تريد حذف هذه المحافظة؟', 'Delete this state?'),
+(455, 'المحافظة', 'State'),
+(456, 'هل تريد حذف هذه المدينة؟', 'Delete this town?');
+
+-- Radiology visit form
+INSERT INTO TextLabels (lID, lTextAr, lTextEn) VALUES
+(457, 'ملف الصورة مطلوب', 'Image file is required'),
+(458, 'القيمة', 'Value');
 -- Visit core: the default visit price slice (SID 1) the visit forms start each visit with
 INSERT INTO VisitPriceSlice (SID, Name, Amount) VALUES (1, 'كشفية', 0);
 
