@@ -12,7 +12,6 @@ namespace ClinicApp.PL
     using AutocompleteMenuNS;
     using BL;
     using ClinicApp.DBC;
-    using ClinicApp.DBC.Log;
     using DAL;
 
     public partial class OphthalVisitFrm : Form
