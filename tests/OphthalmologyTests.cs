@@ -20,7 +20,7 @@ namespace ClinicApp.Tests
         public OphthalmologyTests()
         {
             System_Varibles._VISIT_CLASS = "ClinicApp.PL.OphthalVisitFrm";
-            Db.Clear(VisitCoreTests.VisitTables);
+            Db.Clear(VisitCoreTests.VisitTables.Concat(new[] { "VisitSpec" }).ToArray());
             TransDB.Instance.ExecuteTrans("INSERT INTO Patient (pID, fullName, dRegister, vFirst, age, family, state, city, preSmoke, isSomke) VALUES (1, 'سامي', NOW(), NOW(), NOW(), 0, 0, 0, 0, 0)");
             string dir = Path.Combine(Path.GetTempPath(), "ophthal-tests");
             if (Directory.Exists(dir)) Directory.Delete(dir, true);
