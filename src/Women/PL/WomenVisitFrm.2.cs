@@ -5,9 +5,6 @@ using System.Data.SqlClient;
 using System.IO;
 using ClinicApp.DBC;
 using CrystalDecisions.CrystalReports.Engine;
-using ClinicApp.Women.ReportsWomen;
-using ClinicApp.Women.QsidaBuilder;
-using ClinicApp.Women.ReportsFroms;
 
 
 namespace ClinicApp.Women.PL

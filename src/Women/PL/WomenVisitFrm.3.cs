@@ -132,8 +132,10 @@ namespace ClinicApp.Women.PL
                             var VisitAikoImgUrlById = Visit.GetVisitAikoImgUrlById(VID);
                             if (!string.IsNullOrEmpty(VisitAikoImgUrlById))
                             {
+                                // Each extension is compared as a "*.ext" item of the pattern, in
+                                // either case.
                                 var files = Directory.GetFiles(VisitAikoImgUrlById, "*.*", SearchOption.AllDirectories)
-                             .Where(s => videoPattern.Split(',').Contains(Path.GetExtension(s)) || videoPattern.Split(',').Contains(Path.GetExtension(s))).ToArray();
+                             .Where(s => videoPattern.Split(',').Contains("*" + Path.GetExtension(s).ToLower()) || videoPattern.Split(',').Contains("*" + Path.GetExtension(s).ToUpper())).ToArray();
                                 if (files.Length > 0)
                                 {
                                     // Only the first matching file is shown when the folder holds
@@ -362,8 +364,9 @@ namespace ClinicApp.Women.PL
                 int i = 1;
                 if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
                 {
+                    // Each extension is compared, upper-cased, as a "*.EXT" item of the pattern.
                     var files = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories)
-                        .Where(s => imagePattern.Split(',').Contains(Path.GetExtension(s))).ToArray();
+                        .Where(s => imagePattern.Split(',').Contains("*" + Path.GetExtension(s).ToUpper())).ToArray();
                     foreach (var s in files)
                     {
                         row = dt_ImagesPathes.NewRow();

@@ -5,17 +5,9 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using AcAppLib;
-using AdTlsLib;
 using ClinicApp.BL;
 using ClinicApp.PL;
-using ClinicApp.Women.BL;
 using CrystalDecisions.CrystalReports.Engine;
-using CptLib;
-using DbCLib;
-using MyLib;
-using MyVb;
-using SysVLib;
 
 namespace ClinicApp.Women.PL
 {
