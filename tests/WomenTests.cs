@@ -113,17 +113,22 @@ namespace ClinicApp.Tests
             Click(frm, "btn_save_close_Click");
             Assert.True(frm.IsDisposed);
 
-            frm = Open("update", "1", "1");
-            Assert.Equal("64", C<TextBox>(frm, "txt_visWeight").Text);
-            Assert.Equal("حمل طبيعي", C<TextBox>(frm, "txt_visDiagnosis").Text);
-            Assert.Equal("28", C<TextBox>(frm, "txt_FrequencyPMS").Text);
-            Assert.Equal(new DateTime(2020, 5, 1), C<DateTimePicker>(frm, "dtp_MarriedDate").Value.Date);
-            Assert.Equal("Cephalic", C<ComboBox>(frm, "cb_bset").Text);
-            Assert.Equal(DateTime.Today.AddDays(71), C<DateTimePicker>(frm, "dtp_birthexpected").Value.Date);
-            Set(frm, "txt_visWeight", "66");
-            Set(frm, "txt_Melis", "1");
-            Assert.Equal(new[] { Label(2) }, Click(frm, "btn_save_Click"));
-            frm.Close();
+            // the visits list opens the visit for update as the program does
+            System_Varibles._VISIT_CLASS = "ClinicApp.Women.PL.WomenVisitFrm";
+            var list = Ui.Show(new ClinicApp.PL.VisitShowFrm { PId = 1 });
+            List<string> saved = null;
+            var back = new List<object>();
+            Ui.Run(() => Ui.Call(list, "dgv_visitShow_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0)), f =>
+            {
+                back.AddRange(new object[] { C<TextBox>(f, "txt_visWeight").Text, C<TextBox>(f, "txt_visDiagnosis").Text, C<TextBox>(f, "txt_FrequencyPMS").Text,
+                    C<DateTimePicker>(f, "dtp_MarriedDate").Value.Date, C<ComboBox>(f, "cb_bset").Text, C<DateTimePicker>(f, "dtp_birthexpected").Value.Date });
+                Set(f, "txt_visWeight", "66");
+                Set(f, "txt_Melis", "1");
+                saved = Key(f, Keys.F8);
+            });
+            list.Close();
+            Assert.Equal(new object[] { "64", "حمل طبيعي", "28", new DateTime(2020, 5, 1), "Cephalic", DateTime.Today.AddDays(71) }, back);
+            Assert.Equal(new[] { Label(2) }, saved);
             Assert.Equal("66", VisitWomen.GetwomenpregnancVisitInfo(1, 1).Weight);
             Assert.Contains("<Melis>1</Melis>", Patient.GetPatientById(1).ExtraPropsXML);
         }
@@ -154,7 +159,7 @@ namespace ClinicApp.Tests
             frm.Close();
             frm = Open("update", "1", "1");
             ReportClass details = null;
-            Click(frm, "btn_visitDetailsRepot_Click", f => details = ((ClinicApp.PL.CRReportView)f)._report);
+            Click(frm, "btn_visitDetailsRepot_Click", f => details = (f as ClinicApp.PL.CRReportView)?._report);
             Assert.IsType<ClinicApp.Women.Report.AllVisitDetialsCR>(details);
             Assert.Equal(1, details.Database.Tables["aikoImagesDataTable"].Data.Rows.Count);
             Assert.Equal("حمل طبيعي", details.DataDefinition.ParameterFields["visDiagnosis"].CurrentValue);
@@ -162,7 +167,7 @@ namespace ClinicApp.Tests
             // a stored video is found in update mode and shown in the viewer
             File.WriteAllText(folder + "/scan.MP4", "");
             string shown = null;
-            Click(frm, "btn_openVisitEndoscopyFrm_Click", f => shown = ((ClinicApp.PL.VideoShowFrm)f).axWindowsMediaPlayer1.URL);
+            Click(frm, "btn_openVisitEndoscopyFrm_Click", f => shown = (f as ClinicApp.PL.VideoShowFrm)?.axWindowsMediaPlayer1.URL);
             Assert.EndsWith("scan.MP4", shown);
             frm.Close();
         }
@@ -191,6 +196,12 @@ namespace ClinicApp.Tests
                 TransDB.Instance.ExecuteTrans("INSERT INTO Visit (vID, pID, vDate) VALUES (@p0, 1, @p1)", v, DateTime.Today);
             Assert.Null(Open("New", "1"));
             Assert.Equal(new[] { Label(207) }, demoMessages);
+            // the visits list checks it too before opening a visit
+            var list = Ui.Show(new ClinicApp.PL.VisitShowFrm { PId = 1 });
+            var opened = new List<Form>();
+            Assert.Equal(new[] { Label(207) }, Ui.Run(() => Ui.Call(list, "dgv_visitShow_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0)), opened.Add));
+            Assert.Empty(opened);
+            list.Close();
             Db.Clear("Visit");
         }
     }
