@@ -8,7 +8,7 @@ bash db/start.sh --reset
 [ -n "$CLINICAPP_DB_PORT" ] && sed -i "s/Port=3306/Port=$CLINICAPP_DB_PORT/" tests/bin/Debug/net48/ClinicApp.Tests.dll.config
 export MONO_IOMAP=all
 mkdir -p tests/results
-cmd=(mono "$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)"
+cmd=(timeout 2400 mono "$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)"
      tests/bin/Debug/net48/ClinicApp.Tests.dll -parallel none -noshadow -xml tests/results/results.xml "$@")
 rc=0
 if [ -z "$DISPLAY" ]; then xvfb-run -a -s "-screen 0 1280x1024x24" "${cmd[@]}" || rc=$?; else "${cmd[@]}" || rc=$?; fi
