@@ -96,9 +96,10 @@ namespace ClinicApp.Tests
             Assert.Equal(1, Convert.ToInt32(TransDB.Instance.SelectScaler("SELECT COUNT(*) FROM VisitPayment WHERE VID=1")));
             // the form goes on with the next visit; F10 clears what was typed
             Assert.Equal("2", Box(frm, "txt_visId").Text);
-            Box(frm, "txt_visStory").Text = "x";
+            string[] typed = { "txt_visStory", "txt_VisualCapabilitiesL", "txt_NearRIpd" };
+            foreach (string b in typed) Box(frm, b).Text = "x";
             Press(frm, Keys.F10);
-            Assert.Equal("", Box(frm, "txt_visStory").Text);
+            Assert.All(typed, b => Assert.Equal("", Box(frm, b).Text));
 
             // two forms on the same new number: the first saves and closes, the second is refused
             Form other = Open("New", "1");

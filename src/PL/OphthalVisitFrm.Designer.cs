@@ -346,7 +346,6 @@ namespace ClinicApp.PL
             this.lbl_patPreSurgery = new System.Windows.Forms.Label();
             this.txt_patPreSurgery = new System.Windows.Forms.TextBox();
             this.gbx_visitInfo2 = new System.Windows.Forms.GroupBox();
-            this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.lbl_VisualCapabilities = new System.Windows.Forms.Label();
@@ -385,7 +384,6 @@ namespace ClinicApp.PL
             this.lbl_EyeBottom = new System.Windows.Forms.Label();
             this.txt_EyeBottomR = new System.Windows.Forms.TextBox();
             this.txt_EyeBottomL = new System.Windows.Forms.TextBox();
-            this.tableLayoutPanel2 = new System.Windows.Forms.TableLayoutPanel();
             this.label15 = new System.Windows.Forms.Label();
             this.label16 = new System.Windows.Forms.Label();
             this.label17 = new System.Windows.Forms.Label();
@@ -451,8 +449,6 @@ namespace ClinicApp.PL
             this.gbx_visitInfo.SuspendLayout();
             this.groupBox1.SuspendLayout();
             this.gbx_visitInfo2.SuspendLayout();
-            this.tableLayoutPanel1.SuspendLayout();
-            this.tableLayoutPanel2.SuspendLayout();
             this.panel1.SuspendLayout();
             this.panel2.SuspendLayout();
             this.statusStrip1.SuspendLayout();
@@ -895,8 +891,80 @@ namespace ClinicApp.PL
             // 
             this.gbx_visitInfo2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.gbx_visitInfo2.BackColor = System.Drawing.Color.White;
-            this.gbx_visitInfo2.Controls.Add(this.tableLayoutPanel1);
-            this.gbx_visitInfo2.Controls.Add(this.tableLayoutPanel2);
+            this.gbx_visitInfo2.Controls.Add(this.label1);
+            this.gbx_visitInfo2.Controls.Add(this.label2);
+            this.gbx_visitInfo2.Controls.Add(this.lbl_VisualCapabilities);
+            this.gbx_visitInfo2.Controls.Add(this.txt_VisualCapabilitiesR);
+            this.gbx_visitInfo2.Controls.Add(this.txt_VisualCapabilitiesL);
+            this.gbx_visitInfo2.Controls.Add(this.lbl_EyeMovements);
+            this.gbx_visitInfo2.Controls.Add(this.txt_EyeMovementsR);
+            this.gbx_visitInfo2.Controls.Add(this.txt_EyeMovementsL);
+            this.gbx_visitInfo2.Controls.Add(this.lbl_TearsSystem);
+            this.gbx_visitInfo2.Controls.Add(this.txt_TearsSystemR);
+            this.gbx_visitInfo2.Controls.Add(this.txt_TearsSystemL);
+            this.gbx_visitInfo2.Controls.Add(this.lbl_Eyelids);
+            this.gbx_visitInfo2.Controls.Add(this.txt_EyelidsR);
+            this.gbx_visitInfo2.Controls.Add(this.txt_EyelidsL);
+            this.gbx_visitInfo2.Controls.Add(this.lbl_FromPieceTest);
+            this.gbx_visitInfo2.Controls.Add(this.txt_FromPieceTestR);
+            this.gbx_visitInfo2.Controls.Add(this.txt_FromPieceTestL);
+            this.gbx_visitInfo2.Controls.Add(this.lbl_FronHouseCorner);
+            this.gbx_visitInfo2.Controls.Add(this.txt_FronHouseCornerR);
+            this.gbx_visitInfo2.Controls.Add(this.txt_FronHouseCornerL);
+            this.gbx_visitInfo2.Controls.Add(this.lbl_FarSquintDegree);
+            this.gbx_visitInfo2.Controls.Add(this.txt_FarSquintDegreeR);
+            this.gbx_visitInfo2.Controls.Add(this.txt_FarSquintDegreeL);
+            this.gbx_visitInfo2.Controls.Add(this.lbl_NearSquintDegree);
+            this.gbx_visitInfo2.Controls.Add(this.txt_NearSquintDegreeR);
+            this.gbx_visitInfo2.Controls.Add(this.txt_NearSquintDegreeL);
+            this.gbx_visitInfo2.Controls.Add(this.lbl_SquintwithGlassDegree);
+            this.gbx_visitInfo2.Controls.Add(this.txt_SquintwithGlassDegreeR);
+            this.gbx_visitInfo2.Controls.Add(this.txt_SquintwithGlassDegreeL);
+            this.gbx_visitInfo2.Controls.Add(this.lbl_SquintNoGlassDegree);
+            this.gbx_visitInfo2.Controls.Add(this.txt_SquintNoGlassDegreeR);
+            this.gbx_visitInfo2.Controls.Add(this.txt_SquintNoGlassDegreeL);
+            this.gbx_visitInfo2.Controls.Add(this.lbl_EyePressure);
+            this.gbx_visitInfo2.Controls.Add(this.txt_EyePressureR);
+            this.gbx_visitInfo2.Controls.Add(this.txt_EyePressureL);
+            this.gbx_visitInfo2.Controls.Add(this.lbl_EyeBottom);
+            this.gbx_visitInfo2.Controls.Add(this.txt_EyeBottomR);
+            this.gbx_visitInfo2.Controls.Add(this.txt_EyeBottomL);
+            this.gbx_visitInfo2.Controls.Add(this.label15);
+            this.gbx_visitInfo2.Controls.Add(this.label16);
+            this.gbx_visitInfo2.Controls.Add(this.label17);
+            this.gbx_visitInfo2.Controls.Add(this.label18);
+            this.gbx_visitInfo2.Controls.Add(this.label19);
+            this.gbx_visitInfo2.Controls.Add(this.label20);
+            this.gbx_visitInfo2.Controls.Add(this.label21);
+            this.gbx_visitInfo2.Controls.Add(this.label22);
+            this.gbx_visitInfo2.Controls.Add(this.label23);
+            this.gbx_visitInfo2.Controls.Add(this.label24);
+            this.gbx_visitInfo2.Controls.Add(this.label25);
+            this.gbx_visitInfo2.Controls.Add(this.label26);
+            this.gbx_visitInfo2.Controls.Add(this.txt_DistantLSph);
+            this.gbx_visitInfo2.Controls.Add(this.txt_DistantLCyl);
+            this.gbx_visitInfo2.Controls.Add(this.txt_DistantLAx);
+            this.gbx_visitInfo2.Controls.Add(this.txt_DistantLPrism);
+            this.gbx_visitInfo2.Controls.Add(this.txt_DistantLBase);
+            this.gbx_visitInfo2.Controls.Add(this.txt_DistantLIpd);
+            this.gbx_visitInfo2.Controls.Add(this.txt_DistantRSph);
+            this.gbx_visitInfo2.Controls.Add(this.txt_DistantRCyl);
+            this.gbx_visitInfo2.Controls.Add(this.txt_DistantRAx);
+            this.gbx_visitInfo2.Controls.Add(this.txt_DistantRPrism);
+            this.gbx_visitInfo2.Controls.Add(this.txt_DistantRBase);
+            this.gbx_visitInfo2.Controls.Add(this.txt_DistantRIpd);
+            this.gbx_visitInfo2.Controls.Add(this.txt_NearLSph);
+            this.gbx_visitInfo2.Controls.Add(this.txt_NearLCyl);
+            this.gbx_visitInfo2.Controls.Add(this.txt_NearLAx);
+            this.gbx_visitInfo2.Controls.Add(this.txt_NearLPrism);
+            this.gbx_visitInfo2.Controls.Add(this.txt_NearLBase);
+            this.gbx_visitInfo2.Controls.Add(this.txt_NearLIpd);
+            this.gbx_visitInfo2.Controls.Add(this.txt_NearRSph);
+            this.gbx_visitInfo2.Controls.Add(this.txt_NearRCyl);
+            this.gbx_visitInfo2.Controls.Add(this.txt_NearRAx);
+            this.gbx_visitInfo2.Controls.Add(this.txt_NearRPrism);
+            this.gbx_visitInfo2.Controls.Add(this.txt_NearRBase);
+            this.gbx_visitInfo2.Controls.Add(this.txt_NearRIpd);
             this.gbx_visitInfo2.Controls.Add(this.label3);
             this.gbx_visitInfo2.Controls.Add(this.cbx_LensesType);
             this.gbx_visitInfo2.Location = new System.Drawing.Point(10, 48);
@@ -906,660 +974,663 @@ namespace ClinicApp.PL
             this.gbx_visitInfo2.TabStop = false;
             this.gbx_visitInfo2.Text = "فحص العينين";
             // 
-            // tableLayoutPanel1
-            // 
-            this.tableLayoutPanel1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.tableLayoutPanel1.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
-            this.tableLayoutPanel1.ColumnCount = 3;
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 30F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 35F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 35F));
-            this.tableLayoutPanel1.Controls.Add(this.label1, 1, 0);
-            this.tableLayoutPanel1.Controls.Add(this.label2, 2, 0);
-            this.tableLayoutPanel1.Controls.Add(this.lbl_VisualCapabilities, 0, 1);
-            this.tableLayoutPanel1.Controls.Add(this.txt_VisualCapabilitiesR, 1, 1);
-            this.tableLayoutPanel1.Controls.Add(this.txt_VisualCapabilitiesL, 2, 1);
-            this.tableLayoutPanel1.Controls.Add(this.lbl_EyeMovements, 0, 2);
-            this.tableLayoutPanel1.Controls.Add(this.txt_EyeMovementsR, 1, 2);
-            this.tableLayoutPanel1.Controls.Add(this.txt_EyeMovementsL, 2, 2);
-            this.tableLayoutPanel1.Controls.Add(this.lbl_TearsSystem, 0, 3);
-            this.tableLayoutPanel1.Controls.Add(this.txt_TearsSystemR, 1, 3);
-            this.tableLayoutPanel1.Controls.Add(this.txt_TearsSystemL, 2, 3);
-            this.tableLayoutPanel1.Controls.Add(this.lbl_Eyelids, 0, 4);
-            this.tableLayoutPanel1.Controls.Add(this.txt_EyelidsR, 1, 4);
-            this.tableLayoutPanel1.Controls.Add(this.txt_EyelidsL, 2, 4);
-            this.tableLayoutPanel1.Controls.Add(this.lbl_FromPieceTest, 0, 5);
-            this.tableLayoutPanel1.Controls.Add(this.txt_FromPieceTestR, 1, 5);
-            this.tableLayoutPanel1.Controls.Add(this.txt_FromPieceTestL, 2, 5);
-            this.tableLayoutPanel1.Controls.Add(this.lbl_FronHouseCorner, 0, 6);
-            this.tableLayoutPanel1.Controls.Add(this.txt_FronHouseCornerR, 1, 6);
-            this.tableLayoutPanel1.Controls.Add(this.txt_FronHouseCornerL, 2, 6);
-            this.tableLayoutPanel1.Controls.Add(this.lbl_FarSquintDegree, 0, 7);
-            this.tableLayoutPanel1.Controls.Add(this.txt_FarSquintDegreeR, 1, 7);
-            this.tableLayoutPanel1.Controls.Add(this.txt_FarSquintDegreeL, 2, 7);
-            this.tableLayoutPanel1.Controls.Add(this.lbl_NearSquintDegree, 0, 8);
-            this.tableLayoutPanel1.Controls.Add(this.txt_NearSquintDegreeR, 1, 8);
-            this.tableLayoutPanel1.Controls.Add(this.txt_NearSquintDegreeL, 2, 8);
-            this.tableLayoutPanel1.Controls.Add(this.lbl_SquintwithGlassDegree, 0, 9);
-            this.tableLayoutPanel1.Controls.Add(this.txt_SquintwithGlassDegreeR, 1, 9);
-            this.tableLayoutPanel1.Controls.Add(this.txt_SquintwithGlassDegreeL, 2, 9);
-            this.tableLayoutPanel1.Controls.Add(this.lbl_SquintNoGlassDegree, 0, 10);
-            this.tableLayoutPanel1.Controls.Add(this.txt_SquintNoGlassDegreeR, 1, 10);
-            this.tableLayoutPanel1.Controls.Add(this.txt_SquintNoGlassDegreeL, 2, 10);
-            this.tableLayoutPanel1.Controls.Add(this.lbl_EyePressure, 0, 11);
-            this.tableLayoutPanel1.Controls.Add(this.txt_EyePressureR, 1, 11);
-            this.tableLayoutPanel1.Controls.Add(this.txt_EyePressureL, 2, 11);
-            this.tableLayoutPanel1.Controls.Add(this.lbl_EyeBottom, 0, 12);
-            this.tableLayoutPanel1.Controls.Add(this.txt_EyeBottomR, 1, 12);
-            this.tableLayoutPanel1.Controls.Add(this.txt_EyeBottomL, 2, 12);
-            this.tableLayoutPanel1.Location = new System.Drawing.Point(10, 18);
-            this.tableLayoutPanel1.Name = "tableLayoutPanel1";
-            this.tableLayoutPanel1.RowCount = 13;
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 24F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
-            this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
-            this.tableLayoutPanel1.Size = new System.Drawing.Size(642, 338);
-            this.tableLayoutPanel1.TabIndex = 40;
-            // 
             // label1
             // 
-            this.label1.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.label1.AutoSize = true;
+            this.label1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label1.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label1.Location = new System.Drawing.Point(246, 22);
             this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(230, 17);
             this.label1.TabIndex = 41;
             this.label1.Text = "العين اليمنى (R)";
+            this.label1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // label2
             // 
-            this.label2.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.label2.AutoSize = true;
+            this.label2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label2.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label2.Location = new System.Drawing.Point(10, 22);
             this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(230, 17);
             this.label2.TabIndex = 42;
             this.label2.Text = "العين اليسرى (L)";
+            this.label2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // lbl_VisualCapabilities
             // 
-            this.lbl_VisualCapabilities.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.lbl_VisualCapabilities.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lbl_VisualCapabilities.AutoSize = true;
+            this.lbl_VisualCapabilities.Location = new System.Drawing.Point(482, 47);
             this.lbl_VisualCapabilities.Name = "lbl_VisualCapabilities";
             this.lbl_VisualCapabilities.TabIndex = 43;
             this.lbl_VisualCapabilities.Text = "القدرة البصرية:";
             // 
             // txt_VisualCapabilitiesR
             // 
-            this.txt_VisualCapabilitiesR.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_VisualCapabilitiesR.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_VisualCapabilitiesR.Location = new System.Drawing.Point(246, 44);
             this.txt_VisualCapabilitiesR.Name = "txt_VisualCapabilitiesR";
+            this.txt_VisualCapabilitiesR.Size = new System.Drawing.Size(230, 20);
             this.txt_VisualCapabilitiesR.TabIndex = 44;
             // 
             // txt_VisualCapabilitiesL
             // 
-            this.txt_VisualCapabilitiesL.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_VisualCapabilitiesL.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_VisualCapabilitiesL.Location = new System.Drawing.Point(10, 44);
             this.txt_VisualCapabilitiesL.Name = "txt_VisualCapabilitiesL";
+            this.txt_VisualCapabilitiesL.Size = new System.Drawing.Size(230, 20);
             this.txt_VisualCapabilitiesL.TabIndex = 45;
             // 
             // lbl_EyeMovements
             // 
-            this.lbl_EyeMovements.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.lbl_EyeMovements.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lbl_EyeMovements.AutoSize = true;
+            this.lbl_EyeMovements.Location = new System.Drawing.Point(482, 72);
             this.lbl_EyeMovements.Name = "lbl_EyeMovements";
             this.lbl_EyeMovements.TabIndex = 46;
             this.lbl_EyeMovements.Text = "حركات العين:";
             // 
             // txt_EyeMovementsR
             // 
-            this.txt_EyeMovementsR.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_EyeMovementsR.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_EyeMovementsR.Location = new System.Drawing.Point(246, 69);
             this.txt_EyeMovementsR.Name = "txt_EyeMovementsR";
+            this.txt_EyeMovementsR.Size = new System.Drawing.Size(230, 20);
             this.txt_EyeMovementsR.TabIndex = 47;
             // 
             // txt_EyeMovementsL
             // 
-            this.txt_EyeMovementsL.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_EyeMovementsL.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_EyeMovementsL.Location = new System.Drawing.Point(10, 69);
             this.txt_EyeMovementsL.Name = "txt_EyeMovementsL";
+            this.txt_EyeMovementsL.Size = new System.Drawing.Size(230, 20);
             this.txt_EyeMovementsL.TabIndex = 48;
             // 
             // lbl_TearsSystem
             // 
-            this.lbl_TearsSystem.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.lbl_TearsSystem.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lbl_TearsSystem.AutoSize = true;
+            this.lbl_TearsSystem.Location = new System.Drawing.Point(482, 97);
             this.lbl_TearsSystem.Name = "lbl_TearsSystem";
             this.lbl_TearsSystem.TabIndex = 49;
             this.lbl_TearsSystem.Text = "الجهاز الدمعي:";
             // 
             // txt_TearsSystemR
             // 
-            this.txt_TearsSystemR.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_TearsSystemR.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_TearsSystemR.Location = new System.Drawing.Point(246, 94);
             this.txt_TearsSystemR.Name = "txt_TearsSystemR";
+            this.txt_TearsSystemR.Size = new System.Drawing.Size(230, 20);
             this.txt_TearsSystemR.TabIndex = 50;
             // 
             // txt_TearsSystemL
             // 
-            this.txt_TearsSystemL.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_TearsSystemL.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_TearsSystemL.Location = new System.Drawing.Point(10, 94);
             this.txt_TearsSystemL.Name = "txt_TearsSystemL";
+            this.txt_TearsSystemL.Size = new System.Drawing.Size(230, 20);
             this.txt_TearsSystemL.TabIndex = 51;
             // 
             // lbl_Eyelids
             // 
-            this.lbl_Eyelids.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.lbl_Eyelids.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lbl_Eyelids.AutoSize = true;
+            this.lbl_Eyelids.Location = new System.Drawing.Point(482, 122);
             this.lbl_Eyelids.Name = "lbl_Eyelids";
             this.lbl_Eyelids.TabIndex = 52;
             this.lbl_Eyelids.Text = "الأجفان:";
             // 
             // txt_EyelidsR
             // 
-            this.txt_EyelidsR.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_EyelidsR.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_EyelidsR.Location = new System.Drawing.Point(246, 119);
             this.txt_EyelidsR.Name = "txt_EyelidsR";
+            this.txt_EyelidsR.Size = new System.Drawing.Size(230, 20);
             this.txt_EyelidsR.TabIndex = 53;
             // 
             // txt_EyelidsL
             // 
-            this.txt_EyelidsL.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_EyelidsL.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_EyelidsL.Location = new System.Drawing.Point(10, 119);
             this.txt_EyelidsL.Name = "txt_EyelidsL";
+            this.txt_EyelidsL.Size = new System.Drawing.Size(230, 20);
             this.txt_EyelidsL.TabIndex = 54;
             // 
             // lbl_FromPieceTest
             // 
-            this.lbl_FromPieceTest.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.lbl_FromPieceTest.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lbl_FromPieceTest.AutoSize = true;
+            this.lbl_FromPieceTest.Location = new System.Drawing.Point(482, 147);
             this.lbl_FromPieceTest.Name = "lbl_FromPieceTest";
             this.lbl_FromPieceTest.TabIndex = 55;
             this.lbl_FromPieceTest.Text = "فحص القطعة الأمامية:";
             // 
             // txt_FromPieceTestR
             // 
-            this.txt_FromPieceTestR.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_FromPieceTestR.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_FromPieceTestR.Location = new System.Drawing.Point(246, 144);
             this.txt_FromPieceTestR.Name = "txt_FromPieceTestR";
+            this.txt_FromPieceTestR.Size = new System.Drawing.Size(230, 20);
             this.txt_FromPieceTestR.TabIndex = 56;
             // 
             // txt_FromPieceTestL
             // 
-            this.txt_FromPieceTestL.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_FromPieceTestL.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_FromPieceTestL.Location = new System.Drawing.Point(10, 144);
             this.txt_FromPieceTestL.Name = "txt_FromPieceTestL";
+            this.txt_FromPieceTestL.Size = new System.Drawing.Size(230, 20);
             this.txt_FromPieceTestL.TabIndex = 57;
             // 
             // lbl_FronHouseCorner
             // 
-            this.lbl_FronHouseCorner.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.lbl_FronHouseCorner.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lbl_FronHouseCorner.AutoSize = true;
+            this.lbl_FronHouseCorner.Location = new System.Drawing.Point(482, 172);
             this.lbl_FronHouseCorner.Name = "lbl_FronHouseCorner";
             this.lbl_FronHouseCorner.TabIndex = 58;
             this.lbl_FronHouseCorner.Text = "زاوية البيت الأمامي:";
             // 
             // txt_FronHouseCornerR
             // 
-            this.txt_FronHouseCornerR.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_FronHouseCornerR.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_FronHouseCornerR.Location = new System.Drawing.Point(246, 169);
             this.txt_FronHouseCornerR.Name = "txt_FronHouseCornerR";
+            this.txt_FronHouseCornerR.Size = new System.Drawing.Size(230, 20);
             this.txt_FronHouseCornerR.TabIndex = 59;
             // 
             // txt_FronHouseCornerL
             // 
-            this.txt_FronHouseCornerL.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_FronHouseCornerL.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_FronHouseCornerL.Location = new System.Drawing.Point(10, 169);
             this.txt_FronHouseCornerL.Name = "txt_FronHouseCornerL";
+            this.txt_FronHouseCornerL.Size = new System.Drawing.Size(230, 20);
             this.txt_FronHouseCornerL.TabIndex = 60;
             // 
             // lbl_FarSquintDegree
             // 
-            this.lbl_FarSquintDegree.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.lbl_FarSquintDegree.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lbl_FarSquintDegree.AutoSize = true;
+            this.lbl_FarSquintDegree.Location = new System.Drawing.Point(482, 197);
             this.lbl_FarSquintDegree.Name = "lbl_FarSquintDegree";
             this.lbl_FarSquintDegree.TabIndex = 61;
             this.lbl_FarSquintDegree.Text = "درجة الحول للبعيد:";
             // 
             // txt_FarSquintDegreeR
             // 
-            this.txt_FarSquintDegreeR.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_FarSquintDegreeR.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_FarSquintDegreeR.Location = new System.Drawing.Point(246, 194);
             this.txt_FarSquintDegreeR.Name = "txt_FarSquintDegreeR";
+            this.txt_FarSquintDegreeR.Size = new System.Drawing.Size(230, 20);
             this.txt_FarSquintDegreeR.TabIndex = 62;
             // 
             // txt_FarSquintDegreeL
             // 
-            this.txt_FarSquintDegreeL.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_FarSquintDegreeL.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_FarSquintDegreeL.Location = new System.Drawing.Point(10, 194);
             this.txt_FarSquintDegreeL.Name = "txt_FarSquintDegreeL";
+            this.txt_FarSquintDegreeL.Size = new System.Drawing.Size(230, 20);
             this.txt_FarSquintDegreeL.TabIndex = 63;
             // 
             // lbl_NearSquintDegree
             // 
-            this.lbl_NearSquintDegree.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.lbl_NearSquintDegree.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lbl_NearSquintDegree.AutoSize = true;
+            this.lbl_NearSquintDegree.Location = new System.Drawing.Point(482, 222);
             this.lbl_NearSquintDegree.Name = "lbl_NearSquintDegree";
             this.lbl_NearSquintDegree.TabIndex = 64;
             this.lbl_NearSquintDegree.Text = "درجة الحول للقريب:";
             // 
             // txt_NearSquintDegreeR
             // 
-            this.txt_NearSquintDegreeR.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_NearSquintDegreeR.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_NearSquintDegreeR.Location = new System.Drawing.Point(246, 219);
             this.txt_NearSquintDegreeR.Name = "txt_NearSquintDegreeR";
+            this.txt_NearSquintDegreeR.Size = new System.Drawing.Size(230, 20);
             this.txt_NearSquintDegreeR.TabIndex = 65;
             // 
             // txt_NearSquintDegreeL
             // 
-            this.txt_NearSquintDegreeL.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_NearSquintDegreeL.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_NearSquintDegreeL.Location = new System.Drawing.Point(10, 219);
             this.txt_NearSquintDegreeL.Name = "txt_NearSquintDegreeL";
+            this.txt_NearSquintDegreeL.Size = new System.Drawing.Size(230, 20);
             this.txt_NearSquintDegreeL.TabIndex = 66;
             // 
             // lbl_SquintwithGlassDegree
             // 
-            this.lbl_SquintwithGlassDegree.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.lbl_SquintwithGlassDegree.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lbl_SquintwithGlassDegree.AutoSize = true;
+            this.lbl_SquintwithGlassDegree.Location = new System.Drawing.Point(482, 247);
             this.lbl_SquintwithGlassDegree.Name = "lbl_SquintwithGlassDegree";
             this.lbl_SquintwithGlassDegree.TabIndex = 67;
             this.lbl_SquintwithGlassDegree.Text = "درجة الحول مع النظارة:";
             // 
             // txt_SquintwithGlassDegreeR
             // 
-            this.txt_SquintwithGlassDegreeR.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_SquintwithGlassDegreeR.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_SquintwithGlassDegreeR.Location = new System.Drawing.Point(246, 244);
             this.txt_SquintwithGlassDegreeR.Name = "txt_SquintwithGlassDegreeR";
+            this.txt_SquintwithGlassDegreeR.Size = new System.Drawing.Size(230, 20);
             this.txt_SquintwithGlassDegreeR.TabIndex = 68;
             // 
             // txt_SquintwithGlassDegreeL
             // 
-            this.txt_SquintwithGlassDegreeL.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_SquintwithGlassDegreeL.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_SquintwithGlassDegreeL.Location = new System.Drawing.Point(10, 244);
             this.txt_SquintwithGlassDegreeL.Name = "txt_SquintwithGlassDegreeL";
+            this.txt_SquintwithGlassDegreeL.Size = new System.Drawing.Size(230, 20);
             this.txt_SquintwithGlassDegreeL.TabIndex = 69;
             // 
             // lbl_SquintNoGlassDegree
             // 
-            this.lbl_SquintNoGlassDegree.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.lbl_SquintNoGlassDegree.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lbl_SquintNoGlassDegree.AutoSize = true;
+            this.lbl_SquintNoGlassDegree.Location = new System.Drawing.Point(482, 272);
             this.lbl_SquintNoGlassDegree.Name = "lbl_SquintNoGlassDegree";
             this.lbl_SquintNoGlassDegree.TabIndex = 70;
             this.lbl_SquintNoGlassDegree.Text = "درجة الحول بدون نظارة:";
             // 
             // txt_SquintNoGlassDegreeR
             // 
-            this.txt_SquintNoGlassDegreeR.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_SquintNoGlassDegreeR.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_SquintNoGlassDegreeR.Location = new System.Drawing.Point(246, 269);
             this.txt_SquintNoGlassDegreeR.Name = "txt_SquintNoGlassDegreeR";
+            this.txt_SquintNoGlassDegreeR.Size = new System.Drawing.Size(230, 20);
             this.txt_SquintNoGlassDegreeR.TabIndex = 71;
             // 
             // txt_SquintNoGlassDegreeL
             // 
-            this.txt_SquintNoGlassDegreeL.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_SquintNoGlassDegreeL.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_SquintNoGlassDegreeL.Location = new System.Drawing.Point(10, 269);
             this.txt_SquintNoGlassDegreeL.Name = "txt_SquintNoGlassDegreeL";
+            this.txt_SquintNoGlassDegreeL.Size = new System.Drawing.Size(230, 20);
             this.txt_SquintNoGlassDegreeL.TabIndex = 72;
             // 
             // lbl_EyePressure
             // 
-            this.lbl_EyePressure.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.lbl_EyePressure.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lbl_EyePressure.AutoSize = true;
+            this.lbl_EyePressure.Location = new System.Drawing.Point(482, 297);
             this.lbl_EyePressure.Name = "lbl_EyePressure";
             this.lbl_EyePressure.TabIndex = 73;
             this.lbl_EyePressure.Text = "ضغط العين:";
             // 
             // txt_EyePressureR
             // 
-            this.txt_EyePressureR.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_EyePressureR.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_EyePressureR.Location = new System.Drawing.Point(246, 294);
             this.txt_EyePressureR.Name = "txt_EyePressureR";
+            this.txt_EyePressureR.Size = new System.Drawing.Size(230, 20);
             this.txt_EyePressureR.TabIndex = 74;
             // 
             // txt_EyePressureL
             // 
-            this.txt_EyePressureL.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_EyePressureL.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_EyePressureL.Location = new System.Drawing.Point(10, 294);
             this.txt_EyePressureL.Name = "txt_EyePressureL";
+            this.txt_EyePressureL.Size = new System.Drawing.Size(230, 20);
             this.txt_EyePressureL.TabIndex = 75;
             // 
             // lbl_EyeBottom
             // 
-            this.lbl_EyeBottom.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.lbl_EyeBottom.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.lbl_EyeBottom.AutoSize = true;
+            this.lbl_EyeBottom.Location = new System.Drawing.Point(482, 322);
             this.lbl_EyeBottom.Name = "lbl_EyeBottom";
             this.lbl_EyeBottom.TabIndex = 76;
             this.lbl_EyeBottom.Text = "قاع العين:";
             // 
             // txt_EyeBottomR
             // 
-            this.txt_EyeBottomR.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_EyeBottomR.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_EyeBottomR.Location = new System.Drawing.Point(246, 319);
             this.txt_EyeBottomR.Name = "txt_EyeBottomR";
+            this.txt_EyeBottomR.Size = new System.Drawing.Size(230, 20);
             this.txt_EyeBottomR.TabIndex = 77;
             // 
             // txt_EyeBottomL
             // 
-            this.txt_EyeBottomL.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_EyeBottomL.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_EyeBottomL.Location = new System.Drawing.Point(10, 319);
             this.txt_EyeBottomL.Name = "txt_EyeBottomL";
+            this.txt_EyeBottomL.Size = new System.Drawing.Size(230, 20);
             this.txt_EyeBottomL.TabIndex = 78;
-            // 
-            // tableLayoutPanel2
-            // 
-            this.tableLayoutPanel2.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.tableLayoutPanel2.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
-            this.tableLayoutPanel2.ColumnCount = 8;
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 12F));
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 13F));
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 13F));
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 13F));
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 13F));
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 13F));
-            this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 13F));
-            this.tableLayoutPanel2.Controls.Add(this.label15, 2, 0);
-            this.tableLayoutPanel2.Controls.Add(this.label16, 3, 0);
-            this.tableLayoutPanel2.Controls.Add(this.label17, 4, 0);
-            this.tableLayoutPanel2.Controls.Add(this.label18, 5, 0);
-            this.tableLayoutPanel2.Controls.Add(this.label19, 6, 0);
-            this.tableLayoutPanel2.Controls.Add(this.label20, 7, 0);
-            this.tableLayoutPanel2.Controls.Add(this.label21, 0, 1);
-            this.tableLayoutPanel2.Controls.Add(this.label22, 0, 3);
-            this.tableLayoutPanel2.Controls.Add(this.label23, 1, 1);
-            this.tableLayoutPanel2.Controls.Add(this.label24, 1, 2);
-            this.tableLayoutPanel2.Controls.Add(this.label25, 1, 3);
-            this.tableLayoutPanel2.Controls.Add(this.label26, 1, 4);
-            this.tableLayoutPanel2.Controls.Add(this.txt_DistantLSph, 2, 1);
-            this.tableLayoutPanel2.Controls.Add(this.txt_DistantLCyl, 3, 1);
-            this.tableLayoutPanel2.Controls.Add(this.txt_DistantLAx, 4, 1);
-            this.tableLayoutPanel2.Controls.Add(this.txt_DistantLPrism, 5, 1);
-            this.tableLayoutPanel2.Controls.Add(this.txt_DistantLBase, 6, 1);
-            this.tableLayoutPanel2.Controls.Add(this.txt_DistantLIpd, 7, 1);
-            this.tableLayoutPanel2.Controls.Add(this.txt_DistantRSph, 2, 2);
-            this.tableLayoutPanel2.Controls.Add(this.txt_DistantRCyl, 3, 2);
-            this.tableLayoutPanel2.Controls.Add(this.txt_DistantRAx, 4, 2);
-            this.tableLayoutPanel2.Controls.Add(this.txt_DistantRPrism, 5, 2);
-            this.tableLayoutPanel2.Controls.Add(this.txt_DistantRBase, 6, 2);
-            this.tableLayoutPanel2.Controls.Add(this.txt_DistantRIpd, 7, 2);
-            this.tableLayoutPanel2.Controls.Add(this.txt_NearLSph, 2, 3);
-            this.tableLayoutPanel2.Controls.Add(this.txt_NearLCyl, 3, 3);
-            this.tableLayoutPanel2.Controls.Add(this.txt_NearLAx, 4, 3);
-            this.tableLayoutPanel2.Controls.Add(this.txt_NearLPrism, 5, 3);
-            this.tableLayoutPanel2.Controls.Add(this.txt_NearLBase, 6, 3);
-            this.tableLayoutPanel2.Controls.Add(this.txt_NearLIpd, 7, 3);
-            this.tableLayoutPanel2.Controls.Add(this.txt_NearRSph, 2, 4);
-            this.tableLayoutPanel2.Controls.Add(this.txt_NearRCyl, 3, 4);
-            this.tableLayoutPanel2.Controls.Add(this.txt_NearRAx, 4, 4);
-            this.tableLayoutPanel2.Controls.Add(this.txt_NearRPrism, 5, 4);
-            this.tableLayoutPanel2.Controls.Add(this.txt_NearRBase, 6, 4);
-            this.tableLayoutPanel2.Controls.Add(this.txt_NearRIpd, 7, 4);
-            this.tableLayoutPanel2.Location = new System.Drawing.Point(10, 364);
-            this.tableLayoutPanel2.Name = "tableLayoutPanel2";
-            this.tableLayoutPanel2.RowCount = 5;
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 24F));
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
-            this.tableLayoutPanel2.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 25F));
-            this.tableLayoutPanel2.Size = new System.Drawing.Size(642, 130);
-            this.tableLayoutPanel2.TabIndex = 79;
-            this.tableLayoutPanel2.SetRowSpan(this.label21, 2);
-            this.tableLayoutPanel2.SetRowSpan(this.label22, 2);
             // 
             // label15
             // 
-            this.label15.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.label15.AutoSize = true;
+            this.label15.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label15.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label15.Location = new System.Drawing.Point(425, 370);
             this.label15.Name = "label15";
+            this.label15.Size = new System.Drawing.Size(78, 17);
             this.label15.TabIndex = 80;
             this.label15.Text = "Sph";
+            this.label15.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // label16
             // 
-            this.label16.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.label16.AutoSize = true;
+            this.label16.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label16.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label16.Location = new System.Drawing.Point(342, 370);
             this.label16.Name = "label16";
+            this.label16.Size = new System.Drawing.Size(78, 17);
             this.label16.TabIndex = 81;
             this.label16.Text = "Cyl";
+            this.label16.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // label17
             // 
-            this.label17.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.label17.AutoSize = true;
+            this.label17.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label17.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label17.Location = new System.Drawing.Point(259, 370);
             this.label17.Name = "label17";
+            this.label17.Size = new System.Drawing.Size(78, 17);
             this.label17.TabIndex = 82;
             this.label17.Text = "Ax";
+            this.label17.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // label18
             // 
-            this.label18.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.label18.AutoSize = true;
+            this.label18.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label18.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label18.Location = new System.Drawing.Point(176, 370);
             this.label18.Name = "label18";
+            this.label18.Size = new System.Drawing.Size(78, 17);
             this.label18.TabIndex = 83;
             this.label18.Text = "Prism";
+            this.label18.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // label19
             // 
-            this.label19.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.label19.AutoSize = true;
+            this.label19.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label19.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label19.Location = new System.Drawing.Point(93, 370);
             this.label19.Name = "label19";
+            this.label19.Size = new System.Drawing.Size(78, 17);
             this.label19.TabIndex = 84;
             this.label19.Text = "Base";
+            this.label19.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // label20
             // 
-            this.label20.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.label20.AutoSize = true;
+            this.label20.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label20.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label20.Location = new System.Drawing.Point(10, 370);
             this.label20.Name = "label20";
+            this.label20.Size = new System.Drawing.Size(78, 17);
             this.label20.TabIndex = 85;
             this.label20.Text = "Ipd";
+            this.label20.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // label21
             // 
-            this.label21.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.label21.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label21.AutoSize = true;
             this.label21.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label21.Location = new System.Drawing.Point(570, 406);
             this.label21.Name = "label21";
             this.label21.TabIndex = 86;
             this.label21.Text = "بعيد";
             // 
             // label22
             // 
-            this.label22.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.label22.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label22.AutoSize = true;
             this.label22.Font = new System.Drawing.Font("Tahoma", 8F, System.Drawing.FontStyle.Bold);
+            this.label22.Location = new System.Drawing.Point(570, 456);
             this.label22.Name = "label22";
             this.label22.TabIndex = 87;
             this.label22.Text = "قريب";
             // 
             // label23
             // 
-            this.label23.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.label23.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label23.AutoSize = true;
+            this.label23.Location = new System.Drawing.Point(510, 393);
             this.label23.Name = "label23";
             this.label23.TabIndex = 88;
             this.label23.Text = "يسار";
             // 
             // label24
             // 
-            this.label24.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.label24.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label24.AutoSize = true;
+            this.label24.Location = new System.Drawing.Point(510, 418);
             this.label24.Name = "label24";
             this.label24.TabIndex = 89;
             this.label24.Text = "يمين";
             // 
             // label25
             // 
-            this.label25.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.label25.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label25.AutoSize = true;
+            this.label25.Location = new System.Drawing.Point(510, 443);
             this.label25.Name = "label25";
             this.label25.TabIndex = 90;
             this.label25.Text = "يسار";
             // 
             // label26
             // 
-            this.label26.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.label26.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
             this.label26.AutoSize = true;
+            this.label26.Location = new System.Drawing.Point(510, 468);
             this.label26.Name = "label26";
             this.label26.TabIndex = 91;
             this.label26.Text = "يمين";
             // 
             // txt_DistantLSph
             // 
-            this.txt_DistantLSph.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_DistantLSph.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_DistantLSph.Location = new System.Drawing.Point(425, 390);
             this.txt_DistantLSph.Name = "txt_DistantLSph";
+            this.txt_DistantLSph.Size = new System.Drawing.Size(78, 20);
             this.txt_DistantLSph.TabIndex = 92;
             this.txt_DistantLSph.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_DistantLCyl
             // 
-            this.txt_DistantLCyl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_DistantLCyl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_DistantLCyl.Location = new System.Drawing.Point(342, 390);
             this.txt_DistantLCyl.Name = "txt_DistantLCyl";
+            this.txt_DistantLCyl.Size = new System.Drawing.Size(78, 20);
             this.txt_DistantLCyl.TabIndex = 93;
             this.txt_DistantLCyl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_DistantLAx
             // 
-            this.txt_DistantLAx.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_DistantLAx.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_DistantLAx.Location = new System.Drawing.Point(259, 390);
             this.txt_DistantLAx.Name = "txt_DistantLAx";
+            this.txt_DistantLAx.Size = new System.Drawing.Size(78, 20);
             this.txt_DistantLAx.TabIndex = 94;
             this.txt_DistantLAx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_DistantLPrism
             // 
-            this.txt_DistantLPrism.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_DistantLPrism.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_DistantLPrism.Location = new System.Drawing.Point(176, 390);
             this.txt_DistantLPrism.Name = "txt_DistantLPrism";
+            this.txt_DistantLPrism.Size = new System.Drawing.Size(78, 20);
             this.txt_DistantLPrism.TabIndex = 95;
             this.txt_DistantLPrism.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_DistantLBase
             // 
-            this.txt_DistantLBase.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_DistantLBase.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_DistantLBase.Location = new System.Drawing.Point(93, 390);
             this.txt_DistantLBase.Name = "txt_DistantLBase";
+            this.txt_DistantLBase.Size = new System.Drawing.Size(78, 20);
             this.txt_DistantLBase.TabIndex = 96;
             this.txt_DistantLBase.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_DistantLIpd
             // 
-            this.txt_DistantLIpd.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_DistantLIpd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_DistantLIpd.Location = new System.Drawing.Point(10, 390);
             this.txt_DistantLIpd.Name = "txt_DistantLIpd";
+            this.txt_DistantLIpd.Size = new System.Drawing.Size(78, 20);
             this.txt_DistantLIpd.TabIndex = 97;
             this.txt_DistantLIpd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_DistantRSph
             // 
-            this.txt_DistantRSph.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_DistantRSph.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_DistantRSph.Location = new System.Drawing.Point(425, 415);
             this.txt_DistantRSph.Name = "txt_DistantRSph";
+            this.txt_DistantRSph.Size = new System.Drawing.Size(78, 20);
             this.txt_DistantRSph.TabIndex = 98;
             this.txt_DistantRSph.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_DistantRCyl
             // 
-            this.txt_DistantRCyl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_DistantRCyl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_DistantRCyl.Location = new System.Drawing.Point(342, 415);
             this.txt_DistantRCyl.Name = "txt_DistantRCyl";
+            this.txt_DistantRCyl.Size = new System.Drawing.Size(78, 20);
             this.txt_DistantRCyl.TabIndex = 99;
             this.txt_DistantRCyl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_DistantRAx
             // 
-            this.txt_DistantRAx.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_DistantRAx.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_DistantRAx.Location = new System.Drawing.Point(259, 415);
             this.txt_DistantRAx.Name = "txt_DistantRAx";
+            this.txt_DistantRAx.Size = new System.Drawing.Size(78, 20);
             this.txt_DistantRAx.TabIndex = 100;
             this.txt_DistantRAx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_DistantRPrism
             // 
-            this.txt_DistantRPrism.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_DistantRPrism.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_DistantRPrism.Location = new System.Drawing.Point(176, 415);
             this.txt_DistantRPrism.Name = "txt_DistantRPrism";
+            this.txt_DistantRPrism.Size = new System.Drawing.Size(78, 20);
             this.txt_DistantRPrism.TabIndex = 101;
             this.txt_DistantRPrism.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_DistantRBase
             // 
-            this.txt_DistantRBase.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_DistantRBase.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_DistantRBase.Location = new System.Drawing.Point(93, 415);
             this.txt_DistantRBase.Name = "txt_DistantRBase";
+            this.txt_DistantRBase.Size = new System.Drawing.Size(78, 20);
             this.txt_DistantRBase.TabIndex = 102;
             this.txt_DistantRBase.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_DistantRIpd
             // 
-            this.txt_DistantRIpd.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_DistantRIpd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_DistantRIpd.Location = new System.Drawing.Point(10, 415);
             this.txt_DistantRIpd.Name = "txt_DistantRIpd";
+            this.txt_DistantRIpd.Size = new System.Drawing.Size(78, 20);
             this.txt_DistantRIpd.TabIndex = 103;
             this.txt_DistantRIpd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_NearLSph
             // 
-            this.txt_NearLSph.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_NearLSph.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_NearLSph.Location = new System.Drawing.Point(425, 440);
             this.txt_NearLSph.Name = "txt_NearLSph";
+            this.txt_NearLSph.Size = new System.Drawing.Size(78, 20);
             this.txt_NearLSph.TabIndex = 104;
             this.txt_NearLSph.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_NearLCyl
             // 
-            this.txt_NearLCyl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_NearLCyl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_NearLCyl.Location = new System.Drawing.Point(342, 440);
             this.txt_NearLCyl.Name = "txt_NearLCyl";
+            this.txt_NearLCyl.Size = new System.Drawing.Size(78, 20);
             this.txt_NearLCyl.TabIndex = 105;
             this.txt_NearLCyl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_NearLAx
             // 
-            this.txt_NearLAx.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_NearLAx.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_NearLAx.Location = new System.Drawing.Point(259, 440);
             this.txt_NearLAx.Name = "txt_NearLAx";
+            this.txt_NearLAx.Size = new System.Drawing.Size(78, 20);
             this.txt_NearLAx.TabIndex = 106;
             this.txt_NearLAx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_NearLPrism
             // 
-            this.txt_NearLPrism.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_NearLPrism.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_NearLPrism.Location = new System.Drawing.Point(176, 440);
             this.txt_NearLPrism.Name = "txt_NearLPrism";
+            this.txt_NearLPrism.Size = new System.Drawing.Size(78, 20);
             this.txt_NearLPrism.TabIndex = 107;
             this.txt_NearLPrism.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_NearLBase
             // 
-            this.txt_NearLBase.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_NearLBase.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_NearLBase.Location = new System.Drawing.Point(93, 440);
             this.txt_NearLBase.Name = "txt_NearLBase";
+            this.txt_NearLBase.Size = new System.Drawing.Size(78, 20);
             this.txt_NearLBase.TabIndex = 108;
             this.txt_NearLBase.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_NearLIpd
             // 
-            this.txt_NearLIpd.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_NearLIpd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_NearLIpd.Location = new System.Drawing.Point(10, 440);
             this.txt_NearLIpd.Name = "txt_NearLIpd";
+            this.txt_NearLIpd.Size = new System.Drawing.Size(78, 20);
             this.txt_NearLIpd.TabIndex = 109;
             this.txt_NearLIpd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_NearRSph
             // 
-            this.txt_NearRSph.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_NearRSph.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_NearRSph.Location = new System.Drawing.Point(425, 465);
             this.txt_NearRSph.Name = "txt_NearRSph";
+            this.txt_NearRSph.Size = new System.Drawing.Size(78, 20);
             this.txt_NearRSph.TabIndex = 110;
             this.txt_NearRSph.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_NearRCyl
             // 
-            this.txt_NearRCyl.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_NearRCyl.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_NearRCyl.Location = new System.Drawing.Point(342, 465);
             this.txt_NearRCyl.Name = "txt_NearRCyl";
+            this.txt_NearRCyl.Size = new System.Drawing.Size(78, 20);
             this.txt_NearRCyl.TabIndex = 111;
             this.txt_NearRCyl.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_NearRAx
             // 
-            this.txt_NearRAx.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_NearRAx.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_NearRAx.Location = new System.Drawing.Point(259, 465);
             this.txt_NearRAx.Name = "txt_NearRAx";
+            this.txt_NearRAx.Size = new System.Drawing.Size(78, 20);
             this.txt_NearRAx.TabIndex = 112;
             this.txt_NearRAx.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_NearRPrism
             // 
-            this.txt_NearRPrism.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_NearRPrism.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_NearRPrism.Location = new System.Drawing.Point(176, 465);
             this.txt_NearRPrism.Name = "txt_NearRPrism";
+            this.txt_NearRPrism.Size = new System.Drawing.Size(78, 20);
             this.txt_NearRPrism.TabIndex = 113;
             this.txt_NearRPrism.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_NearRBase
             // 
-            this.txt_NearRBase.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_NearRBase.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_NearRBase.Location = new System.Drawing.Point(93, 465);
             this.txt_NearRBase.Name = "txt_NearRBase";
+            this.txt_NearRBase.Size = new System.Drawing.Size(78, 20);
             this.txt_NearRBase.TabIndex = 114;
             this.txt_NearRBase.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
             // txt_NearRIpd
             // 
-            this.txt_NearRIpd.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.txt_NearRIpd.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.txt_NearRIpd.Location = new System.Drawing.Point(10, 465);
             this.txt_NearRIpd.Name = "txt_NearRIpd";
+            this.txt_NearRIpd.Size = new System.Drawing.Size(78, 20);
             this.txt_NearRIpd.TabIndex = 115;
             this.txt_NearRIpd.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_DistantLSph_KeyPress);
             // 
@@ -1962,10 +2033,6 @@ namespace ClinicApp.PL
             this.groupBox1.PerformLayout();
             this.gbx_visitInfo2.ResumeLayout(false);
             this.gbx_visitInfo2.PerformLayout();
-            this.tableLayoutPanel1.ResumeLayout(false);
-            this.tableLayoutPanel1.PerformLayout();
-            this.tableLayoutPanel2.ResumeLayout(false);
-            this.tableLayoutPanel2.PerformLayout();
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.panel2.ResumeLayout(false);
