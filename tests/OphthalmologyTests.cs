@@ -98,8 +98,10 @@ namespace ClinicApp.Tests
             Assert.Equal("2", Box(frm, "txt_visId").Text);
             string[] typed = { "txt_visStory", "txt_VisualCapabilitiesL", "txt_NearRIpd" };
             foreach (string b in typed) Box(frm, b).Text = "x";
+            ((OphthalVisitFrm)frm).videoUrl = "last.mp4";
             Press(frm, Keys.F10);
             Assert.All(typed, b => Assert.Equal("", Box(frm, b).Text));
+            Assert.Equal("", ((OphthalVisitFrm)frm).videoUrl);
 
             // two forms on the same new number: the first saves and closes, the second is refused
             Form other = Open("New", "1");

@@ -219,6 +219,10 @@ namespace ClinicApp.PL
             aikoInfo = "";
             aikoImgType = "";
             aikoImgPath = "";
+            videoUrl = "";
+            endoscopyInfo = null;
+            inDe = null;
+            advicdesSelected = null;
 
             // A fresh payment uses SID 1. With no details yet, the displayed total is just that
             // slice's amount.

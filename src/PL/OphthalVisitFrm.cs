@@ -305,6 +305,10 @@ namespace ClinicApp.PL
             aikoInfo = "";
             aikoImgType = "";
             aikoImgPath = "";
+            videoUrl = "";
+            endoscopyInfo = null;
+            inDe = null;
+            advicdesSelected = null;
 
             visPay = new VisitPayment();
             payDeList = new List<PaymentDetails>();

@@ -395,6 +395,10 @@ namespace ClinicApp.Women.PL
             aikoInfo = "";
             aikoImgType = "";
             aikoImgPath = "";
+            videoUrl = "";
+            endoscopyInfo = null;
+            inDe = null;
+            advicdesSelected = null;
 
             visPay = new VisitPayment();
             payDeList = new List<PaymentDetails>();
