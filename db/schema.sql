@@ -26,3 +26,8 @@ CREATE TABLE RadImagProp (id INT PRIMARY KEY, imgID INT, propID INT, value TEXT)
 CREATE TABLE RadVisitPayment (PID INT PRIMARY KEY, VID INT, INS TINYINT(1), Amount DOUBLE, Discount DOUBLE, Info VARCHAR(500));
 CREATE TABLE RadVisitPaymentDetails (DID INT PRIMARY KEY, PID INT, ImgID INT, DetailID INT, Amount DOUBLE, Info VARCHAR(500));
 CREATE TABLE RadInsuranceDetails (IncID INT PRIMARY KEY, CID INT, VID INT, INumber VARCHAR(100), Approved TINYINT(1), ClaimNum VARCHAR(100));
+
+-- Front desk: appointments (pID -1 = a name with no registered patient; aTime holds the time of day) and clinic expenses
+CREATE TABLE Appointment (aID INT PRIMARY KEY, pID INT, pName VARCHAR(200), aDate DATETIME, aTime DATETIME, aState INT,
+  vState INT, info VARCHAR(500), tag VARCHAR(100), aPeriod INT);
+CREATE TABLE ClinicOutLay (outID INT PRIMARY KEY, outDate DATETIME, typeID INT, value DOUBLE, info VARCHAR(500));

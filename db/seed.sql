@@ -115,3 +115,9 @@ INSERT INTO FixedObjects (objID, objType, objName, objNameEn, objValue, tag) VAL
 (8, 'visitStatus', 'مريض جديد', 'New patient', 0, NULL),
 (9, 'visitStatus', 'مريض مسجل', 'Registered patient', 1, NULL),
 (10, 'visitDetailsType', 'صور شعاعية', 'Imaging', 1, NULL);
+
+-- Front desk: clinic expenses and the values management form
+INSERT INTO TextLabels (lID, lTextAr, lTextEn) VALUES
+(397, 'نوع المصروف مطلوب', 'Expense type is required'),
+(398, 'الاسم مطلوب', 'Name is required'),
+(399, 'هل تريد حذف هذه القيمة؟', 'Delete this value?');
