@@ -253,7 +253,7 @@ namespace ClinicApp.PL
                 ckx_pm.Checked = true;
             }
             cbx_aState.SelectedValue = app.AState;
-            cbx_vState.SelectedValue = app.VState;
+            cbx_vState.SelectedValue = Convert.ToInt32(app.VState);
             txt_aInfo.Text = app.Info;
             this.cbx_patName.TextChanged += new System.EventHandler(this.cbx_patName_TextChanged);
         }
@@ -365,12 +365,10 @@ namespace ClinicApp.PL
         {
             Appointment app = new Appointment();
             this.InstanceItemObject(app);
-            // This compares the selected date with the current moment, not just today's date. The
-            // calendar date carries no time, so today compares as earlier than now.
-            int compare3 = DateTime.Compare(app.ADate, DateTime.Now);
-            // An appointment in state 1 is refused when its date is after now. States 0 and 2 are
-            // refused when the date is before now, which includes today itself because of the
-            // time-of-day comparison above.
+            // The selected date (it carries no time) is compared with today's date.
+            int compare3 = DateTime.Compare(app.ADate, DateTime.Today);
+            // An appointment in state 1 is refused when its date is after today. States 0 and 2
+            // are refused when the date is before today.
             if ((app.AState == 1) && (compare3 > 0))
             {
                 MessageBox.Show(tlt.GetTextLabel(265), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -817,7 +815,8 @@ namespace ClinicApp.PL
                         patF.form_mode = "update";
                        patF.patID = Convert.ToInt32(this.dgv_app.Rows[currentMouseClickRow].Cells["pID"].Value);
                     }
-                    patF.ShowDialog();
+                    patF.CheckDemo();
+                    if (!patF.IsDisposed) patF.ShowDialog();
                     if (this.addPatientToolStripMenuItem.Tag.ToString() == "new")
                     {
                         // A positive returned id means a patient was actually registered in the
@@ -858,7 +857,8 @@ namespace ClinicApp.PL
                         };
 
                         _visitFrm.Tag = v_params;
-                        _visitFrm.ShowDialog();
+                        _VisitFrmType.GetMethod("CheckDemo")?.Invoke(_visitFrm, null);
+                        if (!_visitFrm.IsDisposed) _visitFrm.ShowDialog();
 
                         this.Opacity = 1;
                     }

@@ -579,9 +579,8 @@ namespace ClinicApp.PL
             txt_sumIn.Text = IN.ToString();
             txt_sumOut.Text = OUT.ToString();
             txt_sumDiscount.Text = discount.ToString();
-            // The expression reads IN - (OUT - discount), so the discount is added to the result,
-            // not subtracted. For example, IN 500, OUT 200 and discount 30 give 330.
-            txt_result.Text = ((IN - (OUT-discount))).ToString();
+            // The net is IN - OUT - discount. For example, IN 500, OUT 200 and discount 30 give 270.
+            txt_result.Text = ((IN - OUT - discount)).ToString();
 
         }
 
