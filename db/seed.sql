@@ -116,6 +116,9 @@ INSERT INTO FixedObjects (objID, objType, objName, objNameEn, objValue, tag) VAL
 (9, 'visitStatus', 'مريض مسجل', 'Registered patient', 1, NULL),
 (10, 'visitDetailsType', 'صور شعاعية', 'Imaging', 1, NULL);
 
+-- Visit core: the default visit price slice (SID 1) the visit forms start each visit with
+INSERT INTO VisitPriceSlice (SID, Name, Amount) VALUES (1, 'كشفية', 0);
+
 -- Front desk: clinic expenses and the values management form
 INSERT INTO TextLabels (lID, lTextAr, lTextEn) VALUES
 (397, 'نوع المصروف مطلوب', 'Expense type is required'),
