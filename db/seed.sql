@@ -124,3 +124,12 @@ INSERT INTO TextLabels (lID, lTextAr, lTextEn) VALUES
 (397, 'نوع المصروف مطلوب', 'Expense type is required'),
 (398, 'الاسم مطلوب', 'Name is required'),
 (399, 'هل تريد حذف هذه القيمة؟', 'Delete this value?');
+
+-- Patient card: states (City) and towns (Town)
+INSERT INTO TextLabels (lID, lTextAr, lTextEn) VALUES
+(451, 'اسم المحافظة مطلوب', 'State name is required'),
+(452, 'اسم المدينة مطلوب', 'Town name is required'),
+(453, 'المحافظة مطلوبة', 'State is required'),
+(454, 'هل تريد حذف هذه المحافظة؟', 'Delete this state?'),
+(455, 'المحافظة', 'State'),
+(456, 'هل تريد حذف هذه المدينة؟', 'Delete this town?');
