@@ -105,25 +105,16 @@ namespace ClinicApp.DBC
             return Select(null, filter[0], filter[1], filter[2], filter[3]);
         }
 
-        /// <summary>A date range (dates as the current culture writes them) takes the place of year and month.</summary>
+        /// <summary>outID, typeID, tName, outDate, value, info; dates as the current culture writes them.</summary>
         private static DataTable Select(string typeID, string year, string month, string from, string to)
         {
             List<object> v = new List<object>();
-            Func<object, string> p = x => { v.Add(x); return "@p" + (v.Count - 1); };
-            string where = " WHERE 1=1";
-            if (!string.IsNullOrEmpty(typeID))
-                where += " AND O.typeID=" + p(Convert.ToInt32(typeID));
-            if (!string.IsNullOrEmpty(from) && !string.IsNullOrEmpty(to))
-                where += " AND O.outDate>=" + p(DateTime.Parse(from).Date) + " AND O.outDate<" + p(DateTime.Parse(to).Date.AddDays(1));
-            else
-            {
-                if (!string.IsNullOrEmpty(year))
-                    where += " AND YEAR(O.outDate)=" + p(Convert.ToInt32(year));
-                if (!string.IsNullOrEmpty(month))
-                    where += " AND MONTH(O.outDate)=" + p(Convert.ToInt32(month));
-            }
-            return Table("SELECT O.outID, O.typeID, V.vName AS tName, O.outDate, O.value, O.info FROM ClinicOutLay O" +
-                " LEFT JOIN PublicValues V ON O.typeID=V.vID" + where + " ORDER BY O.outDate, O.outID", v.ToArray());
+            string query = "SELECT O.outID, O.typeID, V.vName AS tName, O.outDate, O.value, O.info FROM ClinicOutLay O LEFT JOIN PublicValues V ON O.typeID=V.vID WHERE 1=1"
+                + VisitPayment.Filter(" AND O.typeID=@p", typeID, v) + VisitPayment.Filter(" AND YEAR(O.outDate)=@p", year, v)
+                + VisitPayment.Filter(" AND MONTH(O.outDate)=@p", month, v);
+            if (from != null) { query += " AND O.outDate>=@p" + v.Count; v.Add(DateTime.Parse(from).Date); }
+            if (to != null) { query += " AND O.outDate<@p" + v.Count; v.Add(DateTime.Parse(to).Date.AddDays(1)); }
+            return Table(query + " ORDER BY O.outDate, O.outID", v.ToArray());
         }
     }
 }

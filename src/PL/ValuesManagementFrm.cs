@@ -82,12 +82,6 @@ namespace ClinicApp.PL
             ts_rowsCount.Text = tlt.GetTextLabel(264) + dgv_values.Rows.Count;
         }
 
-        private bool Exec(string sql, params object[] values)
-        {
-            try { return TransDB.Instance.ExecuteTrans(sql, values); }
-            catch (Exception ex) { BL.MyTools.ShowError(ex); return false; }
-        }
-
         private void btn_save_Click(object sender, EventArgs e)
         {
             if (string.IsNullOrEmpty(txt_vName.Text))
@@ -96,9 +90,8 @@ namespace ClinicApp.PL
                 return;
             }
             bool adding = vId_NewUpdate == -1;
-            bool done = adding
-                ? Exec("INSERT INTO PublicValues (vID, vName, vType) SELECT COALESCE(MAX(vID),0)+1, @p0, @p1 FROM PublicValues", txt_vName.Text, form_type)
-                : Exec("UPDATE PublicValues SET vName=@p0 WHERE vID=@p1", txt_vName.Text, vId_NewUpdate);
+            DBC.PublicValues value = new DBC.PublicValues { VID = adding ? DBC.PublicValues.GetNewPublicValuesID() : vId_NewUpdate, VName = txt_vName.Text, VType = form_type };
+            bool done = adding ? DBC.PublicValues.AddPublicValues(value) : DBC.PublicValues.UpdatePublicValues(value, vId_NewUpdate);
             MessageBox.Show(tlt.GetTextLabel(done ? (adding ? 1 : 2) : (adding ? 37 : 38)), "", MessageBoxButtons.OK, done ? MessageBoxIcon.Asterisk : MessageBoxIcon.Warning);
             FillDGV();
             if (done && adding)
@@ -135,7 +128,7 @@ namespace ClinicApp.PL
             if (currentMouseClickRow < 0 || MessageBox.Show(tlt.GetTextLabel(399), "", MessageBoxButtons.YesNo) != DialogResult.Yes)
                 return;
             int vID = Convert.ToInt32(dgv_values.Rows[currentMouseClickRow].Cells["vID"].Value);
-            MessageBox.Show(tlt.GetTextLabel(Exec("DELETE FROM PublicValues WHERE vID=@p0", vID) ? 3 : 48), "", MessageBoxButtons.OK);
+            MessageBox.Show(tlt.GetTextLabel(DBC.PublicValues.DeletePublicValues(vID) ? 3 : 48), "", MessageBoxButtons.OK);
             btn_new.PerformClick();
             FillDGV();
         }
