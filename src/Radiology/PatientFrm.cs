@@ -104,6 +104,13 @@ namespace ClinicApp.Radiology
                 // Date pickers keep their current values.
                 if ((c is TextBox) || (c is ComboBox))
                     c.Text = string.Empty;
+                // Clearing the text leaves a bound box's choice in place; a bound box's first -1 can
+                // stop at the first item, so it is set twice.
+                if (c is ComboBox)
+                {
+                    ((ComboBox)c).SelectedIndex = -1;
+                    ((ComboBox)c).SelectedIndex = -1;
+                }
 
 
             }
@@ -358,7 +365,7 @@ namespace ClinicApp.Radiology
                                         if (Convert.ToInt32(txt_patId.Text) > 0 && DAL.System_Varibles._USER_TYPE == 0)
                                         {
                                             this.Opacity = 0.75;
-                                            new Radiology.PL.RadVisitFrm()
+                                            Radiology.PL.RadVisitFrm visFrm = new Radiology.PL.RadVisitFrm()
                                             {
                                                 form_mode = "New",
                                                 txt_patId = {
@@ -367,7 +374,10 @@ namespace ClinicApp.Radiology
                                                 txt_patName = {
                                                     Text = txt_patName.Text
                                                 }
-                                            }.ShowDialog();
+                                            };
+                                            visFrm.CheckDemo();
+                                            if (!visFrm.IsDisposed)
+                                                visFrm.ShowDialog();
                                             this.Opacity = 1;
                                         }
                                     }
