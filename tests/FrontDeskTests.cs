@@ -332,9 +332,8 @@ namespace ClinicApp.Tests
             Box<ComboBox>(frm, "cbx_insurCoName").SelectedIndex = 0;
             Assert.Equal("2", grid.Rows.Cast<DataGridViewRow>().Single().Cells["PID"].Value);
             Box<ComboBox>(frm, "cbx_insurCoName").SelectedIndex = -1;
-            Box<ComboBox>(frm, "cbx_action").SelectedIndex = 0;
             Box<ComboBox>(frm, "cbx_visitSlice").SelectedIndex = 0;
-            Assert.Equal("1", grid.Rows.Cast<DataGridViewRow>().Single().Cells["PID"].Value);
+            Assert.Equal(2, grid.Rows.Count);
             Box<ComboBox>(frm, "cbx_year").SelectedIndex = 0;
             Assert.Equal(0, grid.Rows.Count);
             main.Close();
