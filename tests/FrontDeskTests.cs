@@ -235,7 +235,7 @@ namespace ClinicApp.Tests
                 Assert.Equal(new[] { Label(1) }, Ui.Run(() => Ui.Call(f, "btn_save_Click", null, EventArgs.Empty)));
             });
             var type = Box<ComboBox>(frm, "cbx_outType");
-            Assert.Equal(1, type.Items.Count);
+            Assert.Single(type.Items);
             Box<DateTimePicker>(frm, "dtp_outDate").Value = new DateTime(2024, 3, 5);
             type.SelectedIndex = 0;
             Box<TextBox>(frm, "txt_outValue").Text = "250";
