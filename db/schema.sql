@@ -50,3 +50,8 @@ CREATE TABLE EarAudioGraph (aID INT PRIMARY KEY, vID INT, odaudio TEXT, ogaudio 
   g250 TINYINT(1), g500 TINYINT(1), g1000 TINYINT(1), g2000 TINYINT(1), g4000 TINYINT(1),
   machine VARCHAR(200), tester VARCHAR(200), info TEXT);
 CREATE TABLE EarAudioGraphPoints (graphID INT, earID INT, pointX INT, pointY INT, color VARCHAR(50), width INT, type VARCHAR(20), KEY (graphID));
+
+-- Front desk: appointments (pID -1 = a name with no registered patient; aTime holds the time of day) and clinic expenses
+CREATE TABLE Appointment (aID INT PRIMARY KEY, pID INT, pName VARCHAR(200), aDate DATETIME, aTime DATETIME, aState INT,
+  vState INT, info VARCHAR(500), tag VARCHAR(100), aPeriod INT);
+CREATE TABLE ClinicOutLay (outID INT PRIMARY KEY, outDate DATETIME, typeID INT, value DOUBLE, info VARCHAR(500));

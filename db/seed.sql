@@ -116,6 +116,12 @@ INSERT INTO FixedObjects (objID, objType, objName, objNameEn, objValue, tag) VAL
 (9, 'visitStatus', 'مريض مسجل', 'Registered patient', 1, NULL),
 (10, 'visitDetailsType', 'صور شعاعية', 'Imaging', 1, NULL);
 
+-- Front desk: clinic expenses and the values management form
+INSERT INTO TextLabels (lID, lTextAr, lTextEn) VALUES
+(397, 'نوع المصروف مطلوب', 'Expense type is required'),
+(398, 'الاسم مطلوب', 'Name is required'),
+(399, 'هل تريد حذف هذه القيمة؟', 'Delete this value?');
+
 -- Patient card: states (City) and towns (Town)
 INSERT INTO TextLabels (lID, lTextAr, lTextEn) VALUES
 (451, 'اسم المحافظة مطلوب', 'State name is required'),

@@ -15,13 +15,18 @@ namespace ClinicApp.Tests
     /// </summary>
     public static class Ui
     {
+        static int depth;
+
         public static List<string> Run(Action action, Action<Form> onDialog = null)
         {
+            int level = ++depth;   // a Run inside a dialog answers that dialog's boxes itself
             var messages = new List<string>();
+            Exception failed = null;
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
+                if (level != depth) return;
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (seen.Contains(f) || !f.Visible || !f.Modal) continue;
@@ -33,14 +38,20 @@ namespace ClinicApp.Tests
                     }
                     else
                     {
-                        onDialog?.Invoke(f);
-                        f.Close();
+                        // run outside the tick, so that boxes the dialog opens are answered too
+                        f.BeginInvoke((Action)(() =>
+                        {
+                            try { onDialog?.Invoke(f); }
+                            catch (Exception ex) { failed = failed ?? ex; }
+                            f.Close();
+                        }));
                     }
                 }
             };
             timer.Start();
             try { action(); }
-            finally { timer.Stop(); timer.Dispose(); }
+            finally { timer.Stop(); timer.Dispose(); depth--; }
+            if (failed != null) throw new Exception("in a dialog: " + failed.Message, failed);
             return messages;
         }
 

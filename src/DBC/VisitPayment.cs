@@ -86,7 +86,7 @@ namespace ClinicApp.DBC
         {
             if (string.IsNullOrEmpty(value)) return "";
             values.Add(value);
-            return condition + (values.Count - 1);
+            return condition.Replace("@p", "@p" + (values.Count - 1));
         }
     }
 

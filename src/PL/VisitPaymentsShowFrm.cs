@@ -129,7 +129,7 @@ namespace ClinicApp.PL
             dgv_Clinic.Columns.Add("tag","");
             // The hidden tag column holds the income/expense marker that CalculateClinicTotal
             // reads.
-            dgv_Clinic.Columns["tag"].Width = 1;
+            dgv_Clinic.Columns["tag"].Width = 5; // the minimum width: .NET clips the 1 once written here, Mono refuses it
             dgv_Clinic.Columns["tag"].Visible = false;
             #endregion
 
@@ -579,9 +579,8 @@ namespace ClinicApp.PL
             txt_sumIn.Text = IN.ToString();
             txt_sumOut.Text = OUT.ToString();
             txt_sumDiscount.Text = discount.ToString();
-            // The expression reads IN - (OUT - discount), so the discount is added to the result,
-            // not subtracted. For example, IN 500, OUT 200 and discount 30 give 330.
-            txt_result.Text = ((IN - (OUT-discount))).ToString();
+            // The net is IN - OUT - discount. For example, IN 500, OUT 200 and discount 30 give 270.
+            txt_result.Text = ((IN - OUT - discount)).ToString();
 
         }
 
