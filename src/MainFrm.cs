@@ -18,6 +18,7 @@ namespace ClinicApp
         public MainFrm()
         {
             Text = DAL.System_Varibles._CULTURE == "ar" ? "العيادة" : "Clinic";
+            Size = new System.Drawing.Size(1260, 1000);
             WindowState = FormWindowState.Maximized;
             IsMdiContainer = true;
             MainMenuStrip = menu;
