@@ -237,26 +237,30 @@ namespace ClinicApp.Tests
             });
             var type = Box<ComboBox>(frm, "cbx_outType");
             Assert.Single(type.Items);
-            Box<DateTimePicker>(frm, "dtp_outDate").Value = new DateTime(2024, 3, 5);
             type.SelectedIndex = 0;
             Box<TextBox>(frm, "txt_outValue").Text = "250";
             Box<TextBox>(frm, "txt_Info").Text = "آذار";
             Assert.Equal(new[] { Label(1) }, Click(frm, "btn_save_Click"));
             Assert.Equal("2", Box<TextBox>(frm, "txt_outId").Text);
-            Assert.Equal("2024-03-05|إيجار|250|آذار", Cell("SELECT CONCAT(DATE(outDate),'|',vName,'|',value,'|',info) FROM ClinicOutLay JOIN PublicValues ON typeID=vID WHERE outID=1"));
+            Assert.Equal("إيجار|250|آذار", Cell("SELECT CONCAT(vName,'|',value,'|',info) FROM ClinicOutLay JOIN PublicValues ON typeID=vID WHERE outID=1 AND DATE(outDate)=CURDATE()"));
             main.Close();
 
-            var edit = Ui.Show(new AddClinicOutLay { form_mode = "update", outID = 1 });
-            Assert.Equal("250", Box<TextBox>(edit, "txt_outValue").Text);
-            Assert.Equal("إيجار", Box<ComboBox>(edit, "cbx_outType").Text);
-            Box<TextBox>(edit, "txt_outValue").Text = "300";
-            Assert.Equal(new[] { Label(2) }, Click(edit, "btn_save_Click"));
-            Assert.Equal(300, Convert.ToInt32(Cell("SELECT value FROM ClinicOutLay WHERE outID=1")));
-            edit.Close();
+            // the accounts screen opens the double-clicked expense for update and shows it refreshed
+            var accounts = Open<VisitPaymentsShowFrm>("clinicAccountsItem", out main);
+            var grid = Grid(accounts, "dgv_ClinicOutLay");
+            Ui.Run(() => Ui.Call(accounts, "dgv_ClinicOutLay_CellDoubleClick", grid, new DataGridViewCellEventArgs(0, 0)), edit =>
+            {
+                Assert.Equal("250", Box<TextBox>(edit, "txt_outValue").Text);
+                Assert.Equal("إيجار", Box<ComboBox>(edit, "cbx_outType").Text);
+                Box<TextBox>(edit, "txt_outValue").Text = "300";
+                Assert.Equal(new[] { Label(2) }, Click(edit, "btn_save_Click"));
+            });
+            Assert.Equal("300", grid.Rows[0].Cells["value"].Value);
+            main.Close();
         }
 
         [Fact]
-        public void Expenses_MissingTypeOrValueRefused()
+        public void Expenses_MissingTypeOrValueRefused_AlsoAfterASave()
         {
             Db.Clear("ClinicOutLay");
             OutLayTypes("إيجار");
@@ -266,7 +270,12 @@ namespace ClinicApp.Tests
             Box<ComboBox>(frm, "cbx_outType").SelectedIndex = 0;
             Box<TextBox>(frm, "txt_outValue").Text = "";
             Assert.Equal(new[] { Label(249) }, Click(frm, "btn_save_Click"));
-            Assert.Equal(0, ClinicOutLay.GetClinicOutLayCount());
+            Box<TextBox>(frm, "txt_outValue").Text = "250";
+            Assert.Equal(new[] { Label(1) }, Click(frm, "btn_save_Click"));
+            // the saved expense's type is not carried into the next one
+            Box<TextBox>(frm, "txt_outValue").Text = "100";
+            Assert.Equal(new[] { Label(397) }, Click(frm, "btn_save_Click"));
+            Assert.Equal(1, ClinicOutLay.GetClinicOutLayCount());
             main.Close();
         }
 

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ClinicApp.Ophthalmology.DBC;
 using ClinicApp.PL;
@@ -101,6 +103,7 @@ namespace ClinicApp.Tests
             ((OphthalVisitFrm)frm).videoUrl = "last.mp4";
             Press(frm, Keys.F10);
             Assert.All(typed, b => Assert.Equal("", Box(frm, b).Text));
+            Assert.Null(Ui.Get<ComboBox>(frm, "cbx_LensesType").SelectedValue);
             Assert.Equal("", ((OphthalVisitFrm)frm).videoUrl);
 
             // two forms on the same new number: the first saves and closes, the second is refused
@@ -147,11 +150,16 @@ namespace ClinicApp.Tests
                 Assert.Empty(Click(frm, h, d => opened.Add(d.GetType().Name)));
             Assert.Equal(new[] { "SurgeryFrm", "VisitPaymentFrm", "VisitAnalysisFrm", "VisitReviewFrm", "VisitAikoFrm", "VideoShowFrm", "VisitPerscriptionFrm", "AnalysisRequestFrm" }, opened);
 
-            // the eye-image request: tick the first image type, name the doctor, print (preview)
+            // the eye-image request: tick the first and fourth image types, name the doctor, print (preview)
             Click(frm, "btn_openEyeImageRequest_Click", d =>
             {
                 var grid = Ui.Get<DataGridView>(d, "dgv_imgs");
-                Ui.Call(d, "dgv_imgs_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["select"].Index, 0));
+                foreach (int row in new[] { 0, 3 })
+                {
+                    Rectangle r = grid.GetCellDisplayRectangle(grid.Columns["select"].Index, row, false);
+                    foreach (string m in new[] { "OnMouseDown", "OnMouseUp", "OnClick", "OnMouseClick" })   // a click as the grid takes it
+                        typeof(Control).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0) });
+                }
                 Ui.Get<TextBox>(d, "txt_docName").Text = "د. هاني";
                 Ui.Run(() => Ui.Call(d, "btn_perPrint_Click", null, EventArgs.Empty));
             });
@@ -159,6 +167,7 @@ namespace ClinicApp.Tests
             Assert.Contains("PatientName_param: سامي", Shown(view));
             Assert.Contains("DoctorName_param: د. هاني", Shown(view));
             Assert.Contains("| تصوير مقطعي للشبكية OCT |", Shown(view));
+            Assert.Contains("| الساحة البصرية |", Shown(view));
             Assert.DoesNotContain("تصوير قاع العين", Shown(view));
             view.Close();
             frm.Close();

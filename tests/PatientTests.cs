@@ -47,6 +47,8 @@ namespace ClinicApp.Tests
             Assert.True(frm.IsDisposed);
             Assert.Equal("سامر|2|1|2", Cell("SELECT CONCAT(fullName,'|',family,'|',state,'|',city) FROM Patient WHERE pID=1"));
 
+            // what the visit forms keep on the patient stays when the card saves
+            TransDB.Instance.ExecuteTrans("UPDATE Patient SET blood='A+', sensitive='بنسلين', isSomke=1, tag='زوج', otherprops='<x/>' WHERE pID=1");
             frm = Open("update", 1);
             Assert.Equal("سامر", frm.txt_patName.Text);
             Assert.Equal(2, Ui.Get<ComboBox>(frm, "cbx_city").SelectedValue);
@@ -55,6 +57,7 @@ namespace ClinicApp.Tests
             Ui.Get<ComboBox>(frm, "cbx_city").SelectedValue = 3;
             Assert.Equal(new[] { Label(2) }, Ui.Run(() => Save(frm)));
             Assert.Equal("سامر علي|2|2|3", Cell("SELECT CONCAT(fullName,'|',family,'|',state,'|',city) FROM Patient WHERE pID=1"));
+            Assert.Equal("A+|بنسلين|1|زوج|<x/>", Cell("SELECT CONCAT(blood,'|',sensitive,'|',isSomke,'|',tag,'|',otherprops) FROM Patient WHERE pID=1"));
 
             // F10 starts a new patient with nothing of the last one chosen
             Ui.Call(frm, "PatientFrm_KeyDown", frm, new KeyEventArgs(Keys.F10));

@@ -69,6 +69,8 @@ namespace ClinicApp.Tests
             subType.SelectedValue = 1;
             Assert.Equal(new[] { Label(1) }, Ui.Run(() => Ui.Call(frm, "btn_save_Click", null, EventArgs.Empty)));
             Assert.Equal("رئة", grid.Rows[0].Cells["subName"].Value);
+            Ui.Get<TextBox>(frm, "txt_pName").Text = "اللون";   // the saved one's sub-type is not kept
+            Assert.Equal(new[] { Label(325) }, Ui.Run(() => Ui.Call(frm, "btn_save_Click", null, EventArgs.Empty)));
 
             ClickRow(frm, "dgv_prop", "dgv_prop_MouseDown", 0);
             Ui.Get<TextBox>(frm, "txt_pName").Text = "الشكل";

@@ -73,6 +73,8 @@ namespace ClinicApp.PL
                 // run after this.
                 if (ctrl is TextBox || ctrl is ComboBox) { ((Control)ctrl).Text = string.Empty; }
             }
+            // Clearing the text can leave the type chosen, so the choice is cleared too.
+            cbx_outType.SelectedIndex = -1;
         }
 
         private void InstanceItemObject(DBC.ClinicOutLay _out)

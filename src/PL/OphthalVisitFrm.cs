@@ -343,6 +343,8 @@ namespace ClinicApp.PL
                     ((Control)a).Text = string.Empty;
                 }
             }
+            // Clearing the text can leave the lens type chosen, so the choice is cleared too.
+            this.cbx_LensesType.SelectedIndex = -1;
             this.txt_VisualCapabilitiesL.Focus();
         }
         /// <summary>

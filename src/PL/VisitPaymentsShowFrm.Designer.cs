@@ -877,6 +877,7 @@ namespace ClinicApp.PL
             this.dgv_ClinicOutLay.Size = new System.Drawing.Size(1062, 506);
             this.dgv_ClinicOutLay.TabIndex = 0;
             this.dgv_ClinicOutLay.TabStop = false;
+            this.dgv_ClinicOutLay.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgv_ClinicOutLay_CellDoubleClick);
             // 
             // tabPage_Clinic
             // 

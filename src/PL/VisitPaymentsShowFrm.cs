@@ -295,6 +295,20 @@ namespace ClinicApp.PL
 
             ts_rowsCount.Text = tlt.GetTextLabel(264) + dgv_ClinicOutLay.Rows.Count.ToString();
         }
+
+        /// <summary>Opens the double-clicked expense for update, after the form's CheckDemo(), and refreshes the lists when it closes.</summary>
+        private void dgv_ClinicOutLay_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0) return;
+            AddClinicOutLay frm = new AddClinicOutLay { form_mode = "update", outID = Convert.ToInt32(dgv_ClinicOutLay.Rows[e.RowIndex].Cells["outID"].Value) };
+            frm.CheckDemo();
+            if (frm.IsDisposed) return;
+            this.Opacity = 0.75;
+            frm.ShowDialog();
+            this.Opacity = 1;
+            FillOutLayDgvData();
+            FillClinicDgvData();
+        }
         private string[] SetOutlayFilterParams()
         {
            // "typeID", "year", "month", "dateFrom", "dateTo"

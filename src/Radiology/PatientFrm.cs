@@ -153,8 +153,9 @@ namespace ClinicApp.Radiology
                 pat.Email = txt_email.Text;
                 pat.Info = txt_patInfo.Text;
 
-                // This form has no controls for these fields. They are written as blank or false
-                // on every save, including updates.
+                // This form has no controls for these fields, which the visit forms fill. A new
+                // patient starts with them blank or false; an update keeps the stored values.
+                if (form_mode != "New") return;
                 pat.Blood = "";
                 pat.PreSmoke = false;
                 pat.IsSomke = false;
@@ -399,7 +400,7 @@ namespace ClinicApp.Radiology
                     case "update":
                         {
 
-                            ClinicApp.DBC.Patient pat = new ClinicApp.DBC.Patient();
+                            ClinicApp.DBC.Patient pat = ClinicApp.DBC.Patient.GetPatientById(Convert.ToInt32(txt_patId.Text)) ?? new ClinicApp.DBC.Patient();
                             InstanceItemObject(pat);
                             if (pat.Is_Valid)
                             {

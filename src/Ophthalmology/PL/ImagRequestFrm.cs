@@ -43,6 +43,8 @@ namespace ClinicApp.Ophthalmology.PL
             DataGridViewCheckBoxColumn cm_select = new DataGridViewCheckBoxColumn();
             cm_select.HeaderText = tlt.GetTextLabel(140);
             cm_select.Name = "select";
+            // Read-only, so that a click ticks or unticks only through dgv_imgs_CellClick.
+            cm_select.ReadOnly = true;
 
             dgv_imgs.Columns.Add("searchId", "");
             dgv_imgs.Columns["searchId"].Visible = false;

@@ -112,11 +112,12 @@ namespace ClinicApp.Radiology.PL
             {
                 if (ctr is TextBox || ctr is ComboBox)
                 {
-                    // Clearing Text on a bound ComboBox also drops its selection, so after a reset
-                    // SelectedValue is null and InstanceItemObject stores SubID -1.
                     ctr.Text = string.Empty;
                 }
             }
+            // Clearing the text can leave the sub-type chosen, so the choice is cleared too: after
+            // a reset SelectedValue is null and InstanceItemObject stores SubID -1.
+            cbx_subType.SelectedIndex = -1;
             // Resetting the fields always goes back to add mode, so after a delete or a refresh
             // the next save inserts a new row.
             propId_NewUpdate = -1;
