@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ClinicApp.EarNoseThroat.DBC;
 using ClinicApp.EarNoseThroat.PL;
@@ -86,6 +87,40 @@ namespace ClinicApp.Tests
             Assert.Equal("", Ui.Get<TextBox>(frm, "txt_visOffers").Text);
             Ui.Get<TextBox>(frm, "txt_visId").Text = "0";
             Assert.Equal(new[] { Label(15) }, Key(frm, Keys.F8));
+            frm.Close();
+        }
+
+        [Fact]
+        public void WordsOfAVisit_AreOfferedInTheNext()
+        {
+            Reset();
+            var frm = Open("New", PatID.ToString());
+            Ui.Get<TextBox>(frm, "txt_visStory").Text = "صداع";
+            Ui.Get<TextBox>(frm, "txt_visDiagnosis").Text = "التهاب";
+            Assert.Equal(new[] { Label(1) }, Key(frm, Keys.F8));
+            var story = Ui.Get<TextBox>(frm, "txt_visStory");
+            story.Text = "صد";
+            story.SelectionStart = 2;
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(story, new object[] { new KeyEventArgs(Keys.Control | Keys.Space) });
+            Assert.Equal(new object[] { "صداع" }, frm.Controls.OfType<ListBox>().Single(l => l.Visible).Items.Cast<object>());
+            frm.Close();
+        }
+
+        [Fact]
+        public void UpdateVisit_KeepingTheStoredVideo_KeepsIt()
+        {
+            Reset();
+            var frm = Open("New", PatID.ToString());
+            string vID = Ui.Get<TextBox>(frm, "txt_visId").Text;
+            Ui.Get<TextBox>(frm, "txt_visDiagnosis").Text = "التهاب";
+            Assert.Equal(new[] { Label(1) }, Key(frm, Keys.F8));
+            frm.Close();
+            string video = "Visits/" + vID + " " + DateTime.Now.ToString("yy-MM-dd") + "/endoscopy.mp4";
+            System.IO.File.WriteAllText(video, "video");
+            frm = Open("update", PatID.ToString(), vID);
+            Click(frm, "btn_openVisitEndoscopyFrm_Click", v => Ui.Call(v, "btn_save_Click", null, EventArgs.Empty));
+            Assert.Equal(new[] { Label(2) }, Key(frm, Keys.F8));
+            Assert.Equal("video", System.IO.File.ReadAllText(video));
             frm.Close();
         }
 

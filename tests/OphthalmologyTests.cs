@@ -209,6 +209,23 @@ namespace ClinicApp.Tests
         }
 
         [Fact]
+        public void UpdateVisit_ImagePickedBeforeTheDetailsReport_AndTheKeptVideo_StayInItsFolder()
+        {
+            SaveVisit();
+            string folder = "Visits/1 " + DateTime.Now.ToString("yy-MM-dd");
+            File.WriteAllText(folder + "/endoscopy.mp4", "video");
+            File.WriteAllBytes("picked.png", new byte[] { 1 });
+            Form frm = Open("update", "1", "1");
+            Click(frm, "btn_openVisitAikoFrm_Click", d => ((VisitAikoFrm)d).ImagesPathList.Add(new ClinicApp.DBC.picInfo { file = Path.GetFullPath("picked.png"), tag = 1 }));
+            Click(frm, "btn_visitDetailsRepot_Click");
+            Click(frm, "btn_openVisitEndoscopyFrm_Click", v => Ui.Call(v, "btn_save_Click", null, EventArgs.Empty));   // the stored video, kept
+            Assert.Equal(new[] { Label(2) }, Press(frm, Keys.F8));
+            Assert.True(File.Exists(folder + "/picked.png"));
+            Assert.Equal("video", File.ReadAllText(folder + "/endoscopy.mp4"));
+            frm.Close();
+        }
+
+        [Fact]
         public void Export_WritesTheVisitToASpreadsheetFile()
         {
             SaveVisit();

@@ -173,6 +173,22 @@ namespace ClinicApp.Tests
         }
 
         [Fact]
+        public void UpdateVisit_KeepingTheStoredVideo_KeepsIt()
+        {
+            var frm = Open("New", "1");
+            FillVisit(frm);
+            Assert.Equal(new[] { Label(1) }, Click(frm, "btn_save_Click"));
+            frm.Close();
+            string video = "./Visits/1 " + DateTime.Today.ToString("yy-MM-dd") + "/1 endoscopy.mp4";
+            File.WriteAllText(video, "video");
+            frm = Open("update", "1", "1");
+            Click(frm, "btn_openVisitEndoscopyFrm_Click", v => Ui.Call(v, "btn_save_Click", null, EventArgs.Empty));
+            Assert.Equal(new[] { Label(2) }, Click(frm, "btn_save_Click"));
+            Assert.Equal("video", File.ReadAllText(video));
+            frm.Close();
+        }
+
+        [Fact]
         public void EnglishLabels_WhenCultureIsEn()
         {
             System_Varibles._CULTURE = "en";

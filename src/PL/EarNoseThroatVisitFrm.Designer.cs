@@ -295,6 +295,7 @@ namespace ClinicApp.PL
             this.txt_visTreatment.Name = "txt_visTreatment";
             this.txt_visTreatment.Size = new System.Drawing.Size(365, 43);
             this.txt_visTreatment.TabIndex = 15;
+            this.txt_visTreatment.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_visStory_KeyDown);
             this.txt_visTreatment.Tag = "3";
             // 
             // txt_visDiagnosis
@@ -307,6 +308,7 @@ namespace ClinicApp.PL
             this.txt_visDiagnosis.Name = "txt_visDiagnosis";
             this.txt_visDiagnosis.Size = new System.Drawing.Size(365, 43);
             this.txt_visDiagnosis.TabIndex = 14;
+            this.txt_visDiagnosis.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_visStory_KeyDown);
             this.txt_visDiagnosis.Tag = "2";
             // 
             // txt_visStory
@@ -319,6 +321,7 @@ namespace ClinicApp.PL
             this.txt_visStory.Name = "txt_visStory";
             this.txt_visStory.Size = new System.Drawing.Size(365, 43);
             this.txt_visStory.TabIndex = 13;
+            this.txt_visStory.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_visStory_KeyDown);
             this.txt_visStory.Tag = "1";
             // 
             // txt_visOffers
@@ -331,6 +334,7 @@ namespace ClinicApp.PL
             this.txt_visOffers.Name = "txt_visOffers";
             this.txt_visOffers.Size = new System.Drawing.Size(365, 43);
             this.txt_visOffers.TabIndex = 12;
+            this.txt_visOffers.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_visStory_KeyDown);
             this.txt_visOffers.Tag = "0";
             // 
             // dtp_visDate

@@ -390,6 +390,10 @@ namespace ClinicApp.PL
                         }
                     }
                 }
+                // The stored video handed back by the viewer is kept as it is: neither deleted
+                // nor copied onto itself.
+                if (!string.IsNullOrEmpty(videoUrl) && videoUrl != "del" && Path.GetFullPath(videoUrl) == Path.GetFullPath(path + "/" + Path.GetFileName(videoUrl)))
+                    videoUrl = "";
                 // Step 4: Delete Old Video File 
                 if (form_mode == "update")
                 {
@@ -1479,6 +1483,12 @@ namespace ClinicApp.PL
         #region Complaint HandWriting Text
         private void txt_visStory_KeyDown(object sender, KeyEventArgs e)
         {
+            // The saved words of the box that received the key are offered; Ctrl+Space opens the
+            // menu.
+            txtBox = sender as TextBox;
+            autocompleteMenu1.SetAutocompleteItems(new DynamicCollection(txtBox));
+            if (e.Control && e.KeyCode == Keys.Space)
+                autocompleteMenu1.Show(txtBox, true);
         }
 
 
@@ -1686,10 +1696,6 @@ namespace ClinicApp.PL
                 // check, so case does not matter; ".PNG" matches "*.PNG,".
                 imagePattern += "*.JPG";
 
-                // Side effect: imagesPathList is replaced by a new empty list on every call, even
-                // when the path is empty or missing. Images picked in the images dialog but not
-                // yet saved are then no longer passed to SaveImagesVideo.
-                this.imagesPathList = new List<picInfo>();
                 int index = 1;
 
                 if (!String.IsNullOrEmpty(path) && Directory.Exists(path))

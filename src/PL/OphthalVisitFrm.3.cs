@@ -449,8 +449,6 @@ namespace ClinicApp.PL
                     imagePattern += "*." + ici.FormatDescription + ",";
 
                 imagePattern += "*.JPG";
-                // imagesPathList is reset on every call, even when the folder is empty or missing.
-                imagesPathList = new List<picInfo>();
                 int cnt = 1;
                 // A missing or empty path gives a table with its columns set up and no rows.
                 if (!String.IsNullOrEmpty(path) && Directory.Exists(path))

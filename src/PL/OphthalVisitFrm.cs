@@ -518,6 +518,10 @@ namespace ClinicApp.PL
                         }
                     }
                 }
+                // The stored video handed back by the viewer is kept as it is: neither deleted
+                // nor copied onto itself.
+                if (!string.IsNullOrEmpty(videoUrl) && videoUrl != "del" && Path.GetFullPath(videoUrl) == Path.GetFullPath(path + "/" + Path.GetFileName(videoUrl)))
+                    videoUrl = "";
                 // The old video is looked for only when updating a visit.
                 if (form_mode == "update")
                 {

@@ -359,8 +359,6 @@ namespace ClinicApp.Women.PL
                 }
                 imagePattern += "*.JPG";
 
-                // imagesPathList is reset on every call.
-                imagesPathList = new List<picInfo>();
                 int i = 1;
                 if (!string.IsNullOrEmpty(path) && Directory.Exists(path))
                 {

@@ -794,6 +794,10 @@ namespace ClinicApp.Women.PL
                     }
                 }
 
+                // The stored video handed back by the viewer is kept as it is: neither deleted
+                // nor copied onto itself.
+                if (!string.IsNullOrEmpty(videoUrl) && videoUrl != "del" && Path.GetFullPath(videoUrl) == Path.GetFullPath(path + "/" + Path.GetFileName(videoUrl)))
+                    videoUrl = "";
                 if (form_mode == "update")
                 {
                     string videoPattern = "";
