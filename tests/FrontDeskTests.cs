@@ -263,16 +263,17 @@ namespace ClinicApp.Tests
         public void Expenses_MissingTypeOrValueRefused_AlsoAfterASave()
         {
             Db.Clear("ClinicOutLay");
-            OutLayTypes("إيجار");
+            OutLayTypes("إيجار", "كهرباء");
             var frm = Open<AddClinicOutLay>("newClinicOutLayItem", out MainFrm main);
             Box<TextBox>(frm, "txt_outValue").Text = "250";
             Assert.Equal(new[] { Label(397) }, Click(frm, "btn_save_Click"));
-            Box<ComboBox>(frm, "cbx_outType").SelectedIndex = 0;
+            Box<ComboBox>(frm, "cbx_outType").SelectedIndex = 1;
             Box<TextBox>(frm, "txt_outValue").Text = "";
             Assert.Equal(new[] { Label(249) }, Click(frm, "btn_save_Click"));
             Box<TextBox>(frm, "txt_outValue").Text = "250";
             Assert.Equal(new[] { Label(1) }, Click(frm, "btn_save_Click"));
-            // the saved expense's type is not carried into the next one
+            // the saved expense's type (the second) is not carried into the next one
+            Assert.Equal(-1, Box<ComboBox>(frm, "cbx_outType").SelectedIndex);
             Box<TextBox>(frm, "txt_outValue").Text = "100";
             Assert.Equal(new[] { Label(397) }, Click(frm, "btn_save_Click"));
             Assert.Equal(1, ClinicOutLay.GetClinicOutLayCount());

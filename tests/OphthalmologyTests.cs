@@ -96,10 +96,12 @@ namespace ClinicApp.Tests
             Assert.All(Boxes, b => Assert.Equal(b.Substring(4), typeof(VisitEyeProps).GetField(b.Substring(4)).GetValue(props)));
             Assert.Equal("2", props.LensesType);
             Assert.Equal(1, Convert.ToInt32(TransDB.Instance.SelectScaler("SELECT COUNT(*) FROM VisitPayment WHERE VID=1")));
-            // the form goes on with the next visit; F10 clears what was typed
+            // the form goes on with the next visit, the saved lens type (the second) not chosen; F10 clears what was typed
             Assert.Equal("2", Box(frm, "txt_visId").Text);
+            Assert.Equal(-1, Ui.Get<ComboBox>(frm, "cbx_LensesType").SelectedIndex);
             string[] typed = { "txt_visStory", "txt_VisualCapabilitiesL", "txt_NearRIpd" };
             foreach (string b in typed) Box(frm, b).Text = "x";
+            Ui.Get<ComboBox>(frm, "cbx_LensesType").SelectedValue = 2;
             ((OphthalVisitFrm)frm).videoUrl = "last.mp4";
             Press(frm, Keys.F10);
             Assert.All(typed, b => Assert.Equal("", Box(frm, b).Text));

@@ -59,19 +59,22 @@ namespace ClinicApp.Tests
         public void SubTypeProperties_AddEditDelete_AndRefusals()
         {
             Db.Clear("RadImagProp", "RadImageSubTypeProp", "RadImageSubType");
-            TransDB.Instance.ExecuteTrans("INSERT INTO RadImageSubType VALUES (1, 1, 'رئة')");
+            TransDB.Instance.ExecuteTrans("INSERT INTO RadImageSubType VALUES (1, 1, 'رئة'), (2, 1, 'قلب')");
             var frm = Ui.Show(new RadImageSubTypePropManagementFrm());
             var grid = Ui.Get<DataGridView>(frm, "dgv_prop");
             var subType = Ui.Get<ComboBox>(frm, "cbx_subType");
 
             Ui.Get<TextBox>(frm, "txt_pName").Text = "الحجم";
             Assert.Equal(new[] { Label(325) }, Ui.Run(() => Ui.Call(frm, "btn_save_Click", null, EventArgs.Empty)));
-            subType.SelectedValue = 1;
+            subType.SelectedValue = 2;
             Assert.Equal(new[] { Label(1) }, Ui.Run(() => Ui.Call(frm, "btn_save_Click", null, EventArgs.Empty)));
-            Assert.Equal("رئة", grid.Rows[0].Cells["subName"].Value);
+            Assert.Equal("قلب", grid.Rows[0].Cells["subName"].Value);
             Ui.Get<TextBox>(frm, "txt_pName").Text = "اللون";   // the saved one's sub-type is not kept
             Assert.Equal(new[] { Label(325) }, Ui.Run(() => Ui.Call(frm, "btn_save_Click", null, EventArgs.Empty)));
 
+            ClickRow(frm, "dgv_prop", "dgv_prop_MouseDown", 0);
+            Ui.Call(frm, "btn_new_Click", null, EventArgs.Empty);   // New leaves no sub-type (the second was shown)
+            Assert.Equal(-1, subType.SelectedIndex);
             ClickRow(frm, "dgv_prop", "dgv_prop_MouseDown", 0);
             Ui.Get<TextBox>(frm, "txt_pName").Text = "الشكل";
             Assert.Equal(new[] { Label(2) }, Ui.Run(() => Ui.Call(frm, "btn_save_Click", null, EventArgs.Empty)));

@@ -73,7 +73,9 @@ namespace ClinicApp.PL
                 // run after this.
                 if (ctrl is TextBox || ctrl is ComboBox) { ((Control)ctrl).Text = string.Empty; }
             }
-            // Clearing the text can leave the type chosen, so the choice is cleared too.
+            // Clearing the text leaves a bound box's choice in place; a bound box's first -1 can
+            // stop at the first item, so it is set twice.
+            cbx_outType.SelectedIndex = -1;
             cbx_outType.SelectedIndex = -1;
         }
 

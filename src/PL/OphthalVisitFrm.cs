@@ -343,7 +343,9 @@ namespace ClinicApp.PL
                     ((Control)a).Text = string.Empty;
                 }
             }
-            // Clearing the text can leave the lens type chosen, so the choice is cleared too.
+            // Clearing the text leaves a bound box's choice in place; a bound box's first -1 can
+            // stop at the first item, so it is set twice.
+            this.cbx_LensesType.SelectedIndex = -1;
             this.cbx_LensesType.SelectedIndex = -1;
             this.txt_VisualCapabilitiesL.Focus();
         }

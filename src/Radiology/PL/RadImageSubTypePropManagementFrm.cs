@@ -115,8 +115,10 @@ namespace ClinicApp.Radiology.PL
                     ctr.Text = string.Empty;
                 }
             }
-            // Clearing the text can leave the sub-type chosen, so the choice is cleared too: after
-            // a reset SelectedValue is null and InstanceItemObject stores SubID -1.
+            // Clearing the text leaves a bound box's choice in place; a bound box's first -1 can
+            // stop at the first item, so it is set twice. After a reset SelectedValue is null and
+            // InstanceItemObject stores SubID -1.
+            cbx_subType.SelectedIndex = -1;
             cbx_subType.SelectedIndex = -1;
             // Resetting the fields always goes back to add mode, so after a delete or a refresh
             // the next save inserts a new row.
