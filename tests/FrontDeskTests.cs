@@ -25,6 +25,8 @@ namespace ClinicApp.Tests
         static List<string> Click(Form f, string handler, Action<Form> onDialog = null) { return Ui.Run(() => Ui.Call(f, handler, null, EventArgs.Empty), onDialog); }
         static T Box<T>(Form f, string name) { return Ui.Get<T>(f, name); }
         static DataGridView Grid(Form f, string name) { return Ui.Get<DataGridView>(f, name); }
+        /// <summary>A key pressed while the control has focus, as its window receives it.</summary>
+        static void Press(Control c, Keys key) { typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { Message.Create(c.Handle, 0x100, (IntPtr)key, IntPtr.Zero) }); }
         static void Key(Control c, char key) { typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { new KeyPressEventArgs(key) }); }
 
         /// <summary>The main window and the form its menu item opened.</summary>
@@ -266,7 +268,7 @@ namespace ClinicApp.Tests
             OutLayTypes("إيجار", "كهرباء");
             var frm = Open<AddClinicOutLay>("newClinicOutLayItem", out MainFrm main);
             Box<TextBox>(frm, "txt_outValue").Text = "250";
-            Assert.Equal(new[] { Label(397) }, Click(frm, "btn_save_Click"));
+            Assert.Equal(new[] { Label(397) }, Ui.Run(() => Press(Box<TextBox>(frm, "txt_outValue"), Keys.F8)));   // F8 typed in a box saves
             Box<ComboBox>(frm, "cbx_outType").SelectedIndex = 1;
             Box<TextBox>(frm, "txt_outValue").Text = "";
             Assert.Equal(new[] { Label(249) }, Click(frm, "btn_save_Click"));

@@ -153,7 +153,10 @@ namespace ClinicApp.PL
             // The form is dimmed while the modal types dialog is open and restored once it
             // returns.
             Opacity = 0.75;
-            new ValuesManagementFrm() { form_type = "OutLayType" }.ShowDialog();
+            using (ValuesManagementFrm typesFrm = new ValuesManagementFrm() { form_type = "OutLayType" })
+            {
+                typesFrm.ShowDialog();
+            }
             Opacity = 1;
             // Rebinding after the dialog closes shows any types that were added or renamed there,
             // but it also drops the current selection.
@@ -592,6 +595,7 @@ namespace ClinicApp.PL
             this.ClientSize = new System.Drawing.Size(387, 304);
             this.Controls.Add(this.gbx_main);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.MaximizeBox = false;
             this.Name = "AddClinicOutLay";
