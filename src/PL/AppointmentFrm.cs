@@ -171,6 +171,7 @@ namespace ClinicApp.PL
 
                 this.dgv_app.Columns["aState"].Visible = true;
                 this.dgv_app.Columns["vState"].Visible = true;
+                this.dgv_app.Columns["aPeriod"].Visible = true;
 
                 // Rows are rebuilt from scratch, and the running counter `rows` indexes the row
                 // just added. Any rows already in the grid would throw the indexing off, so they
@@ -199,7 +200,6 @@ namespace ClinicApp.PL
                         dgv_app.Rows[rows].DefaultCellStyle.BackColor = System_Varibles._Appointment_Row_Patient_Exist;
                         dgv_app.Rows[rows].Cells["pName"].Value = dr["fullName"].ToString();
                     }
-                    dgv_app.Rows[rows].Cells["pName"].Value = dr["pName"].ToString();
                     dgv_app.Rows[rows].Cells["aDate"].Value = (Convert.ToDateTime(dr["aDate"])).ToShortDateString();
                     dgv_app.Rows[rows].Cells["aTime"].Value = (Convert.ToDateTime(dr["aTime"])).ToShortTimeString();
                     if (Convert.ToInt32(dr["aPeriod"]) == 0)
@@ -301,8 +301,8 @@ namespace ClinicApp.PL
                 returnValue[0] += dr["objValue"].ToString();
             }
             // With zero or one status checked, the status column is hidden. FillDGV makes both
-            // status columns visible again before calling this, so the hiding lasts only for the
-            // current listing.
+            // status columns and the period column visible again before calling this, so the
+            // hiding lasts only for the current listing.
             if (this.ckxl_aStateSearch.CheckedItems.Count == 1 || this.ckxl_aStateSearch.CheckedItems.Count == 0)
             {
                 this.dgv_app.Columns["aState"].Visible = false;
@@ -719,8 +719,6 @@ namespace ClinicApp.PL
                 // Delete acts on the remembered clicked row, not on the keyboard-selected row.
                 this.deleteToolStripMenuItem.PerformClick();
             }
-            // Enter to tab key
-            AppointmentFrm_KeyDown(sender, e);
         }
         private void txt_patId_KeyPress(object sender, KeyPressEventArgs e)
         {
