@@ -704,6 +704,13 @@ namespace ClinicApp.PL
                     // the form and to most inputs.
                     btn_close.PerformClick();
                     break;
+                case Keys.Delete:
+                    // Delete never reaches KeyPress, so a month box is handed the Backspace that
+                    // clears it there.
+                    if (sender == cbx_month) cbx_month_KeyPress(sender, new KeyPressEventArgs((char)8));
+                    if (sender == cbx_outLayMonth) cbx_outLayMonth_KeyPress(sender, new KeyPressEventArgs((char)8));
+                    if (sender == cbx_clinicMonth) cbx_clinicMonth_KeyPress(sender, new KeyPressEventArgs((char)8));
+                    break;
                 default:
                     break;
 
@@ -719,9 +726,9 @@ namespace ClinicApp.PL
         {
             if (e.KeyChar != '\r' && e.KeyChar != '\t')
                 BL.MyTools.KeyPressEnter(sender, e);
-            // Backspace (8) or char 46 clears the month filter and refills the grid, so the list
-            // is shown for all months of the year.
-            if (e.KeyChar == (char)8 || e.KeyChar == (char)46)
+            // Backspace (8) clears the month filter and refills the grid, so the list is shown for
+            // all months of the year.
+            if (e.KeyChar == (char)8)
             {
                 cbx_month.Text = "";
                 FillDgvData();
@@ -779,7 +786,7 @@ namespace ClinicApp.PL
         {
             if (e.KeyChar != '\r' && e.KeyChar != '\t')
                 BL.MyTools.KeyPressEnter(sender, e);
-            if (e.KeyChar == (char)8 || e.KeyChar == (char)46)
+            if (e.KeyChar == (char)8)
             {
                 cbx_outLayMonth.Text = "";
                 FillOutLayDgvData();
@@ -841,7 +848,7 @@ namespace ClinicApp.PL
         {
             if (e.KeyChar != '\r' && e.KeyChar != '\t')
                 BL.MyTools.KeyPressEnter(sender, e);
-            if (e.KeyChar == (char)8 || e.KeyChar == (char)46)
+            if (e.KeyChar == (char)8)
             {
                 cbx_clinicMonth.Text = "";
                 FillClinicDgvData();
