@@ -78,9 +78,15 @@ namespace ClinicApp.Tests
             Ui.Get<TextBox>(frm, "txt_visOffers").Text = "ألم أذن";
             Ui.Get<TextBox>(frm, "txt_visDiagnosis").Text = "التهاب";
             int vID = Convert.ToInt32(Ui.Get<TextBox>(frm, "txt_visId").Text);
+            string video = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ent-new.mp4");
+            System.IO.File.WriteAllText(video, "video");
+            frm.videoUrl = video;
+            frm.EndoscopyInfo = "منظار";
             Assert.Equal(new[] { Label(1) }, Key(frm, Keys.F8));
             Assert.Equal("التهاب", TransDB.Instance.SelectScaler("SELECT diagnosis FROM Visit WHERE vID=@p0", vID));
             Assert.Equal((vID + 1).ToString(), Ui.Get<TextBox>(frm, "txt_visId").Text);
+            // the next visit starts without the saved visit's video and endoscopy text
+            Assert.Equal(new[] { "", null }, new[] { frm.videoUrl, frm.EndoscopyInfo });
 
             Ui.Get<TextBox>(frm, "txt_visOffers").Text = "x";
             Key(frm, Keys.F10);
@@ -112,15 +118,27 @@ namespace ClinicApp.Tests
             Reset();
             var frm = Open("New", PatID.ToString());
             string vID = Ui.Get<TextBox>(frm, "txt_visId").Text;
+            string dir = "Visits/" + vID + " " + DateTime.Now.ToString("yy-MM-dd");
+            if (System.IO.Directory.Exists(dir)) System.IO.Directory.Delete(dir, true);
             Ui.Get<TextBox>(frm, "txt_visDiagnosis").Text = "التهاب";
             Assert.Equal(new[] { Label(1) }, Key(frm, Keys.F8));
             frm.Close();
-            string video = "Visits/" + vID + " " + DateTime.Now.ToString("yy-MM-dd") + "/endoscopy.mp4";
+            string video = dir + "/endoscopy.mp4";
             System.IO.File.WriteAllText(video, "video");
             frm = Open("update", PatID.ToString(), vID);
             Click(frm, "btn_openVisitEndoscopyFrm_Click", v => Ui.Call(v, "btn_save_Click", null, EventArgs.Empty));
             Assert.Equal(new[] { Label(2) }, Key(frm, Keys.F8));
             Assert.Equal("video", System.IO.File.ReadAllText(video));
+
+            // a stored video with an upper-case extension is shown, and a new one replaces it
+            System.IO.File.Move(video, dir + "/ENDOSCOPY.MP4");
+            string shown = null;
+            Click(frm, "btn_openVisitEndoscopyFrm_Click", v => shown = ((VideoShowFrm)v).axWindowsMediaPlayer1.URL);
+            Assert.Equal("ENDOSCOPY.MP4", System.IO.Path.GetFileName(shown));
+            frm.videoUrl = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ent-new.mp4");
+            System.IO.File.WriteAllText(frm.videoUrl, "new");
+            Assert.Equal(new[] { Label(2) }, Key(frm, Keys.F8));
+            Assert.Equal(new[] { "ent-new.mp4" }, System.IO.Directory.GetFiles(dir).Select(System.IO.Path.GetFileName));
             frm.Close();
         }
 
@@ -187,6 +205,11 @@ namespace ClinicApp.Tests
                 "btn_openVisitReviewFrm_Click", "btn_openVisitAikoFrm_Click", "btn_openVisitPersFrm_Click", "btn_analysisRequist_Click" })
                 Assert.Empty(Click(frm, h, d => opened.Add(d.GetType().Name)));
             Assert.Equal(new[] { "SurgeryFrm", "VisitPaymentFrm", "VisitAnalysisFrm", "VisitReviewFrm", "VisitAikoFrm", "VisitPerscriptionFrm", "AnalysisRequestFrm" }, opened);
+
+            // with no printer, a Yes shows the visit report also when preview is off
+            System_Varibles._PRINT_PREVIEW = false;
+            Assert.Equal(new[] { Label(370) }, Click(frm, "btn_perPrint_Click"));
+            Application.OpenForms.OfType<CRReportView>().Single().Close();
 
             // the visit report (modeless preview) and the details report (modal preview)
             System_Varibles._PRINT_PREVIEW = true;

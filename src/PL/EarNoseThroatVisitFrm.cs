@@ -414,11 +414,11 @@ namespace ClinicApp.PL
                     }
 
                     // With formats such as mp4 and avi the pattern is "*.mp4,*.avi". A file
-                    // matches when its extension, e.g. ".mp4", occurs anywhere in that text, and
-                    // the comparison is case-sensitive. The search also descends into subfolders.
+                    // matches when its extension, e.g. ".mp4" or ".MP4", occurs anywhere in that
+                    // text, in any case. The search also descends into subfolders.
                     // Only the first match is deleted, and only when videoUrl is non-empty, so
                     // both "del" and a replacement remove it while an empty value keeps it.
-                    string[] old_Video_List = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories).Where(s => videoPattern.Contains(Path.GetExtension(s))).ToArray();
+                    string[] old_Video_List = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories).Where(s => videoPattern.ToLower().Contains(Path.GetExtension(s).ToLower())).ToArray();
                     if (old_Video_List.Length > 0)
                     {
 
@@ -1004,9 +1004,9 @@ namespace ClinicApp.PL
         private void btn_perPrint_Click(object sender, EventArgs e)
         {
             // notHavePrinter is true when printing should go ahead: a printer is installed, or the
-            // user answers Yes. Here, preview versus printer depends only on _PRINT_PREVIEW, also
-            // after that Yes. The report uses the form's current, possibly unsaved, values, read
-            // through InstanceItemObject and InstancePatientObject.
+            // user answers Yes. After that Yes the viewer is shown, as with _PRINT_PREVIEW. The
+            // report uses the form's current, possibly unsaved, values, read through
+            // InstanceItemObject and InstancePatientObject.
             bool notHavePrinter = false;
 
             try
@@ -1104,7 +1104,7 @@ namespace ClinicApp.PL
 
 
 
-                            if (System_Varibles._PRINT_PREVIEW)
+                            if (System_Varibles._PRINT_PREVIEW || PrinterSettings.InstalledPrinters.Count == 0)
                             {
                                 CRReportView report = new CRReportView();
                                 report._report = rptCR;
@@ -1307,7 +1307,7 @@ namespace ClinicApp.PL
                             // below shows it and nothing further happens.
                             if (!string.IsNullOrEmpty(path))
                             {
-                                string[] old_Video_List = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories).Where(s => videoExtensions.Contains(Path.GetExtension(s))).ToArray();
+                                string[] old_Video_List = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories).Where(s => videoExtensions.ToLower().Contains(Path.GetExtension(s).ToLower())).ToArray();
                                 if (old_Video_List.Length > 0)
                                 {
 
@@ -1448,15 +1448,19 @@ namespace ClinicApp.PL
                     btn_export.Enabled = false;
                     // The Excel export runs on a separate thread while MyTools.WaitPleaseMsg
                     // occupies the UI thread. btn_export stays disabled until the worker
-                    // re-enables it through BeginInvoke, since controls may only be changed on the
-                    // thread that created them. A Thread created this way is a foreground thread,
-                    // so the process does not exit until the export finishes.
+                    // re-enables it through BeginInvoke, since controls may only be read or changed
+                    // on the thread that created them; their texts are therefore taken here, and an
+                    // export error is shown back on this thread. A Thread created this way is a
+                    // foreground thread, so the process does not exit until the export finishes.
+                    string patId = txt_patId.Text, patIdLabel = lbl_patId.Text, patName = txt_patName.Text, patNameLabel = lbl_patName.Text, title = this.Text;
                     ThreadStart tjob = delegate ()
                     {
-                        
-                        ExportToExcel.DrowVisitDetailsMultiGrid(dgv_visitShow, txt_patId.Text, lbl_patId.Text, txt_patName.Text, lbl_patName.Text, this.Text);
+                        Exception error = null;
+                        try { ExportToExcel.DrowVisitDetailsMultiGrid(dgv_visitShow, patId, patIdLabel, patName, patNameLabel, title); }
+                        catch (Exception ex) { error = ex; }
                         this.BeginInvoke(new Action(() =>
                         {
+                            if (error != null) MyTools.ShowError(error);
                             btn_export.Enabled = true;
                         }));
                     };
@@ -1710,12 +1714,12 @@ namespace ClinicApp.PL
                         String pathi = "file:\\" + "\\" + Path.GetFullPath(file);
                         row["imagePath"] = pathi;
                         //--
-                        FileStream fs = new FileStream(Path.GetFullPath(file), FileMode.Open);
+                        FileStream fs = new FileStream(Path.GetFullPath(file), FileMode.Open, FileAccess.Read);
                         BinaryReader br = new BinaryReader(fs);
                         Byte[] imger = new Byte[(fs.Length + 1)];
-                        imger = br.ReadBytes(Convert.ToInt32(fs.Length));
-                        // Closing the BinaryReader also closes fs.
-                        br.Close();
+                        // Closing the BinaryReader also closes fs, also when reading fails.
+                        try { imger = br.ReadBytes(Convert.ToInt32(fs.Length)); }
+                        finally { br.Close(); }
 
                         row["image"] = imger;
                         //--

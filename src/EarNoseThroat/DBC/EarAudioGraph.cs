@@ -518,13 +518,13 @@ namespace ClinicApp.EarNoseThroat.DBC
                         query += ", machine='" + SqlText(_audio.Machine) + "'";
                         query += ", tester='" + SqlText(_audio.Tester) + "'";
                         query += ", info='" + SqlText(_audio.Info) + "' ";
-                  // _id picks the row to change, while aID in SET may give it a new id; the shapes
-                  // below use the new AID.
+                  // _id picks the row to change, while aID in SET may give it a new id; the old
+                  // id's points are removed and the new ones are added under the new AID.
                   query += " WHERE aID = " + _id + " ; ";
 
                   // Old points are removed before the new ones are added so the list is replaced,
                   // not appended to.
-                  query += _audio.Drawingshapes.DeleteShapesByGraphID_query(_audio.AID);
+                  query += _audio.Drawingshapes.DeleteShapesByGraphID_query(_id);
                   query += _audio.Drawingshapes.AddShapes_query(_audio.AID);   
                 }
                 return query;

@@ -55,13 +55,12 @@ namespace ClinicApp.EarNoseThroat.DBC
             try
             {
                 VisitEarNoseThrostProps temp;
-                string query = "SELECT * FROM Visit WHERE pID=" + _pId;
+                string query = "SELECT * FROM Visit WHERE pID=" + _pId + " ORDER BY vID";
                 dt = TransDB.Instance.SelectDataTable(query);
                 if (dt.Rows.Count > 0)
                 {
-                    // Relies on this second query returning rows in the same order as the first,
-                    // since rows are matched by index.
-                    query = "SELECT otherProps FROM Visit WHERE pID=" + _pId;
+                    // Rows are matched by index, so both queries return them in vID order.
+                    query = "SELECT otherProps FROM Visit WHERE pID=" + _pId + " ORDER BY vID";
                     DataTable temp_dt = TransDB.Instance.SelectDataTable(query);
                     // Rows whose XML cannot be read keep NoProps empty.
                     dt.Columns.Add("NoProps");
@@ -153,7 +152,7 @@ namespace ClinicApp.EarNoseThroat.DBC
             bool isSuccessful = false;
             try
             {
-                string query = Visit.UpdateVisit_UpdatePatientInfo_Doctor_query(_vis, _vis.VID, pat, pID);
+                string query = Visit.UpdateVisit_UpdatePatientInfo_Doctor_query(_vis, _id, pat, pID);
 
                 // Uses the audiogram's own AID as the row key; an audiogram not stored yet is
                 // inserted, and a visit without one adds nothing.
