@@ -68,6 +68,14 @@ namespace ClinicApp.Tests
             Set(frm, "txt_bheartbeat", "140");
         }
 
+        /// <summary>Answers the form's file picker with the file and Open, as the user does.</summary>
+        static void Pick(Form frm, string file)
+        {
+            var ofd = C<OpenFileDialog>(frm, "ofd_openImagePath");
+            Ui.Get<ComboBox>(ofd, "fileNameComboBox").Text = Path.GetFullPath(file);
+            Ui.Get<Button>(ofd, "openSaveButton").PerformClick();
+        }
+
         [Fact]
         public void NewVisit_SaveNew_CarriesPregnancyCard_AndRefusesInvalid()
         {
@@ -75,6 +83,10 @@ namespace ClinicApp.Tests
             Assert.Equal("1", C<TextBox>(frm, "txt_visId").Text);
             Assert.Equal("سامر", C<TextBox>(frm, "txt_husbandname").Text);
             FillVisit(frm);
+            // a pregnancy week that is no number is reported and the visit is not saved without its card
+            Set(frm, "txt_weekPreg", "x");
+            Assert.NotEqual(Label(1), Assert.Single(Key(frm, Keys.F8)));
+            Set(frm, "txt_weekPreg", "30");
             Assert.Equal(new[] { Label(1) }, Key(frm, Keys.F8));
             Assert.Equal("2", C<TextBox>(frm, "txt_visId").Text);
             Assert.Equal("", C<TextBox>(frm, "txt_visWeight").Text);
@@ -116,18 +128,25 @@ namespace ClinicApp.Tests
             // the visits list opens the visit for update as the program does
             System_Varibles._VISIT_CLASS = "ClinicApp.Women.PL.WomenVisitFrm";
             var list = Ui.Show(new ClinicApp.PL.VisitShowFrm { PId = 1 });
-            List<string> saved = null;
+            List<string> saved = null, refused = null;
+            string kept = null;
             var back = new List<object>();
             Ui.Run(() => Ui.Call(list, "dgv_visitShow_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0)), f =>
             {
                 back.AddRange(new object[] { C<TextBox>(f, "txt_visWeight").Text, C<TextBox>(f, "txt_visDiagnosis").Text, C<TextBox>(f, "txt_FrequencyPMS").Text,
                     C<DateTimePicker>(f, "dtp_MarriedDate").Value.Date, C<ComboBox>(f, "cb_bset").Text, C<DateTimePicker>(f, "dtp_birthexpected").Value.Date });
+                // a count that is no number is reported and nothing is saved: the stored history stays
+                Set(f, "txt_Melis", "x");
+                refused = Key(f, Keys.F8);
+                kept = Patient.GetPatientById(1).ExtraPropsXML;
                 Set(f, "txt_visWeight", "66");
                 Set(f, "txt_Melis", "1");
                 saved = Key(f, Keys.F8);
             });
             list.Close();
             Assert.Equal(new object[] { "64", "حمل طبيعي", "28", new DateTime(2020, 5, 1), "Cephalic", DateTime.Today.AddDays(71) }, back);
+            Assert.NotEqual(Label(2), Assert.Single(refused));
+            Assert.Contains("<Pregnancy>2</Pregnancy>", kept);
             Assert.Equal(new[] { Label(2) }, saved);
             Assert.Equal("66", VisitWomen.GetwomenpregnancVisitInfo(1, 1).Weight);
             Assert.Contains("<Melis>1</Melis>", Patient.GetPatientById(1).ExtraPropsXML);
@@ -144,6 +163,12 @@ namespace ClinicApp.Tests
                 Click(frm, h, f => opened.Add(f.GetType().Name));
             Assert.Equal(new[] { "SurgeryFrm", "VisitPaymentFrm", "VisitAnalysisFrm", "VisitReviewFrm", "VisitAikoFrm", "VisitPerscriptionFrm", "AnalysisRequestFrm" }, opened);
 
+            // the endoscopy text written in the video viewer stays when another video is picked and its viewer closed
+            Directory.CreateDirectory("Visits");
+            File.WriteAllText("Visits/clip.mp4", "");
+            Click(frm, "btn_openVisitEndoscopyFrm_Click", f => { if (f is ClinicApp.PL.VideoShowFrm) Set(f, "txt_endoscopy", "رحم سليم"); else Pick(frm, "Visits/clip.mp4"); });
+            Click(frm, "btn_openVisitEndoscopyFrm_Click", f => { if (!(f is ClinicApp.PL.VideoShowFrm)) Pick(frm, "Visits/clip.mp4"); });
+
             // the visit card previews the form's values
             Click(frm, "btn_perPrint_Click");
             var view = Application.OpenForms.OfType<ClinicApp.PL.CRReportView>().Single();
@@ -152,8 +177,14 @@ namespace ClinicApp.Tests
             Assert.Equal("1", view._report.DataDefinition.ParameterFields["bnumber"].CurrentValue);
             view.Close();
 
+            // without a visit number the details report reports the error
+            Set(frm, "txt_visId", "");
+            Assert.Single(Click(frm, "btn_visitDetailsRepot_Click"));
+            Set(frm, "txt_visId", "1");
+
             // the details report takes the visit folder's images (saved with the visit)
             Assert.Equal(new[] { Label(1) }, Click(frm, "btn_save_Click"));
+            Assert.Equal("رحم سليم", TransDB.Instance.SelectDataTable("SELECT endoscopy FROM Visit WHERE vID=1").Rows[0][0]);
             string folder = "./Visits/1 " + DateTime.Today.ToString("yy-MM-dd");
             new Bitmap(4, 4).Save(folder + "/echo.jpg", System.Drawing.Imaging.ImageFormat.Jpeg);
             frm.Close();
@@ -181,10 +212,16 @@ namespace ClinicApp.Tests
             frm.Close();
             string video = "./Visits/1 " + DateTime.Today.ToString("yy-MM-dd") + "/1 endoscopy.mp4";
             File.WriteAllText(video, "video");
+            TransDB.Instance.ExecuteTrans("UPDATE Visit SET endoscopy=@p0 WHERE vID=1", "تقرير التنظير");
             frm = Open("update", "1", "1");
             Click(frm, "btn_openVisitEndoscopyFrm_Click", v => Ui.Call(v, "btn_save_Click", null, EventArgs.Empty));
             Assert.Equal(new[] { Label(2) }, Click(frm, "btn_save_Click"));
             Assert.Equal("video", File.ReadAllText(video));
+
+            // a new visit (F10) leaves the earlier visit's endoscopy text behind
+            Key(frm, Keys.F10);
+            Assert.Equal(new[] { Label(1) }, Key(frm, Keys.F8));
+            Assert.Equal("", TransDB.Instance.SelectDataTable("SELECT endoscopy FROM Visit WHERE vID=2").Rows[0][0].ToString());
             frm.Close();
         }
 

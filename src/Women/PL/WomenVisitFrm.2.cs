@@ -15,9 +15,8 @@ namespace ClinicApp.Women.PL
         {
             try
             {
-                // Any parse failure below jumps to the catch, shows the error and leaves the
-                // remaining fields and ExtraPropsXML unassigned, so the caller then validates a
-                // partly filled patient.
+                // Any parse failure below is passed on to the caller, whose catch shows it, so a
+                // partly filled patient (without ExtraPropsXML) is neither saved nor printed.
                 _pat.ID = Convert.ToInt32(txt_patId.Text);
                 _pat.FullName = txt_patName.Text;
                 _pat.Blood = cbx_pat_blood.Text;
@@ -35,7 +34,7 @@ namespace ClinicApp.Women.PL
                 VisitWomenBasicInfo visBInfo = new VisitWomenBasicInfo();
                 
                 // An empty box leaves the property at its default instead of failing the parse.
-                // Non-numeric text still throws and is caught below.
+                // Non-numeric text still throws and goes to the caller.
                 if(!string.IsNullOrEmpty(txt_FirstPMS.Text)){
                     visBInfo.FirstPMS = int.Parse(txt_FirstPMS.Text);
                 }
@@ -110,7 +109,7 @@ namespace ClinicApp.Women.PL
                 _pat.ExtraPropsXML = XMLTools.XMLObjects.SerializeObject<VisitWomenBasicInfo>(visBInfo);
                 
             }
-            catch (Exception ex) { BL.MyTools.ShowError(ex); }
+            catch (Exception) { throw; }
         }
 
         private void FillComboBoxData() { }
@@ -747,6 +746,7 @@ namespace ClinicApp.Women.PL
                                 // Prints one uncollated copy. Start and end pages of 0 print all
                                 // pages.
                                 myReport.PrintToPrinter(1, false, 0, 0);
+                                myReport.Dispose();
                             }
                         }
                     else

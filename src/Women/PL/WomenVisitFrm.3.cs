@@ -110,6 +110,7 @@ namespace ClinicApp.Women.PL
                                 var vfrm = new VideoShowFrm();
                                 vfrm.axWindowsMediaPlayer1.URL = ofd_openImagePath.FileName;
                                 vfrm.btn_delete.Enabled = false;
+                                vfrm.EndoscopyInfo = endoscopyInfo;
                                 vfrm.ts_saveStatus.Text = "";
                                 vfrm.ts_saveStatus.BackColor = SystemColors.Control;
                                 vfrm.ShowDialog();
@@ -418,17 +419,17 @@ namespace ClinicApp.Women.PL
        
         private void btn_visitDetailsRepot_Click(object sender, EventArgs e)
         {
-            // This local VID hides the form's VID. The parse and the three queries run before the
-            // try, so a non-numeric txt_visId or a failing query is not reported through
+            // This local VID hides the form's VID. The parse and the three queries run inside the
+            // try, so a non-numeric txt_visId or a failing query is reported through
             // MyTools.ShowError.
-            int VID = Convert.ToInt32(txt_visId.Text);
-            DataTable dt_Perscription = Perscription.GetAllPerscriptionByVisitID(VID);
-            DataTable dt_main = ResultLab.GetAllResultLabByMainAndVisitID(VID, true);
-            DataTable dt_sec = ResultLab.GetAllResultLabByMainAndVisitID(VID, false);
-            bool noPrinter = false;
-            bool printAccepted = false;
             try
             {
+                int VID = Convert.ToInt32(txt_visId.Text);
+                DataTable dt_Perscription = Perscription.GetAllPerscriptionByVisitID(VID);
+                DataTable dt_main = ResultLab.GetAllResultLabByMainAndVisitID(VID, true);
+                DataTable dt_sec = ResultLab.GetAllResultLabByMainAndVisitID(VID, false);
+                bool noPrinter = false;
+                bool printAccepted = false;
 
                 // With any printer installed, the report goes ahead. With none, label 370 asks the
                 // user: Yes forces preview through noPrinter, and No ends without a report.
@@ -511,7 +512,7 @@ namespace ClinicApp.Women.PL
                                 CRReportView viewer = new CRReportView { _report = report };
                                 viewer.ShowDialog();
                             }
-                            else report.PrintToPrinter(1, false, 0, 0);
+                            else { report.PrintToPrinter(1, false, 0, 0); report.Dispose(); }
                         }
                         else
                             MessageBox.Show(visitIns.Validation_text, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);

@@ -633,8 +633,8 @@ namespace ClinicApp.Women.PL
             txt_visWeight.Focus();
         }
         /// <summary>
-        /// Copies the form's values into vis. Any exception is reported and swallowed, so the
-        /// caller may receive a partly filled object.
+        /// Copies the form's values into vis. Any exception is passed on to the caller, whose catch
+        /// shows it, so a partly filled object is neither saved nor printed.
         /// </summary>
         private void InstanceItemObject(Visit vis)
         {
@@ -709,8 +709,8 @@ namespace ClinicApp.Women.PL
                     if (!string.IsNullOrEmpty(txt_lastPregnanyear.Text)) { b.LastPregnanc = txt_lastPregnanyear.Text; } else { b.LastPregnanc = "0";  }
                     // The integer fields are set only when the text is non-empty, so an empty box
                     // leaves the property at its default value. Non-numeric text throws here,
-                    // which skips every later assignment including ExtraProperties, and the error
-                    // is shown to the user.
+                    // which skips every later assignment including ExtraProperties; the caller
+                    // shows the error and saves nothing.
                     if (!string.IsNullOrEmpty(txt_lastbirth.Text)) { b.Lastbirdth = Convert.ToInt32(txt_lastbirth.Text); }
                     // The last check date always takes the visit date rather than
                     // dtp_lastcheckdate.
@@ -739,9 +739,9 @@ namespace ClinicApp.Women.PL
 
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                MyTools.ShowError(ex);
+                throw;
             }
         }
 
