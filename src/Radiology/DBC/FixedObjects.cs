@@ -146,9 +146,8 @@ namespace ClinicApp.Radiology.DBC
             int newid = 0;
             try
             {
-                // With no row for this type, MAX returns DBNull rather than null, so the null
-                // check passes and Convert gives 0, making the next value 1.
-                string qu = @" SELECT MAX(objValue)  FROM FixedObjects  WHERE objType='" + SqlText(_objType) + "' ";
+                // ISNULL turns a type with no rows yet into 0, so its first value is 1.
+                string qu = @" SELECT ISNULL(MAX(objValue),0)  FROM FixedObjects  WHERE objType='" + SqlText(_objType) + "' ";
                 object obj = TransDB.Instance.SelectScaler(qu);
                 if (obj != null)
                 {

@@ -1141,7 +1141,7 @@ namespace ClinicApp.DBC
                 " serialNum ='" + EscapeSql(_pat.serialNum) + "' " +
                 " WHERE pID = " + _id + " ; " +
                 " UPDATE Appointment SET pName = '" + EscapeSql(_pat.fullName) + "' " +
-                " WHERE pID=" + _pat.pID + " ; ";
+                " WHERE pID=" + _id + " ; ";
 
 
                 return TransDB.Instance.ExecuteTrans(query);

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using DAL;
 using BL;
 
@@ -269,8 +270,8 @@ namespace ClinicApp.Radiology.DBC
         }
 
         /// <summary>
-        /// Positional insert of (tID, tName, tPrice). The price is concatenated with the current
-        /// culture's float format, so a comma decimal separator would alter the SQL.
+        /// Positional insert of (tID, tName, tPrice). The price is written in the invariant
+        /// culture, so a comma decimal separator can't alter the SQL.
         /// </summary>
         public static bool AddRadImageType(RadImageType _type)
         {
@@ -281,7 +282,7 @@ namespace ClinicApp.Radiology.DBC
                 string _InsertData = "INSERT INTO RadImageType VALUES ("
                                 + _type.tID + ",'"
                                 + (_type.tName ?? string.Empty).Replace("'", "''") + "',"
-                                + _type.tPrice + ")";
+                                + _type.tPrice.ToString(CultureInfo.InvariantCulture) + ")";
 
 
                 return TransDB.Instance.ExecuteTrans(_InsertData);
@@ -295,8 +296,8 @@ namespace ClinicApp.Radiology.DBC
         }
 
         /// <summary>
-        /// Updates by _type.tID; _id is unused. The price goes through the same culture-dependent
-        /// text conversion as the insert.
+        /// Updates the type whose id is _id. The price is written in the invariant culture, as in
+        /// the insert.
         /// </summary>
         public static bool UpdateRadImageType(RadImageType _type, int _id)
         {
@@ -309,8 +310,8 @@ namespace ClinicApp.Radiology.DBC
 
                 string _UpdateData = "UPDATE RadImageType SET "
                                              + "  tName = '" + (_type.tName ?? string.Empty).Replace("'", "''") + "'"
-                                             + ", tPrice =" + _type.tPrice + " "
-                 + "  WHERE tID = " + _type.tID;
+                                             + ", tPrice =" + _type.tPrice.ToString(CultureInfo.InvariantCulture) + " "
+                 + "  WHERE tID = " + _id;
 
 
 

@@ -396,7 +396,7 @@ namespace ClinicApp.Radiology.DBC
             bool _result = false;
             try
             {
-                string _query = @"UPDATE RadVisit SET  pID=" + _vis.pID + ", vDate=" + BL.MyTools.GetDate(_vis.vDate) + ", vTransDoctor = '" + EscapeText(_vis.vTransDoctor) + "',  vTransDoctorSex = '" + EscapeText(_vis.vTransDoctorSex) + "',  vImgPath = '" + EscapeText(_vis.vImgPath) + "'  WHERE vID = " + _vis.vID;
+                string _query = @"UPDATE RadVisit SET  pID=" + _vis.pID + ", vDate=" + BL.MyTools.GetDate(_vis.vDate) + ", vTransDoctor = '" + EscapeText(_vis.vTransDoctor) + "',  vTransDoctorSex = '" + EscapeText(_vis.vTransDoctorSex) + "',  vImgPath = '" + EscapeText(_vis.vImgPath) + "'  WHERE vID = " + _id;
 
                 return DAL.TransDB.Instance.ExecuteTrans(_query);
             }
@@ -491,14 +491,13 @@ namespace ClinicApp.Radiology.DBC
                 {
                     for (int i = 0; i < _addlist.Count; i++)
                     {
-                        // Only items tagged "New" are copied. The existence test uses the source
-                        // file name, while the copy below writes imgID plus extension, so the two
-                        // names can differ.
-                        if (_addlist[i].tag == "New" && !System.IO.File.Exists(path + "/" + System.IO.Path.GetFileName(_addlist[i].imgPath)))
+                        // Only items tagged "New" are copied, unless the source already is the
+                        // target file written below (imgID plus extension).
+                        if (_addlist[i].tag == "New" && System.IO.Path.GetFullPath(_addlist[i].imgPath ?? "") != System.IO.Path.GetFullPath(path + "/" + _addlist[i].imgID + System.IO.Path.GetExtension(_addlist[i].imgPath)))
                         {
                             // Target name is imgID plus source extension, e.g. imgID 7 from
                             // "scan.jpg" becomes "7.jpg"; overwrite is on. A null source becomes
-                            // "", which makes File.Copy throw.
+                            // "", which throws.
                             System.IO.File.Copy(_addlist[i].imgPath ?? "", path + "/" + _addlist[i].imgID + System.IO.Path.GetExtension(_addlist[i].imgPath), true);
                         }
                     }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 
 namespace ClinicApp.Radiology.DBC
 {
@@ -330,10 +331,9 @@ namespace ClinicApp.Radiology.DBC
             bool _result = false;
             try
             {
-                // iNS is written as the text 'True' or 'False'. Floats are concatenated with the
-                // current culture's formatting, so a comma decimal separator would split the value
-                // into two columns.
-                string _query = @"INSERT INTO RadVisitPayment VALUES (" + _pay.pID + "," + _pay.vID + ",'" + _pay.iNS + "'," + _pay.amount + "," + _pay.discount + ",'" + EscapeText(_pay.info) + "')";
+                // iNS is written as the text 'True' or 'False'. Floats are written in the invariant
+                // culture, so a comma decimal separator can't split a value into two columns.
+                string _query = @"INSERT INTO RadVisitPayment VALUES (" + _pay.pID + "," + _pay.vID + ",'" + _pay.iNS + "'," + _pay.amount.ToString(CultureInfo.InvariantCulture) + "," + _pay.discount.ToString(CultureInfo.InvariantCulture) + ",'" + EscapeText(_pay.info) + "')";
                 return DAL.TransDB.Instance.ExecuteTrans(_query);
             }
             catch (Exception ex) { BL.MyTools.ShowError(ex); }
@@ -352,7 +352,7 @@ namespace ClinicApp.Radiology.DBC
             try
             {
                 // Ends with ';' so it can be chained after the visit statements in one batch.
-                _query = @" INSERT INTO RadVisitPayment VALUES (" + _pay.pID + "," + _pay.vID + ",'" + _pay.iNS + "'," + _pay.amount + "," + _pay.discount + ",'" + EscapeText(_pay.info) + "'); ";
+                _query = @" INSERT INTO RadVisitPayment VALUES (" + _pay.pID + "," + _pay.vID + ",'" + _pay.iNS + "'," + _pay.amount.ToString(CultureInfo.InvariantCulture) + "," + _pay.discount.ToString(CultureInfo.InvariantCulture) + ",'" + EscapeText(_pay.info) + "'); ";
             }
             catch (Exception ex) { BL.MyTools.ShowError(ex); }
             return _query;
@@ -368,7 +368,7 @@ namespace ClinicApp.Radiology.DBC
             bool _result = false;
             try
             {
-                string _query = @"UPDATE RadVisitPayment SET  VID =" + _pay.vID + ", INS ='" + _pay.iNS + "', Amount =" + _pay.amount + ", Discount =" + _pay.discount + ", Info ='" + EscapeText(_pay.info) + "'  WHERE PID = " + _pay.pID ;
+                string _query = @"UPDATE RadVisitPayment SET  VID =" + _pay.vID + ", INS ='" + _pay.iNS + "', Amount =" + _pay.amount.ToString(CultureInfo.InvariantCulture) + ", Discount =" + _pay.discount.ToString(CultureInfo.InvariantCulture) + ", Info ='" + EscapeText(_pay.info) + "'  WHERE PID = " + _id ;
 
                 return DAL.TransDB.Instance.ExecuteTrans(_query);
             }
@@ -387,7 +387,7 @@ namespace ClinicApp.Radiology.DBC
             try
             {
                 // The trailing "; " lets this statement be appended to a batch.
-                _query = @" UPDATE RadVisitPayment SET  VID =" + _pay.vID + ", INS ='" + _pay.iNS + "', Amount =" + _pay.amount + ", Discount =" + _pay.discount + ", Info ='" + EscapeText(_pay.info) + "'  WHERE PID = " + _pay.pID + " ; ";
+                _query = @" UPDATE RadVisitPayment SET  VID =" + _pay.vID + ", INS ='" + _pay.iNS + "', Amount =" + _pay.amount.ToString(CultureInfo.InvariantCulture) + ", Discount =" + _pay.discount.ToString(CultureInfo.InvariantCulture) + ", Info ='" + EscapeText(_pay.info) + "'  WHERE PID = " + _pay.pID + " ; ";
             }
             catch (Exception ex) { BL.MyTools.ShowError(ex); }
             return _query;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 
 namespace ClinicApp.Radiology.DBC
 {
@@ -144,11 +145,11 @@ namespace ClinicApp.Radiology.DBC
         }
 
         /// <summary>
-        /// Leaves is_valid false, the bool default, so every gated setter on an object built this
-        /// way ignores new values.
+        /// Starts valid, as the empty constructor does, so the gated setters accept new values.
         /// </summary>
         public RadVisitPaymentDetails(int d, int p, int im, int de, float a, string i)
         {
+            is_valid = true;
             dID = d;
             pID = p;
             imgID = im;
@@ -370,9 +371,9 @@ namespace ClinicApp.Radiology.DBC
             bool _result = false;
             try
             {
-                // Columns in table order with no column list; the float is formatted with the
-                // current culture.
-                string _query = @"INSERT INTO RadVisitPaymentDetails VALUES (" + _pay.dID + "," + _pay.pID + "," + _pay.imgID +"," + _pay.detailID + "," + _pay.amount + ",'" + EscapeText(_pay.info) + "')";
+                // Columns in table order with no column list; the float is written in the invariant
+                // culture.
+                string _query = @"INSERT INTO RadVisitPaymentDetails VALUES (" + _pay.dID + "," + _pay.pID + "," + _pay.imgID +"," + _pay.detailID + "," + _pay.amount.ToString(CultureInfo.InvariantCulture) + ",'" + EscapeText(_pay.info) + "')";
                 return DAL.TransDB.Instance.ExecuteTrans(_query);
             }
             catch (Exception ex) { BL.MyTools.ShowError(ex); }
@@ -398,7 +399,7 @@ namespace ClinicApp.Radiology.DBC
                     {
                         // Uses each item's own dID, so callers must number the items uniquely
                         // beforehand.
-                        _query = _query + @" INSERT INTO RadVisitPaymentDetails VALUES(" + item.dID + "," + item.pID + "," + item.imgID + "," + item.detailID + "," + item.amount + ",'" + EscapeText(item.info) + "'); ";
+                        _query = _query + @" INSERT INTO RadVisitPaymentDetails VALUES(" + item.dID + "," + item.pID + "," + item.imgID + "," + item.detailID + "," + item.amount.ToString(CultureInfo.InvariantCulture) + ",'" + EscapeText(item.info) + "'); ";
                     }
                     return DAL.TransDB.Instance.ExecuteTrans(_query);
                 }
@@ -428,7 +429,7 @@ namespace ClinicApp.Radiology.DBC
                     {
                         // These rows reach the table only when the returned text runs as part of a
                         // batch; until then other callers can pick the same numbers.
-                        _query = _query + @" INSERT INTO RadVisitPaymentDetails VALUES(" + dID + "," + item.pID + "," + item.imgID + "," + item.detailID + "," + item.amount + ",'" + EscapeText(item.info) + "'); ";
+                        _query = _query + @" INSERT INTO RadVisitPaymentDetails VALUES(" + dID + "," + item.pID + "," + item.imgID + "," + item.detailID + "," + item.amount.ToString(CultureInfo.InvariantCulture) + ",'" + EscapeText(item.info) + "'); ";
                         dID++;
                     }                   
                 }               
@@ -447,7 +448,7 @@ namespace ClinicApp.Radiology.DBC
             bool _result = false;
             try
             {
-                string _query = @"UPDATE RadVisitPaymentDetails SET  PID =" + _pay.pID + ", ImgID =" + _pay.imgID + ", detailID =" + _pay.detailID + ", Amount =" + _pay.amount + ", Info ='" + EscapeText(_pay.info) + "'  WHERE DID = " + _pay.dID;
+                string _query = @"UPDATE RadVisitPaymentDetails SET  PID =" + _pay.pID + ", ImgID =" + _pay.imgID + ", detailID =" + _pay.detailID + ", Amount =" + _pay.amount.ToString(CultureInfo.InvariantCulture) + ", Info ='" + EscapeText(_pay.info) + "'  WHERE DID = " + _id;
 
                 return DAL.TransDB.Instance.ExecuteTrans(_query);
             }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using DAL;
 using BL;
 
@@ -68,18 +69,19 @@ namespace ClinicApp.Radiology.DBC
                     if (_pay != null && img.payPrice != -1)
                     {
                         // The column order is ID, payment, image, subtype, price, note. The float
-                        // is written with the current culture's formatting.
+                        // is written in the invariant culture.
                         q += @" INSERT INTO RadVisitPaymentDetails VALUES(" + pm_id + @","
                             + _pay.PID + @"," + img.imgID + @"," + img.imgSubType
-                            + @"," + img.payPrice + @",'" + SqlText(img.payNote) + @"'); ";
+                            + @"," + img.payPrice.ToString(CultureInfo.InvariantCulture) + @",'" + SqlText(img.payNote) + @"'); ";
                         pm_id++;
                     }
                     id++;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                MyTools.ShowError(ex);
+                // A partial batch must not run: the caller shows the error and saves nothing.
+                throw;
             }
             return q;
         }
@@ -122,8 +124,7 @@ namespace ClinicApp.Radiology.DBC
                 }
                 foreach (var img in _list)
                 {
-                    // Images with any other tag skip the row statements. Their properties are
-                    // still reinserted under their existing imgID.
+                    // Images with any other tag are unchanged: their rows and properties stay.
                     if (img.tag == "New")
                     {
                         img.imgID = id.ToString();
@@ -132,7 +133,7 @@ namespace ClinicApp.Radiology.DBC
                         if (_pay != null && img.payPrice != -1)
                         {
                             q += @" INSERT INTO RadVisitPaymentDetails VALUES(" + pm_id + @"," + _pay.PID + @"," + img.imgID
-                                + @"," + img.imgSubType + @"," + img.payPrice + @",'" + SqlText(img.payNote) + @"'); ";
+                                + @"," + img.imgSubType + @"," + img.payPrice.ToString(CultureInfo.InvariantCulture) + @",'" + SqlText(img.payNote) + @"'); ";
                             pm_id++;
                         }
                     }
@@ -147,28 +148,38 @@ namespace ClinicApp.Radiology.DBC
                         if (_pay != null && img.payPrice != -1)
                         {
                             q += @" INSERT INTO RadVisitPaymentDetails VALUES(" + pm_id + @"," + _pay.PID + @"," + updImgID
-                                + @"," + img.imgSubType + @"," + img.payPrice + @",'" + SqlText(img.payNote) + @"'); ";
+                                + @"," + img.imgSubType + @"," + img.payPrice.ToString(CultureInfo.InvariantCulture) + @",'" + SqlText(img.payNote) + @"'); ";
                             pm_id++;
                         }
                     }
-                    // This runs for every tag, so imgID must already hold a number. int.Parse and
-                    // Convert throw otherwise, and the exception goes to ShowError and returns a
-                    // partial batch.
-                    foreach (var ii in img.imgProp)
+                    else if (_pay != null && img.payPrice != -1)
                     {
-                        ii.Id = p_id;
-                        ii.ImgID = Convert.ToInt32(img.imgID);
-                        q += RadImagProp.AddRadImagProp_query(ii);
-                        p_id++;
+                        // An unchanged image keeps its row and properties; only its payment line,
+                        // deleted above, is inserted again.
+                        q += @" INSERT INTO RadVisitPaymentDetails VALUES(" + pm_id + @"," + _pay.PID + @"," + int.Parse(img.imgID)
+                            + @"," + img.imgSubType + @"," + img.payPrice.ToString(CultureInfo.InvariantCulture) + @",'" + SqlText(img.payNote) + @"'); ";
+                        pm_id++;
                     }
+                    // New and updated images write their properties; an unchanged image's stay as
+                    // stored. imgID must hold a number, else int.Parse and Convert throw and no
+                    // batch is returned.
+                    if (img.tag == "New" || img.tag == "update")
+                        foreach (var ii in img.imgProp)
+                        {
+                            ii.Id = p_id;
+                            ii.ImgID = Convert.ToInt32(img.imgID);
+                            q += RadImagProp.AddRadImagProp_query(ii);
+                            p_id++;
+                        }
                     // id advances for every image, not only new ones, so the new IDs can have
                     // gaps.
                     id++;
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                MyTools.ShowError(ex);
+                // A partial batch must not run: the caller shows the error and saves nothing.
+                throw;
             }
             return q;
         }
