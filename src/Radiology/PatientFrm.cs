@@ -264,13 +264,16 @@ namespace ClinicApp.Radiology
             this.Opacity = 0.75;
             ClinicApp.PL.CityManagementFrm frm = new ClinicApp.PL.CityManagementFrm();
             frm.ShowDialog();
+            frm.Dispose();
             DataTable dt = ClinicApp.DBC.City.GetAllCityAsDataTable();
-            // The handler stays attached here, so rebinding may trigger a town reload. The null
-            // check in the handler covers the moment when nothing is selected.
+            // The handler stays attached here, so rebinding may load the first state's towns;
+            // with no state chosen afterwards, the town list is emptied.
             cbx_state.DataSource = dt;
             cbx_state.DisplayMember = "cName";
             cbx_state.ValueMember = "cID";
             cbx_state.SelectedIndex = -1;
+            cbx_state.SelectedIndex = -1;
+            cbx_city.DataSource = null;
             this.Opacity = 1;
         }
 
@@ -280,6 +283,7 @@ namespace ClinicApp.Radiology
             ClinicApp.PL.TownManagementFrm frm = new ClinicApp.PL.TownManagementFrm();
 
             frm.ShowDialog();
+            frm.Dispose();
             // The town list is reloaded only when a state is selected, so towns added under
             // another state appear once that state is picked.
             if (cbx_state.SelectedValue != null)
@@ -379,6 +383,7 @@ namespace ClinicApp.Radiology
                                             visFrm.CheckDemo();
                                             if (!visFrm.IsDisposed)
                                                 visFrm.ShowDialog();
+                                            visFrm.Dispose();
                                             this.Opacity = 1;
                                         }
                                     }

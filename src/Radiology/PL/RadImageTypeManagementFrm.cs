@@ -102,9 +102,9 @@ namespace ClinicApp.Radiology.PL
 
                 if (!String.IsNullOrEmpty(txt_tPrice.Text))
                 {
-                    // The price is parsed as an integer, so text such as "12.5" throws and is
-                    // reported by the catch below; an empty box saves a price of 0.
-                    _type.TPrice = (float)Convert.ToInt32(txt_tPrice.Text);
+                    // The price is parsed as a number with a fraction, such as "12.5" loaded for
+                    // editing; an empty box saves a price of 0.
+                    _type.TPrice = Convert.ToSingle(txt_tPrice.Text);
                 }
                 else
                 {
@@ -152,7 +152,7 @@ namespace ClinicApp.Radiology.PL
             CreatDgvColumns();
             FillTypeDGV();
             // Starting in add mode puts the next free id in the id box before the user types.
-            btn_new.PerformClick();
+            btn_new_Click(btn_new, EventArgs.Empty);
         }
 
         #region Button Event Handlers
@@ -299,6 +299,8 @@ namespace ClinicApp.Radiology.PL
             }
             catch (Exception)
             {
+                // a type that could not be loaded leaves no edit pointing at it
+                btn_new_Click(btn_new, EventArgs.Empty);
             }
         }
 
