@@ -59,6 +59,19 @@ namespace ClinicApp.Tests
             Assert.Equal("سامر علي|2|2|3", Cell("SELECT CONCAT(fullName,'|',family,'|',state,'|',city) FROM Patient WHERE pID=1"));
             Assert.Equal("A+|بنسلين|1|زوج|<x/>", Cell("SELECT CONCAT(blood,'|',sensitive,'|',isSomke,'|',tag,'|',otherprops) FROM Patient WHERE pID=1"));
 
+            // the update renames the appointments of the patient it updates, whatever id the object holds
+            Db.Clear("Appointment");
+            TransDB.Instance.ExecuteTrans("INSERT INTO Appointment (aID, pID, pName) VALUES (1, 1, 'سامر'), (2, 0, 'ضيف')");
+            var pat = ClinicApp.DBC.Patient.GetPatientById(1);
+            pat.ID = 0;
+            Assert.True(ClinicApp.DBC.Patient.UpdatePatient(pat, 1));
+            Assert.Equal("سامر علي|ضيف", Cell("SELECT CONCAT((SELECT pName FROM Appointment WHERE aID=1),'|',(SELECT pName FROM Appointment WHERE aID=2))"));
+
+            // a lookup type with no rows yet starts at 1
+            int next = 0;
+            Assert.Empty(Ui.Run(() => next = ClinicApp.Radiology.DBC.FixedObjects.GetNewFixedObjectsObjValueByobjType("radNew")));
+            Assert.Equal(1, next);
+
             // F10 starts a new patient with nothing of the last one chosen
             Ui.Call(frm, "PatientFrm_KeyDown", frm, new KeyEventArgs(Keys.F10));
             frm.txt_patName.Text = "هدى";

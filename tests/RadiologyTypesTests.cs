@@ -1,5 +1,7 @@
 using System;
 using System.Drawing;
+using System.Globalization;
+using System.Threading;
 using System.Windows.Forms;
 using ClinicApp.Radiology.PL;
 using DAL;
@@ -52,6 +54,21 @@ namespace ClinicApp.Tests
             Ui.Call(frm, "btn_new_Click", null, EventArgs.Empty);
             Ui.Get<TextBox>(frm, "txt_tName").Text = "";
             Assert.Equal(new[] { Label(321) }, Ui.Run(() => Ui.Call(frm, "btn_save_Click", null, EventArgs.Empty)));
+
+            // a fractional price, where the culture writes it with a comma, is added and kept when the type is edited
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Ui.Get<TextBox>(frm, "txt_tName").Text = "مقطعي";
+                Ui.Get<TextBox>(frm, "txt_tPrice").Text = "12,5";
+                Assert.Equal(new[] { Label(1) }, Ui.Run(() => Ui.Call(frm, "btn_save_Click", null, EventArgs.Empty)));
+                ClickRow(frm, "dgv_imgType", "dgv_imgType_MouseDown", before);
+                Ui.Get<TextBox>(frm, "txt_tName").Text = "مقطعي محوري";
+                Assert.Equal(new[] { Label(2) }, Ui.Run(() => Ui.Call(frm, "btn_save_Click", null, EventArgs.Empty)));
+                Assert.Equal(12.5, TransDB.Instance.SelectScaler("SELECT tPrice FROM RadImageType WHERE tName='مقطعي محوري'"));
+            }
+            finally { Thread.CurrentThread.CurrentCulture = culture; }
             frm.Close();
         }
     

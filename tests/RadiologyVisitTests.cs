@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using ClinicApp.PL;
+using ClinicApp.Radiology.DBC;
 using ClinicApp.Radiology.PL;
 using DAL;
 using Xunit;
@@ -15,16 +19,19 @@ namespace ClinicApp.Tests
         static string Label(int n) { return new BL.TextLabelTools().GetTextLabel(n); }
         static object Cell(string sql) { return TransDB.Instance.SelectScaler(sql); }
         readonly string oldDir = Environment.CurrentDirectory;
+        readonly CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
 
-        /// <summary>Image types with sub-types and properties, one patient; the visits' folders go to a scratch directory.</summary>
+        /// <summary>Image types with sub-types and properties, one patient; the visits' folders go to a scratch directory.
+        /// A culture that writes fractions with a comma.</summary>
         public RadiologyVisitTests()
         {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             string dir = Path.Combine(Path.GetTempPath(), "clinicapp-rad-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             Environment.CurrentDirectory = dir;
             Db.Clear("Patient", "RadImageType", "RadImageSubType", "RadImageSubTypeProp", "RadVisit", "RadImages", "RadImagProp",
                      "RadVisitPayment", "RadVisitPaymentDetails", "RadInsuranceDetails");
-            TransDB.Instance.ExecuteTrans("INSERT INTO RadImageType VALUES (1, 'بسيطة', 100), (2, 'طبقي', 250);" +
+            TransDB.Instance.ExecuteTrans("INSERT INTO RadImageType VALUES (1, 'بسيطة', 100), (2, 'طبقي', 250.5);" +
                 "INSERT INTO RadImageSubType VALUES (1, 1, 'صدر'), (2, 2, 'رأس');" +
                 "INSERT INTO RadImageSubTypeProp VALUES (1, 1, 'الرئتان'), (2, 1, 'القلب'), (3, 2, 'الدماغ');" +
                 "INSERT INTO Patient (pID, fullName) VALUES (1, 'سامر')");
@@ -34,6 +41,7 @@ namespace ClinicApp.Tests
         {
             string dir = Environment.CurrentDirectory;
             Environment.CurrentDirectory = oldDir;
+            Thread.CurrentThread.CurrentCulture = oldCulture;
             Directory.Delete(dir, true);
         }
 
@@ -87,7 +95,7 @@ namespace ClinicApp.Tests
             AddImage(frm, 2, 2, "نزف", ImageFile("head.png"), "نزف صغير");
             Ui.Get<TextBox>(frm, "txt_discount").Text = "50";
             Assert.Equal(new[] { Label(1) }, Save(frm));
-            Assert.Equal("350|50|2|3", Cell("SELECT CONCAT(Amount,'|',Discount,'|',(SELECT COUNT(*) FROM RadVisitPaymentDetails WHERE PID=1),'|',(SELECT COUNT(*) FROM RadImagProp)) FROM RadVisitPayment WHERE VID=1"));
+            Assert.Equal("350.5|50|2|3", Cell("SELECT CONCAT(Amount,'|',Discount,'|',(SELECT COUNT(*) FROM RadVisitPaymentDetails WHERE PID=1),'|',(SELECT COUNT(*) FROM RadImagProp)) FROM RadVisitPayment WHERE VID=1"));
             Assert.True(File.Exists("RadVisits/1/1.png") && File.Exists("RadVisits/1/2.png"));
             frm.Close();
 
@@ -111,6 +119,11 @@ namespace ClinicApp.Tests
             Assert.Equal("التهاب", Cell("SELECT mDiagnosis FROM RadImages WHERE mID=1"));
             Assert.Equal("2|3|ارتشاح", Cell("SELECT CONCAT((SELECT COUNT(*) FROM RadVisitPaymentDetails), '|', COUNT(*), '|', MIN(CASE WHEN propID=1 THEN value END)) FROM RadImagProp"));
 
+            // a new image from a file named as a stored one ("1.png") is copied under its own number
+            AddImage(frm, 1, 1, "كسر", ImageFile("1.png"), "سليمتان");
+            Assert.Equal(new[] { Label(2) }, Save(frm));
+            Assert.True(File.Exists("RadVisits/1/" + Cell("SELECT MAX(mID) FROM RadImages") + ".png"));
+
             // the second image's report, previewed
             images.CurrentCell = images.Rows[1].Cells[0];
             Ui.Call(frm, "btn_print_Click", null, EventArgs.Empty);
@@ -119,6 +132,35 @@ namespace ClinicApp.Tests
             Assert.Contains("الدماغ: نزف صغير", (string)view._report.DataDefinition.ParameterFields["TextParam"].CurrentValue);
             view.Close();
             frm.Close();
+        }
+
+        [Fact]
+        public void VisitData_UpdateByNumber_UnchangedImageKeepsItsLines_BrokenBatchSavesNothing()
+        {
+            TransDB.Instance.ExecuteTrans("INSERT INTO RadVisit VALUES (1, 1, '2024-01-01', '', '', 'RadVisits/1'), (2, 1, '2024-01-01', '', '', 'RadVisits/2');" +
+                "INSERT INTO RadImages VALUES (1, 1, 'سليم', 1, 1); INSERT INTO RadImagProp VALUES (1, 1, 1, 'صافيتان'), (2, 1, 2, 'طبيعي')");
+            RadVisit vis = RadVisit.GetRadVisitByID(1);
+            vis.VTransDoctor = "د. خالد";
+            Assert.True(RadVisit.UpdateRadVisit(vis, 2));
+            Assert.Equal("|د. خالد", Cell("SELECT CONCAT((SELECT vTransDoctor FROM RadVisit WHERE vID=1), '|', (SELECT vTransDoctor FROM RadVisit WHERE vID=2))"));
+
+            // payments with fractions, one line added alone
+            var pay = new RadVisitPayment { PID = 1, VID = 1, INS = false, Amount = 100.5f, Discount = 0.5f, Info = "" };
+            bool saved = false;
+            Assert.Empty(Ui.Run(() => saved = RadVisitPayment.AddRadVisitPayment(pay) && RadVisitPaymentDetails.AddRadVisitPaymentDetails(new RadVisitPaymentDetails(1, 1, 1, 1, 100.5f, ""))));
+            Assert.True(saved);
+            Assert.Equal("100.5|0.5|100.5", Cell("SELECT CONCAT(Amount, '|', Discount, '|', (SELECT Amount FROM RadVisitPaymentDetails WHERE DID=1)) FROM RadVisitPayment"));
+
+            // an image neither new nor changed keeps its payment line and its two properties
+            var img = new VisitImages { imgID = "1", imgType = 1, imgSubType = 1, imgDiag = "سليم", tag = "", imgProp = RadImagProp.GetAllRadImagPropByImageIDAsList(1), payPrice = 100.5f, payNote = "" };
+            Assert.True(RadVisit.UpdateRadVisitWithImages_Payment_Insurance(vis, new List<VisitImages> { img }, new List<VisitImages>(), pay, null));
+            Assert.Equal("1|2", Cell("SELECT CONCAT((SELECT COUNT(*) FROM RadVisitPaymentDetails WHERE ImgID=1), '|', COUNT(*)) FROM RadImagProp"));
+
+            // a batch that can't be built (an image number that isn't one) runs nothing
+            vis.VTransDoctor = "د. سامي";
+            Ui.Run(() => saved = RadVisit.UpdateRadVisitWithImages_Payment_Insurance(vis, new List<VisitImages>(), new List<VisitImages> { new VisitImages { imgID = "" } }, pay, null));
+            Assert.False(saved);
+            Assert.Equal("د. خالد", Cell("SELECT vTransDoctor FROM RadVisit WHERE vID=1"));
         }
 
         [Fact]
