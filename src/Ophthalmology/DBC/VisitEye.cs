@@ -116,7 +116,7 @@ namespace ClinicApp.Ophthalmology.DBC
             try
             {
                 VisitEyeProps p;
-                string commandStr = "SELECT * FROM Visit WHERE pID=" + _pId;
+                string commandStr = "SELECT * FROM Visit WHERE pID=" + _pId + " ORDER BY vID";
                 dt = DAL.TransDB.Instance.SelectDataTable(commandStr);
                 // When the patient has no visits the extra columns are never added, so callers
                 // cannot assume these columns exist on an empty result.
@@ -124,7 +124,7 @@ namespace ClinicApp.Ophthalmology.DBC
                 {
                     // Only otherProps is read again, so the XML can be deserialized without
                     // depending on where that column sits in the SELECT * result.
-                    commandStr = "SELECT otherProps FROM Visit WHERE pID=" + _pId;
+                    commandStr = "SELECT otherProps FROM Visit WHERE pID=" + _pId + " ORDER BY vID";
                     DataTable ed = DAL.TransDB.Instance.SelectDataTable(commandStr);
                     //Left Eye
                     dt.Columns.Add("VisualCapabilitiesL");
@@ -188,8 +188,8 @@ namespace ClinicApp.Ophthalmology.DBC
 
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
-                        // Row i of ed is paired with row i of dt by position only, so both queries
-                        // must return the visits in the same order and the same count; a missing
+                        // Row i of ed is paired with row i of dt by position only; both queries
+                        // order the visits by vID, so they return them in the same order. A missing
                         // row in ed throws and leaves the rest of the table unfilled.
                         p = XMLTools.XMLObjects.DeserializeObjectWithCheck<VisitEyeProps>(ed.Rows[i][0].ToString(), "VisitEyeProps");
                         // A null result leaves every added column as DBNull for that visit, while
