@@ -187,6 +187,7 @@ namespace ClinicApp.Ophthalmology.PL
                     }
                     else
                     report.PrintToPrinter(1, false, 0, 0);
+                    report.Dispose();
                 }
             }
             catch (Exception error) { BL.MyTools.ShowError(error); }
@@ -225,13 +226,16 @@ namespace ClinicApp.Ophthalmology.PL
         }
         private void txt_imgNameSearch_TextChanged(object sender, EventArgs e)
         {
-            // The grid is refilled before each search so keys, highlights and row order from the
-            // previous filter are reset. Refilling also clears any ticks and notes already
-            // entered.
-            FillDgvData();
+            // Keys, highlights and row order from the previous filter are reset in place, so the
+            // ticks and notes already entered stay.
+            foreach (DataGridViewRow row in dgv_imgs.Rows)
+            {
+                row.Cells["searchId"].Value = dgv_imgs.Rows.Count;
+                row.DefaultCellStyle.BackColor = Color.Empty;
+            }
+            dgv_imgs.Sort(dgv_imgs.Columns["ID"], ListSortDirection.Ascending);
             if (!string.IsNullOrEmpty(txt_imgNameSearch.Text))
                 serachDgv(txt_imgNameSearch.Text);
-            else FillDgvData();
         }
 
 
