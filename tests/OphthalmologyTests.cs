@@ -152,6 +152,23 @@ namespace ClinicApp.Tests
                 Assert.Empty(Click(frm, h, d => opened.Add(d.GetType().Name)));
             Assert.Equal(new[] { "SurgeryFrm", "VisitPaymentFrm", "VisitAnalysisFrm", "VisitReviewFrm", "VisitAikoFrm", "VideoShowFrm", "VisitPerscriptionFrm", "AnalysisRequestFrm" }, opened);
 
+            // a video chosen for the new visit: the viewer shows the endoscopy details already written, and they stay
+            File.WriteAllText("clip.mp4", "video");
+            ((OphthalVisitFrm)frm).videoUrl = "";
+            ((OphthalVisitFrm)frm).EndoscopyInfo = "قرنية سليمة";
+            string inViewer = null;
+            var ofd = Ui.Get<OpenFileDialog>(frm, "ofd_openImagePath");
+            ofd.InitialDirectory = Environment.CurrentDirectory;   // (this machine has no ~/Desktop)
+            Click(frm, "btn_openVisitEndoscopyFrm_Click", d =>
+            {
+                if (d is VideoShowFrm) { inViewer = ((VideoShowFrm)d).EndoscopyInfo; return; }
+                // the file dialog: pick the video
+                Ui.Get<ComboBox>(ofd, "fileNameComboBox").Text = Path.GetFullPath("clip.mp4");
+                Ui.Get<Button>(ofd, "openSaveButton").PerformClick();
+            });
+            Assert.Equal("قرنية سليمة", inViewer);
+            Assert.Equal("قرنية سليمة", ((OphthalVisitFrm)frm).EndoscopyInfo);
+
             // the eye-image request: tick the first and fourth image types, name the doctor, print (preview)
             Click(frm, "btn_openEyeImageRequest_Click", d =>
             {
@@ -162,6 +179,7 @@ namespace ClinicApp.Tests
                     foreach (string m in new[] { "OnMouseDown", "OnMouseUp", "OnClick", "OnMouseClick" })   // a click as the grid takes it
                         typeof(Control).GetMethod(m, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + r.Width / 2, r.Y + r.Height / 2, 0) });
                 }
+                Ui.Get<TextBox>(d, "txt_imgNameSearch").Text = "الساحة";   // a search keeps the ticks
                 Ui.Get<TextBox>(d, "txt_docName").Text = "د. هاني";
                 Ui.Run(() => Ui.Call(d, "btn_perPrint_Click", null, EventArgs.Empty));
             });
@@ -207,6 +225,10 @@ namespace ClinicApp.Tests
             Click(frm, "btn_glassesRequest_Click", v => glasses = Shown(v));
             Assert.Contains("DistantLAxis: DistantLAx", glasses);
             Assert.Contains("LensesType: ليزرية", glasses);
+
+            // with the visit number box emptied the details report shows an error instead of failing
+            Box(frm, "txt_visId").Text = "";
+            Assert.Single(Click(frm, "btn_visitDetailsRepot_Click"));
             frm.Close();
         }
 
@@ -224,6 +246,13 @@ namespace ClinicApp.Tests
             Assert.Equal(new[] { Label(2) }, Press(frm, Keys.F8));
             Assert.True(File.Exists(folder + "/picked.png"));
             Assert.Equal("video", File.ReadAllText(folder + "/endoscopy.mp4"));
+
+            // the video deleted in the viewer, with none left in the folder: a file without an extension is no video and stays
+            File.Delete(folder + "/endoscopy.mp4");
+            File.WriteAllText(folder + "/readme", "x");
+            ((OphthalVisitFrm)frm).videoUrl = "del";
+            Assert.Equal(new[] { Label(2) }, Press(frm, Keys.F8));
+            Assert.True(File.Exists(folder + "/readme"));
             frm.Close();
         }
 

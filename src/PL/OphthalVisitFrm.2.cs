@@ -668,6 +668,7 @@ namespace ClinicApp.PL
                                 // Prints one copy of all pages to the default printer without
                                 // collation. Page bounds of 0 mean all pages.
                                 crr.PrintToPrinter(1, false, 0, 0);
+                                crr.Dispose();
                             }
 
                         }

@@ -46,7 +46,7 @@ namespace ClinicApp.PL
                         allVideoPattern += "*." + arrayOfVideoFormats[i];
                 }
 
-                // Extensions are matched by substring search in this list, so ".avi" matches
+                // Extensions are matched against the entries of this list, so ".avi" matches
                 // because "*.avi" is in "*.mp4,*.avi". Paths are lowercased before matching, so
                 // only lowercase entries in the format list can match.
                 for (int i = 0; i < arrayOfVideoFormats.Length; i++)
@@ -84,6 +84,7 @@ namespace ClinicApp.PL
                             else
                                 videoUrl = String.Empty;
                             endoscopyInfo = vsf.EndoscopyInfo;
+                            vsf.Dispose();
                         }
                     }
                     else
@@ -103,6 +104,7 @@ namespace ClinicApp.PL
                         // Details edited in the viewer are carried back even when the video itself
                         // is unchanged.
                         endoscopyInfo = vsf.EndoscopyInfo;
+                        vsf.Dispose();
                     }
                 }
                 else {
@@ -116,6 +118,7 @@ namespace ClinicApp.PL
                                 VideoShowFrm vsf = new VideoShowFrm();
                                 vsf.axWindowsMediaPlayer1.URL = ofd_openImagePath.FileName;
                                 vsf.btn_delete.Enabled = false;
+                                vsf.EndoscopyInfo = endoscopyInfo;
                                 vsf.ts_saveStatus.Text = "";
                                 vsf.ts_saveStatus.BackColor = SystemColors.Control;
                                 vsf.ShowDialog();
@@ -124,6 +127,7 @@ namespace ClinicApp.PL
                                 else
                                     videoUrl = String.Empty;
                                 endoscopyInfo = vsf.EndoscopyInfo;
+                                vsf.Dispose();
                             }
                             break;
 
@@ -136,7 +140,7 @@ namespace ClinicApp.PL
                                 string[] fileList = Directory.GetFiles(vidPath, "*.*", SearchOption.AllDirectories);
                                 // Subfolders are searched as well, and only the first matching
                                 // file is shown.
-                                String[] videoFileName = fileList.Where(fs => videoPattern.Contains(Path.GetExtension(fs.ToLower()))).ToArray();
+                                String[] videoFileName = fileList.Where(fs => videoPattern.Split(',').Contains("*" + Path.GetExtension(fs.ToLower()))).ToArray();
 
                                 if (videoFileName.Length > 0) {
                                     string videoFile = videoFileName[0].ToString();
@@ -155,6 +159,7 @@ namespace ClinicApp.PL
                                     else
                                         videoUrl = String.Empty;
                                     endoscopyInfo = vfrm.EndoscopyInfo;
+                                    vfrm.Dispose();
                                 }
                                 else {
                                     // The visit folder has no video yet, so the user falls back to
@@ -174,6 +179,7 @@ namespace ClinicApp.PL
                                         else
                                             videoUrl = String.Empty;
                                         endoscopyInfo = vsf.EndoscopyInfo;
+                                        vsf.Dispose();
                                     }
                                 }
                             }
@@ -215,9 +221,9 @@ namespace ClinicApp.PL
                 dgv_visitShow.Columns["aikoImgUrl"].Visible = false;
                 dgv_visitShow.Columns.Add("aikoImgType", "");
                 dgv_visitShow.Columns["aikoImgType"].Visible = false;
-                dgv_visitShow.Columns.Add("lenght", tlt.GetTextLabel(46));
-                dgv_visitShow.Columns.Add("Weight", tlt.GetTextLabel(46));
-                dgv_visitShow.Columns.Add("head", tlt.GetTextLabel(46));
+                dgv_visitShow.Columns.Add("lenght", culutre == "en" ? "Length" : "الطول");
+                dgv_visitShow.Columns.Add("Weight", culutre == "en" ? "Weight" : "الوزن");
+                dgv_visitShow.Columns.Add("head", culutre == "en" ? "Head circumference" : "محيط الرأس");
 
                 Visit visitDB = new VisitChild();
                 // txt_visId must hold an integer. Otherwise Convert throws and the error handler
@@ -243,16 +249,22 @@ namespace ClinicApp.PL
                     i++;
                 }
                 // With no matching visit rows, nothing is exported and the button stays enabled.
-                if (dgv_visitShow.Rows.Count > 0) {
+                if (dtVisitShow.Rows.Count > 0) {
                     // The button is disabled so a second export cannot start while this one runs,
                     // and it is re-enabled only after the export finishes.
                     btn_export.Enabled = false;
                     // The spreadsheet is written on a worker thread so the wait message can be
                     // shown meanwhile.
+                    // Controls belong to the UI thread, so their texts are read here, and the error
+                    // and re-enabling the button are posted back to it through BeginInvoke.
+                    string patId = txt_patId.Text, patIdLabel = lbl_patId.Text, patName = txt_patName.Text, patNameLabel = lbl_patName.Text, title = this.Text;
                     Thread trd = new Thread(() => {
-                    ExportToExcel.DrowVisitDetailsMultiGrid(dgv_visitShow, txt_patId.Text, lbl_patId.Text, txt_patName.Text, lbl_patName.Text, this.Text);
-                    // Controls belong to the UI thread, so re-enabling the button is posted back
-                    // to it through BeginInvoke.
+                    try {
+                        ExportToExcel.DrowVisitDetailsMultiGrid(dgv_visitShow, patId, patIdLabel, patName, patNameLabel, title);
+                    }
+                    catch (Exception ex) {
+                        this.BeginInvoke((Action)delegate() { MyTools.ShowError(ex); });
+                    }
                     this.BeginInvoke((Action)delegate()
                     {
                         btn_export.Enabled = true;
@@ -455,8 +467,8 @@ namespace ClinicApp.PL
                 {
                     string[] fileList = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories);
                     // The encoder names are upper-case ("*.JPEG,*.PNG"), so the extension is
-                    // compared upper-cased.
-                    String[] imageFileNames = fileList.Where(fs => imagePattern.Contains(Path.GetExtension(fs.ToUpper()))).ToArray();
+                    // compared upper-cased; a file without one is no image.
+                    String[] imageFileNames = fileList.Where(fs => Path.GetExtension(fs) != "" && imagePattern.Contains(Path.GetExtension(fs.ToUpper()))).ToArray();
 
                     foreach (string filename in imageFileNames)
                     {

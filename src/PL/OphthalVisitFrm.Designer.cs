@@ -13,15 +13,15 @@ namespace ClinicApp.PL
 
         private void btn_visitDetailsRepot_Click(object sender, EventArgs e)
         {
-            Int32 _VID = Convert.ToInt32(txt_visId.Text);
-            DataTable dt_hasOffers = DBC.Perscription.GetAllPerscriptionByVisitID(_VID);
-            DataTable dt_isMain_true = DBC.ResultLab.GetAllResultLabByMainAndVisitID(_VID, true);
-            DataTable dt_isMain_false = DBC.ResultLab.GetAllResultLabByMainAndVisitID(_VID, false);
-
             Boolean _print_txt_msg = false;
             Boolean _print_permison = false;
             try
             {
+                Int32 _VID = Convert.ToInt32(txt_visId.Text);
+                DataTable dt_hasOffers = DBC.Perscription.GetAllPerscriptionByVisitID(_VID);
+                DataTable dt_isMain_true = DBC.ResultLab.GetAllResultLabByMainAndVisitID(_VID, true);
+                DataTable dt_isMain_false = DBC.ResultLab.GetAllResultLabByMainAndVisitID(_VID, false);
+
                 #region Check printer exsists message | check permission printer
                 if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count > 0)
                     _print_permison = true;
@@ -160,6 +160,7 @@ namespace ClinicApp.PL
                             }
                             else
                                 report.PrintToPrinter(1, false, 0, 0);
+                            report.Dispose();
                         }
                         else
                             MessageBox.Show(newVisitEye.Validation_text, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
@@ -241,9 +242,9 @@ namespace ClinicApp.PL
                             if (extraPropeties.LensesType.ToString() != "-1")
                             {
                                 if (extraPropeties.LensesType.ToString() == "1")
-                                    report.SetParameterValue("LensesType", "عادية");
+                                    report.SetParameterValue("LensesType", DAL.System_Varibles._CULTURE == "en" ? "Normal" : "عادية");
                                 if (extraPropeties.LensesType.ToString() == "2")
-                                    report.SetParameterValue("LensesType", "ليزرية");
+                                    report.SetParameterValue("LensesType", DAL.System_Varibles._CULTURE == "en" ? "Laser" : "ليزرية");
                             }
                             else
                                 report.SetParameterValue("LensesType", "");
@@ -256,6 +257,7 @@ namespace ClinicApp.PL
                             }
                             else
                                 report.PrintToPrinter(1, false, 0, 0);
+                            report.Dispose();
                         }
                         else
                             MessageBox.Show(newOphthalVisit.Validation_text, "", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

@@ -544,10 +544,10 @@ namespace ClinicApp.PL
                     }
 
 
-                    // Each file's extension, without the dot and lower-cased, is tested as a
-                    // substring of that list. So ".MP4" matches "mp4". Subfolders are searched
+                    // Each file's extension, without the dot and lower-cased, is looked up among
+                    // the entries of that list. So ".MP4" matches "mp4". Subfolders are searched
                     // too.
-                    var oldFiles = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories).Where(s => videoPattern.Contains(Path.GetExtension(s).TrimStart('.').ToLowerInvariant())).ToArray();
+                    var oldFiles = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories).Where(s => videoPattern.Split(',').Contains("*." + Path.GetExtension(s).TrimStart('.').ToLowerInvariant())).ToArray();
                     if (oldFiles.Length > 0)
                     {
                         string fileName1 = oldFiles[0].ToString();
