@@ -181,7 +181,9 @@ namespace ClinicApp.Tests
                 }
                 Ui.Get<TextBox>(d, "txt_imgNameSearch").Text = "الساحة";   // a search keeps the ticks
                 Ui.Get<TextBox>(d, "txt_docName").Text = "د. هاني";
+                System_Varibles._PRINT_PREVIEW = false;   // with no printer, a Yes shows the report also when preview is off
                 Ui.Run(() => Ui.Call(d, "btn_perPrint_Click", null, EventArgs.Empty));
+                System_Varibles._PRINT_PREVIEW = true;
             });
             Form view = Application.OpenForms.OfType<Ophthalmology.ReportsFroms.CRReportView>().Single();
             Assert.Contains("PatientName_param: سامي", Shown(view));
@@ -198,7 +200,9 @@ namespace ClinicApp.Tests
         {
             SaveVisit();
             Form frm = Open("update", "1", "1");
-            Click(frm, "btn_perPrint_Click");
+            System_Varibles._PRINT_PREVIEW = false;   // with no printer, a Yes shows the report also when preview is off
+            Assert.Equal(new[] { Label(370) }, Click(frm, "btn_perPrint_Click"));
+            System_Varibles._PRINT_PREVIEW = true;
             Form view = Application.OpenForms.OfType<Ophthalmology.ReportsFroms.CRReportView>().Single();
             Assert.Contains("visDiagnosis: txt_visDiagnosis", Shown(view));
             Assert.Contains("param100: EyePressureR", Shown(view));

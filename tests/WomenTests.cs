@@ -169,8 +169,10 @@ namespace ClinicApp.Tests
             Click(frm, "btn_openVisitEndoscopyFrm_Click", f => { if (f is ClinicApp.PL.VideoShowFrm) Set(f, "txt_endoscopy", "رحم سليم"); else Pick(frm, "Visits/clip.mp4"); });
             Click(frm, "btn_openVisitEndoscopyFrm_Click", f => { if (!(f is ClinicApp.PL.VideoShowFrm)) Pick(frm, "Visits/clip.mp4"); });
 
-            // the visit card previews the form's values
-            Click(frm, "btn_perPrint_Click");
+            // the visit card shows the form's values, with no printer also when preview is off
+            System_Varibles._PRINT_PREVIEW = false;
+            Assert.Equal(new[] { Label(370) }, Click(frm, "btn_perPrint_Click"));
+            System_Varibles._PRINT_PREVIEW = true;
             var view = Application.OpenForms.OfType<ClinicApp.PL.CRReportView>().Single();
             Assert.IsType<ClinicApp.Women.Report.mreportvisit>(view._report);
             Assert.Equal("64", view._report.DataDefinition.ParameterFields["weight"].CurrentValue);

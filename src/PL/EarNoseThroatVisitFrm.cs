@@ -1404,9 +1404,9 @@ namespace ClinicApp.PL
                 dgv_visitShow.Columns["aikoImgUrl"].Visible = false;
                 dgv_visitShow.Columns.Add("aikoImgType", "");
                 dgv_visitShow.Columns["aikoImgType"].Visible = false;
-                dgv_visitShow.Columns.Add("lenght", tlt.GetTextLabel(46));
-                dgv_visitShow.Columns.Add("Weight", tlt.GetTextLabel(46));
-                dgv_visitShow.Columns.Add("head", tlt.GetTextLabel(46));
+                dgv_visitShow.Columns.Add("lenght", culutre == "en" ? "Length" : "الطول");
+                dgv_visitShow.Columns.Add("Weight", culutre == "en" ? "Weight" : "الوزن");
+                dgv_visitShow.Columns.Add("head", culutre == "en" ? "Head circumference" : "محيط الرأس");
 
 
 
@@ -1443,7 +1443,7 @@ namespace ClinicApp.PL
                     dgv_visitShow.Rows[i].Cells["head"].Value = row["head"].ToString();
                     i++;
                 }
-                if (dgv_visitShow.Rows.Count > 0)
+                if (visitDT.Rows.Count > 0)
                 {
                     btn_export.Enabled = false;
                     // The Excel export runs on a separate thread while MyTools.WaitPleaseMsg

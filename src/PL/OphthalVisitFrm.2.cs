@@ -518,8 +518,8 @@ namespace ClinicApp.PL
                 }
                 else
                 {
-                    // With no printer installed the user may still go ahead, for example to use
-                    // preview, after answering Yes.
+                    // With no printer installed the user may still go ahead after answering Yes;
+                    // the report is then shown in the viewer.
                     if (MessageBox.Show(tlt.GetTextLabel(370), "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
                         validPrinters = true;
@@ -657,7 +657,7 @@ namespace ClinicApp.PL
                             crr.SetParameterValue("glas34", props.NearRBase);
                             crr.SetParameterValue("glas35", props.NearRIpd);
 
-                            if (System_Varibles._PRINT_PREVIEW)
+                            if (System_Varibles._PRINT_PREVIEW || System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0)
                             {
                                 Ophthalmology.ReportsFroms.CRReportView view = new Ophthalmology.ReportsFroms.CRReportView();
                                 view._report = crr;

@@ -176,7 +176,7 @@ namespace ClinicApp.Ophthalmology.PL
                     report.SetParameterValue("AddressInfo_param", DAL.System_Varibles._CLINIC_ADDRESS);
                     report.SetParameterValue("DoctorName_param", txt_docName.Text);
                     report.SetParameterValue("LabName_param", txt_labName.Text);
-                    if (DAL.System_Varibles._PRINT_PREVIEW)
+                    if (DAL.System_Varibles._PRINT_PREVIEW || PrinterSettings.InstalledPrinters.Count == 0)
                     {
                         CRReportView fr = new CRReportView();
                         fr._report = report;

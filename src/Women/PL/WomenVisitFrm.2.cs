@@ -735,7 +735,7 @@ namespace ClinicApp.Women.PL
                         myReport.SetParameterValue("para14", visProp.bmaturation);
                         myReport.SetParameterValue("para15", visProp.bweight);
 
-                            if (DAL.System_Varibles._PRINT_PREVIEW)
+                            if (DAL.System_Varibles._PRINT_PREVIEW || System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count == 0)
                             {
                                 _frm = new ClinicApp.PL.CRReportView();
                                 _frm._report = myReport;
