@@ -130,15 +130,16 @@ namespace ClinicApp.Tests
             Assert.Equal(new[] { Label(2) }, Key(frm, Keys.F8));
             Assert.Equal("video", System.IO.File.ReadAllText(video));
 
-            // a stored video with an upper-case extension is shown, and a new one replaces it
+            // a stored video with an upper-case extension is shown, and a new one replaces it (a file with no extension stays)
             System.IO.File.Move(video, dir + "/ENDOSCOPY.MP4");
+            System.IO.File.WriteAllText(dir + "/notes", "");
             string shown = null;
             Click(frm, "btn_openVisitEndoscopyFrm_Click", v => shown = ((VideoShowFrm)v).axWindowsMediaPlayer1.URL);
             Assert.Equal("ENDOSCOPY.MP4", System.IO.Path.GetFileName(shown));
             frm.videoUrl = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "ent-new.mp4");
             System.IO.File.WriteAllText(frm.videoUrl, "new");
             Assert.Equal(new[] { Label(2) }, Key(frm, Keys.F8));
-            Assert.Equal(new[] { "ent-new.mp4" }, System.IO.Directory.GetFiles(dir).Select(System.IO.Path.GetFileName));
+            Assert.Equal(new[] { "ent-new.mp4", "notes" }, System.IO.Directory.GetFiles(dir).Select(System.IO.Path.GetFileName).OrderBy(f => f));
             frm.Close();
         }
 

@@ -414,11 +414,11 @@ namespace ClinicApp.PL
                     }
 
                     // With formats such as mp4 and avi the pattern is "*.mp4,*.avi". A file
-                    // matches when its extension, e.g. ".mp4" or ".MP4", occurs anywhere in that
-                    // text, in any case. The search also descends into subfolders.
+                    // matches when its extension, e.g. ".mp4" or ".MP4", is one of its entries, in
+                    // any case. The search also descends into subfolders.
                     // Only the first match is deleted, and only when videoUrl is non-empty, so
                     // both "del" and a replacement remove it while an empty value keeps it.
-                    string[] old_Video_List = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories).Where(s => videoPattern.ToLower().Contains(Path.GetExtension(s).ToLower())).ToArray();
+                    string[] old_Video_List = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories).Where(s => videoPattern.ToLower().Split(',').Contains("*" + Path.GetExtension(s).ToLower())).ToArray();
                     if (old_Video_List.Length > 0)
                     {
 
@@ -1307,7 +1307,7 @@ namespace ClinicApp.PL
                             // below shows it and nothing further happens.
                             if (!string.IsNullOrEmpty(path))
                             {
-                                string[] old_Video_List = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories).Where(s => videoExtensions.ToLower().Contains(Path.GetExtension(s).ToLower())).ToArray();
+                                string[] old_Video_List = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories).Where(s => videoExtensions.ToLower().Split(',').Contains("*" + Path.GetExtension(s).ToLower())).ToArray();
                                 if (old_Video_List.Length > 0)
                                 {
 
@@ -1695,16 +1695,16 @@ namespace ClinicApp.PL
                     imagePattern = imagePattern + "*." + item.FormatDescription + ",";
 
                 }
-                // The JPEG encoder's description is "JPEG", and ".JPG" is not a substring of
-                // "*.JPEG", so it is added here. Extensions are upper-cased before the Contains
-                // check, so case does not matter; ".PNG" matches "*.PNG,".
+                // The JPEG encoder's description is "JPEG", and ".JPG" is not one of the entries,
+                // so it is added here. Extensions are upper-cased before they are looked up among
+                // the entries, so case does not matter; ".PNG" matches "*.PNG".
                 imagePattern += "*.JPG";
 
                 int index = 1;
 
                 if (!String.IsNullOrEmpty(path) && Directory.Exists(path))
                 {
-                    foreach (var file in Directory.GetFiles(path, "*.*", SearchOption.AllDirectories).Where(s => imagePattern.Contains(Path.GetExtension(s).ToUpper())))
+                    foreach (var file in Directory.GetFiles(path, "*.*", SearchOption.AllDirectories).Where(s => imagePattern.Split(',').Contains("*" + Path.GetExtension(s).ToUpper())))
                     {
 
                         row = newDT.NewRow();

@@ -819,12 +819,10 @@ namespace ClinicApp.Women.PL
                         }
                     }
 
-                    // Finds an existing visit video by name prefix "<visit id> " and by extension.
-                    // The match is a substring test against the joined pattern, so an extension
-                    // such as "mp" would also match inside "*.mp4". Only the first match is
-                    // considered.
+                    // Finds an existing visit video by name prefix "<visit id> " and by extension,
+                    // one of the pattern's entries. Only the first match is considered.
                     var fileList = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories)
-                            .Where(a => Path.GetFileName(a).StartsWith(txt_visId.Text + " ") && videoPattern.Contains(Path.GetExtension(a).TrimStart('.'))).ToArray();
+                            .Where(a => Path.GetFileName(a).StartsWith(txt_visId.Text + " ") && videoPattern.Split(',').Contains("*." + Path.GetExtension(a).TrimStart('.'))).ToArray();
 
                     if (fileList.Length > 0)
                     {
