@@ -39,8 +39,7 @@ namespace ClinicApp.PL
 
                     foreach (string word in wordsList)
                     {
-                        AutocompleteItem item = new AutocompleteItem(word);
-                        yield return item;
+                        yield return new AutocompleteItem(word);
                     }
 
                 }
