@@ -54,7 +54,7 @@ namespace ClinicApp.Tests
 
         static TextBox Box(Form frm, string name) { return Ui.Get<TextBox>(frm, name); }
 
-        static List<string> Press(Form frm, Keys key) { return Ui.Run(() => Ui.Call(frm, "PediatricsVisitFrm_KeyDown", frm, new KeyEventArgs(key))); }
+        static List<string> Press(Form frm, Keys key) { return Ui.Run(() => Ui.Call(frm, "OphthalVisitFrm_KeyDown", frm, new KeyEventArgs(key))); }
 
         static List<string> Click(Form frm, string handler, Action<Form> onDialog = null) { return Ui.Run(() => Ui.Call(frm, handler, null, EventArgs.Empty), onDialog); }
 

@@ -2025,8 +2025,8 @@ namespace ClinicApp.PL
             this.RightToLeftLayout = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "زيارة عينية";
-            this.Load += new System.EventHandler(this.PediatricsVisitFrm_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PediatricsVisitFrm_KeyDown);
+            this.Load += new System.EventHandler(this.OphthalVisitFrm_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OphthalVisitFrm_KeyDown);
             this.gbx_main.ResumeLayout(false);
             this.gbx_main.PerformLayout();
             this.gbx_visitInfo.ResumeLayout(false);

@@ -33,7 +33,7 @@ namespace ClinicApp.PL
             }
             return "";
         }
-        private void PediatricsVisitFrm_Load(object sender, EventArgs e)
+        private void OphthalVisitFrm_Load(object sender, EventArgs e)
         {
             FillComboBoxData();
             if (culutre == "ar")
@@ -95,7 +95,7 @@ namespace ClinicApp.PL
             FillPatientInfo();
             txt_VisualCapabilitiesL.Focus();
         }
-        private void PediatricsVisitFrm_KeyDown(object sender, KeyEventArgs e)
+        private void OphthalVisitFrm_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyCode)
             {
