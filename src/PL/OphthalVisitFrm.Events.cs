@@ -700,9 +700,9 @@ namespace ClinicApp.PL
         private void btn_openEyeImageRequest_Click(object sender, EventArgs e)
         {
             Opacity = 0.75;
-            ImagRequestFrm wordRequestFrm = new ImagRequestFrm();
-            wordRequestFrm.PatientName = txt_patName.Text;
-            wordRequestFrm.ShowDialog();
+            ImagRequestFrm imageRequestFrm = new ImagRequestFrm();
+            imageRequestFrm.PatientName = txt_patName.Text;
+            imageRequestFrm.ShowDialog();
             Opacity = 1;
         }
         #endregion

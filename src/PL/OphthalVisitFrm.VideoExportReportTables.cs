@@ -344,7 +344,7 @@ namespace ClinicApp.PL
             result.Columns.Add("notes");
 
             string perNum = "";
-            string perDate = "";
+            string drugName = "";
             int cnt = 0;
             // Numbering counts only filled rows. For input IDs (7, empty, 9) the ID column becomes
             // "1", "", "2".
@@ -357,19 +357,18 @@ namespace ClinicApp.PL
                 {
                     cnt++;
                     perNum = cnt.ToString();
-                    // Despite its name, perDate holds the drug name. The calIDName, pCnt, hUse and
-                    // notes columns are never filled.
-                    perDate = dr["drugName"].ToString();
+                    // The calIDName, pCnt, hUse and notes columns are never filled.
+                    drugName = dr["drugName"].ToString();
                 }
                 else
                 {
-                    perDate = "";
+                    drugName = "";
                     perNum = "";
                 }
                 NewRow["ID"] = perNum;
-                NewRow["drugIDName"] = perDate;
+                NewRow["drugIDName"] = drugName;
                 perNum = "";
-                perDate = "";
+                drugName = "";
                 result.Rows.Add(NewRow);
             }
             return result;

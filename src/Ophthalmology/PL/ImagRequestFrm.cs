@@ -58,9 +58,9 @@ namespace ClinicApp.Ophthalmology.PL
                 // The table is rebuilt from the "EyeImgType" values on each fill, so earlier edits
                 // are lost.
                 dgv_imgs.Rows.Clear();
-                DataTable anaT = ClinicApp.DBC.PublicValues.GetAllPublicValuesAsDataTable("EyeImgType");
+                DataTable imgTypes = ClinicApp.DBC.PublicValues.GetAllPublicValuesAsDataTable("EyeImgType");
                 int i = 0;
-                foreach (DataRow row in anaT.Rows)
+                foreach (DataRow row in imgTypes.Rows)
                 {
                     dgv_imgs.Rows.Add();
                     dgv_imgs.Rows[i].Cells["ID"].Value = i + 1;
@@ -68,7 +68,7 @@ namespace ClinicApp.Ophthalmology.PL
                     // Every row starts with the full row count as its sort key; a search match
                     // drops its key to 0, so an ascending sort on this column puts the matches
                     // first.
-                    dgv_imgs.Rows[i].Cells["searchId"].Value = anaT.Rows.Count;
+                    dgv_imgs.Rows[i].Cells["searchId"].Value = imgTypes.Rows.Count;
                     i++;
                 }
                 BL.MyTools.InitialGridViewEditable(dgv_imgs);
@@ -107,7 +107,7 @@ namespace ClinicApp.Ophthalmology.PL
             }
             try
             {
-                string anaName = "", discription = "";
+                string imgName = "", discription = "";
                 for (int i = 0; i < dgv.Rows.Count; i++)
                 {
                     DataGridViewRow dgvRow = dgv.Rows[i];
@@ -116,13 +116,13 @@ namespace ClinicApp.Ophthalmology.PL
                     // the "ID" column, which every filled row has set.
                     if (dgvRow.Cells[0].Value != null && Convert.ToBoolean(dgvRow.Cells["select"].Value))// if the row is selected into trnsfer
                     {
-                        anaName = dgvRow.Cells["aName"].Value.ToString();
+                        imgName = dgvRow.Cells["aName"].Value.ToString();
                         // An empty notes cell becomes an empty string, so the sheet never gets a
                         // null description.
                         discription = dgvRow.Cells["notes"].Value == null ? "" : dgvRow.Cells["notes"].Value.ToString();
-                        dRow["aName"] = anaName;
+                        dRow["aName"] = imgName;
                         dRow["notes"] = discription;
-                        anaName = "";
+                        imgName = "";
                         discription = "";
                         dt.Rows.Add(dRow);
                     }
