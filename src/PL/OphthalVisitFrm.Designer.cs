@@ -239,11 +239,11 @@ namespace ClinicApp.PL
                             report.SetParameterValue("NearRPrism", extraPropeties.NearRPrism);
                             report.SetParameterValue("NearRBase", extraPropeties.NearRBase);
                             report.SetParameterValue("NearRIpd", extraPropeties.NearRIpd);
-                            if (extraPropeties.LensesType.ToString() != "-1")
+                            if (extraPropeties.LensesType != "-1")
                             {
-                                if (extraPropeties.LensesType.ToString() == "1")
+                                if (extraPropeties.LensesType == "1")
                                     report.SetParameterValue("LensesType", DAL.System_Varibles._CULTURE == "en" ? "Normal" : "عادية");
-                                if (extraPropeties.LensesType.ToString() == "2")
+                                if (extraPropeties.LensesType == "2")
                                     report.SetParameterValue("LensesType", DAL.System_Varibles._CULTURE == "en" ? "Laser" : "ليزرية");
                             }
                             else

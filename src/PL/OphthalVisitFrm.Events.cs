@@ -341,7 +341,7 @@ namespace ClinicApp.PL
             surFrm.pID = Convert.ToInt32(txt_patId.Text);
             surFrm.vID =vID ;
             surFrm.txt_patName.Text = txt_patName.Text;
-            surFrm.VisitDate = Convert.ToDateTime(dtp_visDate.Value);
+            surFrm.VisitDate = dtp_visDate.Value;
             // The surgery cached from an earlier opening of the dialog takes priority over the
             // database, so unsaved edits survive reopening it.
             if (sur != null)
@@ -466,7 +466,7 @@ namespace ClinicApp.PL
             aikoImgType = visAiko.ImgType;
             if (SavedImages)
             {
-                AddVisitPaymentDetails(visAiko.value.ToString(), 1);
+                AddVisitPaymentDetails(visAiko.value, 1);
             }
         }
         private void btn_openVisitEndoscopyFrm_Click(object sender, EventArgs e)

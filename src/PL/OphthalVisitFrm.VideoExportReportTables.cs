@@ -143,9 +143,8 @@ namespace ClinicApp.PL
                                 String[] videoFileName = fileList.Where(fs => videoPattern.Split(',').Contains("*" + Path.GetExtension(fs.ToLower()))).ToArray();
 
                                 if (videoFileName.Length > 0) {
-                                    string videoFile = videoFileName[0].ToString();
                                     VideoShowFrm vfrm = new VideoShowFrm();
-                                    vfrm.axWindowsMediaPlayer1.URL = videoFile;
+                                    vfrm.axWindowsMediaPlayer1.URL = videoFileName[0];
                                     vfrm.EndoscopyInfo = endoscopyInfo;
                                     vfrm.ts_saveStatus.Text = "";
                                     vfrm.ts_saveStatus.BackColor = SystemColors.Control;
@@ -302,7 +301,7 @@ namespace ClinicApp.PL
             {
                 // Only boxes with a Tag take part, so the Tag marks which fields store suggestion
                 // words. Boxes nested inside inner containers of the group box are not visited.
-                if (con is TextBox && ((TextBox)con).Tag != null)
+                if (con is TextBox && con.Tag != null)
                 {
                     TextBox txt = (TextBox)con;
                     tail.Add(txt.Text.Trim());
@@ -480,10 +479,7 @@ namespace ClinicApp.PL
                         // added before it are kept.
                         FileStream fs = new FileStream(Path.GetFullPath(filename), FileMode.Open);
                         BinaryReader br = new BinaryReader(fs);
-                        byte[] image_byte = new byte[fs.Length + 1];
-                        // ReadBytes returns its own array, which replaces the one allocated on the
-                        // line above.
-                        image_byte = br.ReadBytes(Convert.ToInt32(fs.Length));
+                        byte[] image_byte = br.ReadBytes(Convert.ToInt32(fs.Length));
                         br.Close();
                         NewRow["image"] = image_byte;
                         result.Rows.Add(NewRow);

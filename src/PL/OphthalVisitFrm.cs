@@ -550,11 +550,10 @@ namespace ClinicApp.PL
                     var oldFiles = Directory.GetFiles(path, "*.*", SearchOption.AllDirectories).Where(s => videoPattern.Split(',').Contains("*." + Path.GetExtension(s).TrimStart('.').ToLowerInvariant())).ToArray();
                     if (oldFiles.Length > 0)
                     {
-                        string fileName1 = oldFiles[0].ToString();
                         // Only the first matching video is deleted, and only when videoUrl is set,
                         // which includes the "del" marker.
                         if (!string.IsNullOrEmpty(videoUrl))
-                            File.Delete(fileName1);
+                            File.Delete(oldFiles[0]);
                     }
 
 

@@ -101,7 +101,7 @@ namespace ClinicApp.Ophthalmology.PL
                 // result.
                 if (col.Visible == true)
                 {
-                    DataColumn dc = new DataColumn(col.Name.ToString());
+                    DataColumn dc = new DataColumn(col.Name);
                     dt.Columns.Add(dc);
                 }
             }
@@ -204,7 +204,7 @@ namespace ClinicApp.Ophthalmology.PL
                 // guard skips header clicks, whose index is -1.
                 if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && dgv_imgs.Columns[e.ColumnIndex].Name == "select")
                 {
-                    (dgv_imgs.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell).Value = !Convert.ToBoolean((dgv_imgs.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell).Value);
+                    dgv_imgs.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = !Convert.ToBoolean(dgv_imgs.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                 }
                 // Ends the current edit so the checkbox shows the new value at once.
                 dgv_imgs.RefreshEdit();
