@@ -144,9 +144,8 @@ namespace ClinicApp.Ophthalmology.PL
             bool result = false;
             try
             {
-                // With no printer installed, the user is asked whether to continue, presumably
-                // because preview can still be used. Answering No ends the click with nothing
-                // printed.
+                // With no printer installed, the user is asked whether to continue; a Yes shows
+                // the report in the viewer. Answering No ends the click with nothing printed.
                 if (PrinterSettings.InstalledPrinters.Count > 0) result = true;
                 else if (MessageBox.Show(tlt.GetTextLabel(370), "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
