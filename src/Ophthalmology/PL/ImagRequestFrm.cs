@@ -141,17 +141,17 @@ namespace ClinicApp.Ophthalmology.PL
         }
         private void btn_perPrint_Click(object sender, EventArgs e)
         {
-            bool result = false;
+            bool validPrinters = false;
             try
             {
                 // With no printer installed, the user is asked whether to continue; a Yes shows
                 // the report in the viewer. Answering No ends the click with nothing printed.
-                if (PrinterSettings.InstalledPrinters.Count > 0) result = true;
+                if (PrinterSettings.InstalledPrinters.Count > 0) validPrinters = true;
                 else if (MessageBox.Show(tlt.GetTextLabel(370), "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    result = true;
+                    validPrinters = true;
                 }
-                if (result)
+                if (validPrinters)
                 {
                     ReportClass report = null;
                     // Only the "en" culture gets the English layout; every other culture uses the
