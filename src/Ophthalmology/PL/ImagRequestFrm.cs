@@ -162,10 +162,9 @@ namespace ClinicApp.Ophthalmology.PL
                         report = new ImgRequestCR();
 
                     ReportDataSet ds = new ReportDataSet();
-                    DataTable dt1 = DataGridView2DataTable_Analysis(dgv_imgs);
                     // Rows are loaded through a reader so that they are copied into the typed
                     // table of the report dataset, matched by column name.
-                    ds.analysisRequestDataTable.Load(dt1.CreateDataReader());
+                    ds.analysisRequestDataTable.Load(DataGridView2DataTable_Analysis(dgv_imgs).CreateDataReader());
                     report.SetDataSource(ds);
 
                     report.SetParameterValue("DoctorInof_param", DAL.System_Varibles._DOCTOR_NAME);
