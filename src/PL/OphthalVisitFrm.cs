@@ -528,18 +528,18 @@ namespace ClinicApp.PL
                 if (form_mode == "update")
                 {
                     string videoPattern = "";
-                    var files = DAL.System_Varibles._VideoFormat;
+                    var videoFormats = DAL.System_Varibles._VideoFormat;
                     // This joins the configured extensions into one list. For example, "mp4" and
                     // "avi" give "*.mp4,*.avi".
-                    for (int i = 0; i < files.Length; i++)
+                    for (int i = 0; i < videoFormats.Length; i++)
                     {
-                        if (i < files.Length - 1)
+                        if (i < videoFormats.Length - 1)
                         {
-                            videoPattern += "*." + files[i] + ",";
+                            videoPattern += "*." + videoFormats[i] + ",";
                         }
                         else
                         {
-                            videoPattern += "*." + files[i];
+                            videoPattern += "*." + videoFormats[i];
                         }
                     }
 
