@@ -58,9 +58,9 @@ namespace ClinicApp.Ophthalmology.PL
                 // The table is rebuilt from the "EyeImgType" values on each fill, so earlier edits
                 // are lost.
                 dgv_imgs.Rows.Clear();
-                DataTable anaT = ClinicApp.DBC.PublicValues.GetAllPublicValuesAsDataTable("EyeImgType");
+                DataTable imgTypes = ClinicApp.DBC.PublicValues.GetAllPublicValuesAsDataTable("EyeImgType");
                 int i = 0;
-                foreach (DataRow row in anaT.Rows)
+                foreach (DataRow row in imgTypes.Rows)
                 {
                     dgv_imgs.Rows.Add();
                     dgv_imgs.Rows[i].Cells["ID"].Value = i + 1;
@@ -68,7 +68,7 @@ namespace ClinicApp.Ophthalmology.PL
                     // Every row starts with the full row count as its sort key; a search match
                     // drops its key to 0, so an ascending sort on this column puts the matches
                     // first.
-                    dgv_imgs.Rows[i].Cells["searchId"].Value = anaT.Rows.Count;
+                    dgv_imgs.Rows[i].Cells["searchId"].Value = imgTypes.Rows.Count;
                     i++;
                 }
                 BL.MyTools.InitialGridViewEditable(dgv_imgs);
@@ -101,13 +101,13 @@ namespace ClinicApp.Ophthalmology.PL
                 // result.
                 if (col.Visible == true)
                 {
-                    DataColumn dc = new DataColumn(col.Name.ToString());
+                    DataColumn dc = new DataColumn(col.Name);
                     dt.Columns.Add(dc);
                 }
             }
             try
             {
-                string anaName = "", discription = "";
+                string imgName = "", discription = "";
                 for (int i = 0; i < dgv.Rows.Count; i++)
                 {
                     DataGridViewRow dgvRow = dgv.Rows[i];
@@ -116,13 +116,13 @@ namespace ClinicApp.Ophthalmology.PL
                     // the "ID" column, which every filled row has set.
                     if (dgvRow.Cells[0].Value != null && Convert.ToBoolean(dgvRow.Cells["select"].Value))// if the row is selected into trnsfer
                     {
-                        anaName = dgvRow.Cells["aName"].Value.ToString();
+                        imgName = dgvRow.Cells["aName"].Value.ToString();
                         // An empty notes cell becomes an empty string, so the sheet never gets a
                         // null description.
                         discription = dgvRow.Cells["notes"].Value == null ? "" : dgvRow.Cells["notes"].Value.ToString();
-                        dRow["aName"] = anaName;
+                        dRow["aName"] = imgName;
                         dRow["notes"] = discription;
-                        anaName = "";
+                        imgName = "";
                         discription = "";
                         dt.Rows.Add(dRow);
                     }
@@ -141,18 +141,17 @@ namespace ClinicApp.Ophthalmology.PL
         }
         private void btn_perPrint_Click(object sender, EventArgs e)
         {
-            bool result = false;
+            bool validPrinters = false;
             try
             {
-                // With no printer installed, the user is asked whether to continue, presumably
-                // because preview can still be used. Answering No ends the click with nothing
-                // printed.
-                if (PrinterSettings.InstalledPrinters.Count > 0) result = true;
+                // With no printer installed, the user is asked whether to continue; a Yes shows
+                // the report in the viewer. Answering No ends the click with nothing printed.
+                if (PrinterSettings.InstalledPrinters.Count > 0) validPrinters = true;
                 else if (MessageBox.Show(tlt.GetTextLabel(370), "", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
-                    result = true;
+                    validPrinters = true;
                 }
-                if (result)
+                if (validPrinters)
                 {
                     ReportClass report = null;
                     // Only the "en" culture gets the English layout; every other culture uses the
@@ -163,10 +162,9 @@ namespace ClinicApp.Ophthalmology.PL
                         report = new ImgRequestCR();
 
                     ReportDataSet ds = new ReportDataSet();
-                    DataTable dt1 = DataGridView2DataTable_Analysis(dgv_imgs);
                     // Rows are loaded through a reader so that they are copied into the typed
                     // table of the report dataset, matched by column name.
-                    ds.analysisRequestDataTable.Load(dt1.CreateDataReader());
+                    ds.analysisRequestDataTable.Load(DataGridView2DataTable_Analysis(dgv_imgs).CreateDataReader());
                     report.SetDataSource(ds);
 
                     report.SetParameterValue("DoctorInof_param", DAL.System_Varibles._DOCTOR_NAME);
@@ -204,7 +202,7 @@ namespace ClinicApp.Ophthalmology.PL
                 // guard skips header clicks, whose index is -1.
                 if (e.ColumnIndex >= 0 && e.RowIndex >= 0 && dgv_imgs.Columns[e.ColumnIndex].Name == "select")
                 {
-                    (dgv_imgs.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell).Value = !Convert.ToBoolean((dgv_imgs.Rows[e.RowIndex].Cells[e.ColumnIndex] as DataGridViewCheckBoxCell).Value);
+                    dgv_imgs.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = !Convert.ToBoolean(dgv_imgs.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                 }
                 // Ends the current edit so the checkbox shows the new value at once.
                 dgv_imgs.RefreshEdit();

@@ -143,9 +143,8 @@ namespace ClinicApp.PL
                                 String[] videoFileName = fileList.Where(fs => videoPattern.Split(',').Contains("*" + Path.GetExtension(fs.ToLower()))).ToArray();
 
                                 if (videoFileName.Length > 0) {
-                                    string videoFile = videoFileName[0].ToString();
                                     VideoShowFrm vfrm = new VideoShowFrm();
-                                    vfrm.axWindowsMediaPlayer1.URL = videoFile;
+                                    vfrm.axWindowsMediaPlayer1.URL = videoFileName[0];
                                     vfrm.EndoscopyInfo = endoscopyInfo;
                                     vfrm.ts_saveStatus.Text = "";
                                     vfrm.ts_saveStatus.BackColor = SystemColors.Control;
@@ -302,7 +301,7 @@ namespace ClinicApp.PL
             {
                 // Only boxes with a Tag take part, so the Tag marks which fields store suggestion
                 // words. Boxes nested inside inner containers of the group box are not visited.
-                if (con is TextBox && ((TextBox)con).Tag != null)
+                if (con is TextBox && con.Tag != null)
                 {
                     TextBox txt = (TextBox)con;
                     tail.Add(txt.Text.Trim());
@@ -344,7 +343,7 @@ namespace ClinicApp.PL
             result.Columns.Add("notes");
 
             string perNum = "";
-            string perDate = "";
+            string drugName = "";
             int cnt = 0;
             // Numbering counts only filled rows. For input IDs (7, empty, 9) the ID column becomes
             // "1", "", "2".
@@ -357,19 +356,18 @@ namespace ClinicApp.PL
                 {
                     cnt++;
                     perNum = cnt.ToString();
-                    // Despite its name, perDate holds the drug name. The calIDName, pCnt, hUse and
-                    // notes columns are never filled.
-                    perDate = dr["drugName"].ToString();
+                    // The calIDName, pCnt, hUse and notes columns are never filled.
+                    drugName = dr["drugName"].ToString();
                 }
                 else
                 {
-                    perDate = "";
+                    drugName = "";
                     perNum = "";
                 }
                 NewRow["ID"] = perNum;
-                NewRow["drugIDName"] = perDate;
+                NewRow["drugIDName"] = drugName;
                 perNum = "";
-                perDate = "";
+                drugName = "";
                 result.Rows.Add(NewRow);
             }
             return result;
@@ -481,10 +479,7 @@ namespace ClinicApp.PL
                         // added before it are kept.
                         FileStream fs = new FileStream(Path.GetFullPath(filename), FileMode.Open);
                         BinaryReader br = new BinaryReader(fs);
-                        byte[] image_byte = new byte[fs.Length + 1];
-                        // ReadBytes returns its own array, which replaces the one allocated on the
-                        // line above.
-                        image_byte = br.ReadBytes(Convert.ToInt32(fs.Length));
+                        byte[] image_byte = br.ReadBytes(Convert.ToInt32(fs.Length));
                         br.Close();
                         NewRow["image"] = image_byte;
                         result.Rows.Add(NewRow);

@@ -33,7 +33,7 @@ namespace ClinicApp.PL
             }
             return "";
         }
-        private void PediatricsVisitFrm_Load(object sender, EventArgs e)
+        private void OphthalVisitFrm_Load(object sender, EventArgs e)
         {
             FillComboBoxData();
             if (culutre == "ar")
@@ -95,7 +95,7 @@ namespace ClinicApp.PL
             FillPatientInfo();
             txt_VisualCapabilitiesL.Focus();
         }
-        private void PediatricsVisitFrm_KeyDown(object sender, KeyEventArgs e)
+        private void OphthalVisitFrm_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyCode)
             {
@@ -341,7 +341,7 @@ namespace ClinicApp.PL
             surFrm.pID = Convert.ToInt32(txt_patId.Text);
             surFrm.vID =vID ;
             surFrm.txt_patName.Text = txt_patName.Text;
-            surFrm.VisitDate = Convert.ToDateTime(dtp_visDate.Value);
+            surFrm.VisitDate = dtp_visDate.Value;
             // The surgery cached from an earlier opening of the dialog takes priority over the
             // database, so unsaved edits survive reopening it.
             if (sur != null)
@@ -466,7 +466,7 @@ namespace ClinicApp.PL
             aikoImgType = visAiko.ImgType;
             if (SavedImages)
             {
-                AddVisitPaymentDetails(visAiko.value.ToString(), 1);
+                AddVisitPaymentDetails(visAiko.value, 1);
             }
         }
         private void btn_openVisitEndoscopyFrm_Click(object sender, EventArgs e)
@@ -700,9 +700,9 @@ namespace ClinicApp.PL
         private void btn_openEyeImageRequest_Click(object sender, EventArgs e)
         {
             Opacity = 0.75;
-            ImagRequestFrm wordRequestFrm = new ImagRequestFrm();
-            wordRequestFrm.PatientName = txt_patName.Text;
-            wordRequestFrm.ShowDialog();
+            ImagRequestFrm imageRequestFrm = new ImagRequestFrm();
+            imageRequestFrm.PatientName = txt_patName.Text;
+            imageRequestFrm.ShowDialog();
             Opacity = 1;
         }
         #endregion
