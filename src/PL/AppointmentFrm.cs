@@ -366,17 +366,17 @@ namespace ClinicApp.PL
             Appointment app = new Appointment();
             this.InstanceItemObject(app);
             // The selected date (it carries no time) is compared with today's date.
-            int compare3 = DateTime.Compare(app.ADate, DateTime.Today);
+            int compareToToday = DateTime.Compare(app.ADate, DateTime.Today);
             // An appointment in state 1 is refused when its date is after today. States 0 and 2
             // are refused when the date is before today.
-            if ((app.AState == 1) && (compare3 > 0))
+            if ((app.AState == 1) && (compareToToday > 0))
             {
                 MessageBox.Show(tlt.GetTextLabel(265), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             if ((app.AState == 0) || (app.AState == 2))
             {
-                if (compare3 < 0)
+                if (compareToToday < 0)
                 {
                     MessageBox.Show(tlt.GetTextLabel(388), "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
