@@ -452,12 +452,11 @@ namespace ClinicApp.PL
             if (!string.IsNullOrEmpty(this.cbx_patName.Text))
             {
                 string pName = this.cbx_patName.Text;
-                var pID = Patient.GetPatientIDByName(pName);
-                // The lookup's result is converted to an int. Values of 0 or less are treated as
-                // "no such patient".
-                if (Convert.ToInt32(pID) > 0)
+                int pID = Patient.GetPatientIDByName(pName);
+                // Values of 0 or less are treated as "no such patient".
+                if (pID > 0)
                 {
-                    this.cbx_patName.Tag = Convert.ToInt32(pID);
+                    this.cbx_patName.Tag = pID;
                     this.cbx_vState.SelectedValue = 1;
                 }
                 else
