@@ -382,7 +382,7 @@ namespace ClinicApp.PL
             this.txt_InsAmount.Size = new System.Drawing.Size(98, 24);
             this.txt_InsAmount.TabIndex = 183;
             this.txt_InsAmount.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txt_InsAmount.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.txt_InsAmount.TextChanged += new System.EventHandler(this.txt_InsAmount_TextChanged);
             // 
             // label2
             // 

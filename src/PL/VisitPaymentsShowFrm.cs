@@ -869,7 +869,7 @@ namespace ClinicApp.PL
             this.Close();
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void txt_InsAmount_TextChanged(object sender, EventArgs e)
         {
 
         }
