@@ -337,7 +337,7 @@ namespace ClinicApp.PL
         /// </summary>
         private void FillClinicDgvData()
         {
-            string tag = "";
+            string previousPID = "";
             try
             {
                 dgv_Clinic.Rows.Clear();
@@ -391,7 +391,7 @@ namespace ClinicApp.PL
                     // Only the first row of a run keeps the visit's Amount and Discount; later
                     // rows in the run get zero, so summing the ledger counts them once. If rows
                     // for one PID were not adjacent, the base amount would be counted again.
-                    if (tag == item["PID"].ToString())
+                    if (previousPID == item["PID"].ToString())
                     {
                         amount = 0;
                         discount = 0;
@@ -413,7 +413,7 @@ namespace ClinicApp.PL
                     row["info"] = item["Info"].ToString();
                     row["tag"] = "1";// دخل
                     clinicTable.Rows.Add(row);
-                    tag = item["PID"].ToString();
+                    previousPID = item["PID"].ToString();
                 }
 
                 // CopyToDataTable throws on an empty sequence, so sorting is skipped when there
