@@ -695,8 +695,7 @@ namespace ClinicApp.PL
 
         private void VisitPaymentsShowFrm_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
 
                 case Keys.F4:
