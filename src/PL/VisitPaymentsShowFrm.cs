@@ -129,7 +129,7 @@ namespace ClinicApp.PL
             dgv_Clinic.Columns.Add("tag","");
             // The hidden tag column holds the income/expense marker that CalculateClinicTotal
             // reads.
-            dgv_Clinic.Columns["tag"].Width = 5; // the minimum width: .NET clips the 1 once written here, Mono refuses it
+            dgv_Clinic.Columns["tag"].Width = 5; // a column's minimum width: .NET clips a smaller width to it, Mono refuses one
             dgv_Clinic.Columns["tag"].Visible = false;
             #endregion
 
