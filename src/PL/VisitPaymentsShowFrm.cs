@@ -129,7 +129,7 @@ namespace ClinicApp.PL
             dgv_Clinic.Columns.Add("tag","");
             // The hidden tag column holds the income/expense marker that CalculateClinicTotal
             // reads.
-            dgv_Clinic.Columns["tag"].Width = 5; // the minimum width: .NET clips the 1 once written here, Mono refuses it
+            dgv_Clinic.Columns["tag"].Width = 5; // a column's minimum width: .NET clips a smaller width to it, Mono refuses one
             dgv_Clinic.Columns["tag"].Visible = false;
             #endregion
 
@@ -337,7 +337,7 @@ namespace ClinicApp.PL
         /// </summary>
         private void FillClinicDgvData()
         {
-            string tag = "";
+            string previousPID = "";
             try
             {
                 dgv_Clinic.Rows.Clear();
@@ -391,7 +391,7 @@ namespace ClinicApp.PL
                     // Only the first row of a run keeps the visit's Amount and Discount; later
                     // rows in the run get zero, so summing the ledger counts them once. If rows
                     // for one PID were not adjacent, the base amount would be counted again.
-                    if (tag == item["PID"].ToString())
+                    if (previousPID == item["PID"].ToString())
                     {
                         amount = 0;
                         discount = 0;
@@ -413,7 +413,7 @@ namespace ClinicApp.PL
                     row["info"] = item["Info"].ToString();
                     row["tag"] = "1";// دخل
                     clinicTable.Rows.Add(row);
-                    tag = item["PID"].ToString();
+                    previousPID = item["PID"].ToString();
                 }
 
                 // CopyToDataTable throws on an empty sequence, so sorting is skipped when there
@@ -695,8 +695,7 @@ namespace ClinicApp.PL
 
         private void VisitPaymentsShowFrm_KeyDown(object sender, KeyEventArgs e)
         {
-            Keys key = e.KeyCode;
-            switch (key)
+            switch (e.KeyCode)
             {
 
                 case Keys.F4:
@@ -869,7 +868,7 @@ namespace ClinicApp.PL
             this.Close();
         }
 
-        private void textBox1_TextChanged(object sender, EventArgs e)
+        private void txt_InsAmount_TextChanged(object sender, EventArgs e)
         {
 
         }
