@@ -38,7 +38,7 @@ namespace ClinicApp.Tests
 
         static List<string> Key(Form frm, Keys key)
         {
-            return Ui.Run(() => Ui.Call(frm, "PediatricsVisitFrm_KeyDown", frm, new KeyEventArgs(key)));
+            return Ui.Run(() => Ui.Call(frm, "EarNoseThroatVisitFrm_KeyDown", frm, new KeyEventArgs(key)));
         }
 
         static List<string> Click(Form frm, string handler, Action<Form> onDialog = null)

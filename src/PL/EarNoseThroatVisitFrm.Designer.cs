@@ -510,7 +510,7 @@ namespace ClinicApp.PL
             this.cbx_pat_blood.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
             this.cbx_pat_blood.Size = new System.Drawing.Size(109, 24);
             this.cbx_pat_blood.TabIndex = 2;
-            this.cbx_pat_blood.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PediatricsVisitFrm_KeyDown);
+            this.cbx_pat_blood.KeyDown += new System.Windows.Forms.KeyEventHandler(this.EarNoseThroatVisitFrm_KeyDown);
             this.cbx_pat_blood.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.cbx_pat_blood_KeyPress);
             // 
             // lbl_patPreSurgery
@@ -899,7 +899,7 @@ namespace ClinicApp.PL
             this.txt_patId.TabIndex = 0;
             this.txt_patId.TabStop = false;
             this.txt_patId.TextAlign = System.Windows.Forms.HorizontalAlignment.Center;
-            this.txt_patId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PediatricsVisitFrm_KeyDown);
+            this.txt_patId.KeyDown += new System.Windows.Forms.KeyEventHandler(this.EarNoseThroatVisitFrm_KeyDown);
             // 
             // lbl_patId
             // 
@@ -937,7 +937,7 @@ namespace ClinicApp.PL
             this.txt_patName.Size = new System.Drawing.Size(328, 24);
             this.txt_patName.TabIndex = 1;
             this.txt_patName.TabStop = false;
-            this.txt_patName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PediatricsVisitFrm_KeyDown);
+            this.txt_patName.KeyDown += new System.Windows.Forms.KeyEventHandler(this.EarNoseThroatVisitFrm_KeyDown);
             // 
             // ofd_openImagePath
             // 
@@ -968,8 +968,8 @@ namespace ClinicApp.PL
             this.RightToLeftLayout = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "زيارة";
-            this.Load += new System.EventHandler(this.PediatricsVisitFrm_Load);
-            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.PediatricsVisitFrm_KeyDown);
+            this.Load += new System.EventHandler(this.EarNoseThroatVisitFrm_Load);
+            this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.EarNoseThroatVisitFrm_KeyDown);
             this.gbx_main.ResumeLayout(false);
             this.gbx_main.PerformLayout();
             this.gbx_visitInfo.ResumeLayout(false);

@@ -575,7 +575,7 @@ namespace ClinicApp.PL
             return string.Empty;
         }
         #region Form Events
-        private void PediatricsVisitFrm_Load(object sender, EventArgs e)
+        private void EarNoseThroatVisitFrm_Load(object sender, EventArgs e)
         {
             FillComboBoxData();
 
@@ -647,7 +647,7 @@ namespace ClinicApp.PL
         /// Shortcuts go through PerformClick so the same button handlers run. Enter becomes Tab to
         /// move to the next field. F9 is matched but does nothing.
         /// </summary>
-        private void PediatricsVisitFrm_KeyDown(object sender, KeyEventArgs e)
+        private void EarNoseThroatVisitFrm_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyCode)
             {
@@ -966,7 +966,7 @@ namespace ClinicApp.PL
         }
         #endregion
 
-        #region pediatrics Speical Section
+        #region EarNoseThroat Special Section
         #region Buttons
         private void btn_openAudioGraphFrm_Click(object sender, EventArgs e)
         {
