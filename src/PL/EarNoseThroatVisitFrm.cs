@@ -317,11 +317,11 @@ namespace ClinicApp.PL
                     // specialization extra
 
                     // Only EarNoseThrost         
-                    VisitEarNoseThrostProps visiEaNoseThrostPro = new VisitEarNoseThrostProps();
+                    VisitEarNoseThrostProps visEarNoseThrostProps = new VisitEarNoseThrostProps();
                     // ExtraProperties is always set on a valid visit; the casts to
                     // VisitEarNoseThrostProps in the print handlers rely on it.
-                    visiEaNoseThrostPro.NoProps = "";
-                    vis.ExtraProperties = visiEaNoseThrostPro;
+                    visEarNoseThrostProps.NoProps = "";
+                    vis.ExtraProperties = visEarNoseThrostProps;
 
                 }
 
@@ -1003,18 +1003,18 @@ namespace ClinicApp.PL
         }
         private void btn_perPrint_Click(object sender, EventArgs e)
         {
-            // notHavePrinter is true when printing should go ahead: a printer is installed, or the
+            // printAllowed is true when printing should go ahead: a printer is installed, or the
             // user answers Yes. After that Yes the viewer is shown, as with _PRINT_PREVIEW. The
             // report uses the form's current, possibly unsaved, values, read through
             // InstanceItemObject and InstancePatientObject.
-            bool notHavePrinter = false;
+            bool printAllowed = false;
 
             try
             {
-                if (PrinterSettings.InstalledPrinters.Count > 0) { notHavePrinter = true; } else if (MessageBox.Show(tlt.GetTextLabel(370), "", MessageBoxButtons.YesNo) == DialogResult.Yes) { notHavePrinter = true; }
+                if (PrinterSettings.InstalledPrinters.Count > 0) { printAllowed = true; } else if (MessageBox.Show(tlt.GetTextLabel(370), "", MessageBoxButtons.YesNo) == DialogResult.Yes) { printAllowed = true; }
 
 
-                if (notHavePrinter)
+                if (printAllowed)
                 {
                     // Check for isValid for visit
                     // =============================
@@ -1559,8 +1559,8 @@ namespace ClinicApp.PL
             new_dt_Perscription.Columns.Add("hUse");
             new_dt_Perscription.Columns.Add("notes");
 
-            String num = "";
-            String realNum = "";
+            String rowNumber = "";
+            String drugName = "";
 
 
             int numIndex = 0;
@@ -1573,20 +1573,20 @@ namespace ClinicApp.PL
                 if (!String.IsNullOrEmpty(row[0].ToString()))
                 {
                     numIndex++;
-                    num = numIndex.ToString();
-                    realNum = row["drugName"].ToString();
+                    rowNumber = numIndex.ToString();
+                    drugName = row["drugName"].ToString();
                 }
                 else
                 {
-                    realNum = "";
-                    num = "";
+                    drugName = "";
+                    rowNumber = "";
                 }
 
-                dr["ID"] = num;
-                dr["drugIDName"] = realNum;
+                dr["ID"] = rowNumber;
+                dr["drugIDName"] = drugName;
 
-                num = "";
-                realNum = "";
+                rowNumber = "";
+                drugName = "";
 
                 new_dt_Perscription.Rows.Add(dr);
             }
@@ -1769,23 +1769,23 @@ namespace ClinicApp.PL
             DataTable dt_sec = ClinicApp.DBC.ResultLab.GetAllResultLabByMainAndVisitID(vID, false);
             // Check for Print
             bool direct = false;
-            // notHavePrinter is true when the report should go ahead: either a printer is
+            // printAllowed is true when the report should go ahead: either a printer is
             // installed, or there is none and the user answers Yes. In the second case direct is
             // also set, which forces the on-screen viewer below instead of PrintToPrinter.
-            bool notHavePrinter = false;
+            bool printAllowed = false;
             try
             {
 
                 if (PrinterSettings.InstalledPrinters.Count > 0)
                 {
-                    notHavePrinter = true;
+                    printAllowed = true;
 
                 }
 
-                else if (MessageBox.Show(tlt.GetTextLabel(370), "", MessageBoxButtons.YesNo) == DialogResult.Yes) { notHavePrinter = true; direct = true; }
+                else if (MessageBox.Show(tlt.GetTextLabel(370), "", MessageBoxButtons.YesNo) == DialogResult.Yes) { printAllowed = true; direct = true; }
 
 
-                if (notHavePrinter)
+                if (printAllowed)
                 {
                     // Check for isValid for visit
                     // =============================
