@@ -329,40 +329,40 @@ namespace ClinicApp.EarNoseThroat.DBC
         /// <returns>converted audio</returns>
         public static EarAudioGraph MatchEarAudioGraph(DataRow dr)
         {
-            EarAudioGraph objFile = new EarAudioGraph();
+            EarAudioGraph audio = new EarAudioGraph();
             try
             {
                 // Writes the field directly instead of the AID setter, so no validity check
                 // applies here.
-                objFile.aID = Convert.ToInt32(dr["aID"]);
-                objFile.VID = Convert.ToInt32(dr["vID"]);
-                objFile.Odaudio = dr["odaudio"].ToString();
-                objFile.Ogaudio = dr["ogaudio"].ToString();
-                objFile.Indice = dr["indice"].ToString();
-                objFile.BinEn = dr["binEn"].ToString();
-                objFile.D250 = Convert.ToBoolean(dr["d250"]);
-                objFile.D500 = Convert.ToBoolean(dr["d500"]);
-                objFile.D1000 = Convert.ToBoolean(dr["d1000"]);
-                objFile.D2000 = Convert.ToBoolean(dr["d2000"]);
-                objFile.D4000 = Convert.ToBoolean(dr["d4000"]);
-                objFile.G250 = Convert.ToBoolean(dr["g250"]);
-                objFile.G500 = Convert.ToBoolean(dr["g500"]);
-                objFile.G1000 = Convert.ToBoolean(dr["g1000"]);      
-                objFile.G2000 = Convert.ToBoolean(dr["g2000"]);
-                objFile.G4000 = Convert.ToBoolean(dr["g4000"]);
-                objFile.Machine= dr["machine"].ToString();
-                objFile.Info = dr["info"].ToString();
-                objFile.Tester = dr["tester"].ToString();
+                audio.aID = Convert.ToInt32(dr["aID"]);
+                audio.VID = Convert.ToInt32(dr["vID"]);
+                audio.Odaudio = dr["odaudio"].ToString();
+                audio.Ogaudio = dr["ogaudio"].ToString();
+                audio.Indice = dr["indice"].ToString();
+                audio.BinEn = dr["binEn"].ToString();
+                audio.D250 = Convert.ToBoolean(dr["d250"]);
+                audio.D500 = Convert.ToBoolean(dr["d500"]);
+                audio.D1000 = Convert.ToBoolean(dr["d1000"]);
+                audio.D2000 = Convert.ToBoolean(dr["d2000"]);
+                audio.D4000 = Convert.ToBoolean(dr["d4000"]);
+                audio.G250 = Convert.ToBoolean(dr["g250"]);
+                audio.G500 = Convert.ToBoolean(dr["g500"]);
+                audio.G1000 = Convert.ToBoolean(dr["g1000"]);      
+                audio.G2000 = Convert.ToBoolean(dr["g2000"]);
+                audio.G4000 = Convert.ToBoolean(dr["g4000"]);
+                audio.Machine= dr["machine"].ToString();
+                audio.Info = dr["info"].ToString();
+                audio.Tester = dr["tester"].ToString();
                 // The points are loaded with a separate query per graph, keyed by aID.
-                objFile.Drawingshapes = new Shapes();
-                objFile.Drawingshapes.GetShapesByGraphID(objFile.aID);
+                audio.Drawingshapes = new Shapes();
+                audio.Drawingshapes.GetShapesByGraphID(audio.aID);
             }
             catch (Exception ex)
             {
                 // On a bad row the partly filled object is still returned, not null.
                 MyTools.ShowError(ex);
             }
-            return objFile;
+            return audio;
         }
 
 
@@ -388,7 +388,7 @@ namespace ClinicApp.EarNoseThroat.DBC
         /// <param name="_id">audio id</param>
         public static EarAudioGraph GetEarAudioGraphById(int _id)
         {
-            EarAudioGraph objFile = null;
+            EarAudioGraph audio = null;
             try
             {
                 string filter = "SELECT * FROM EarAudioGraph WHERE aID = " + _id;
@@ -397,14 +397,14 @@ namespace ClinicApp.EarNoseThroat.DBC
                 // Only the first matching row is used; none gives null.
                 if (dt.Rows.Count > 0)
                 {
-                    objFile = MatchEarAudioGraph(dt.Rows[0]);
+                    audio = MatchEarAudioGraph(dt.Rows[0]);
                 }
             }
             catch (Exception ex)
             {
                 MyTools.ShowError(ex);
             }
-            return objFile;
+            return audio;
         }
 
 
@@ -414,7 +414,7 @@ namespace ClinicApp.EarNoseThroat.DBC
         /// <param name="_id">visit id</param>
         public static EarAudioGraph GetEarAudioGraphByVisitId(int _id)
         {
-            EarAudioGraph objFile = null;
+            EarAudioGraph audio = null;
             try
             {
                 string filter = "SELECT * FROM EarAudioGraph WHERE vID = " + _id;
@@ -424,14 +424,14 @@ namespace ClinicApp.EarNoseThroat.DBC
                 // gives null.
                 if (dt.Rows.Count > 0)
                 {
-                    objFile = MatchEarAudioGraph(dt.Rows[0]);
+                    audio = MatchEarAudioGraph(dt.Rows[0]);
                 }
             }
             catch (Exception ex)
             {
                 MyTools.ShowError(ex);
             }
-            return objFile;
+            return audio;
         }
 
 
