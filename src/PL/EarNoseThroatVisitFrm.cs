@@ -423,7 +423,7 @@ namespace ClinicApp.PL
                     {
 
 
-                        string oldVideoFile = old_Video_List[0].ToString();
+                        string oldVideoFile = old_Video_List[0];
                         if (!string.IsNullOrEmpty(videoUrl))
                         {
                             File.Delete(oldVideoFile);
@@ -823,7 +823,7 @@ namespace ClinicApp.PL
             surgForm.pID = Convert.ToInt32(txt_patId.Text);
             surgForm.vID = vID;
             surgForm.txt_patName.Text = txt_patName.Text;
-            surgForm.VisitDate = Convert.ToDateTime(dtp_visDate.Value);
+            surgForm.VisitDate = dtp_visDate.Value;
             if (sur != null)
             {
                 surgForm.Sur = sur;
@@ -938,7 +938,7 @@ namespace ClinicApp.PL
             aikoMoveImage = visAiko_frm.MoveImage;
             aikoInfo = visAiko_frm.Aiko;
             aikoImgType = visAiko_frm.ImgType;
-            if (SavedImages) { AddVisitPaymentDetails(visAiko_frm.value.ToString(), 1); }
+            if (SavedImages) { AddVisitPaymentDetails(visAiko_frm.value, 1); }
         }
         private void btn_openVisitEndoscopyFrm_Click(object sender, EventArgs e)
         {
@@ -1312,7 +1312,7 @@ namespace ClinicApp.PL
                                 {
 
 
-                                    string oldVideoFile = old_Video_List[0].ToString();
+                                    string oldVideoFile = old_Video_List[0];
 
                                     VideoShowFrm videoshow = new VideoShowFrm();
                                     videoshow.axWindowsMediaPlayer1.URL = oldVideoFile;

@@ -232,8 +232,7 @@ namespace ClinicApp.EarNoseThroat.DBC
         
         public void NewShape(Point L, int W, Color C, int S,int N,String t)//Creates a new Shape and adds it to the end of the list
         {
-            Shape temp = new Shape(L, W, C, S,N,t);
-            right_ear_Shapes.Add(temp);
+            right_ear_Shapes.Add(new Shape(L, W, C, S,N,t));
         }
         
         public Shape GetShape(int Index)
@@ -300,8 +299,7 @@ namespace ClinicApp.EarNoseThroat.DBC
         
         public void left_ear_NewShape(Point L, int W, Color C, int S, int N, String t)//Creates a new Shape and adds it to the end of the list
         {
-            Shape temp = new Shape(L, W, C, S, N, t);
-            left_ear_Shapes.Add(temp);
+            left_ear_Shapes.Add(new Shape(L, W, C, S, N, t));
         }
         
         public Shape left_ear_GetShape(int Index)
@@ -364,8 +362,7 @@ namespace ClinicApp.EarNoseThroat.DBC
         
         public void therd_ear_NewShape(Point L, int W, Color C, int S, int N, String t)//Creates a new Shape and adds it to the end of the list
         {
-            Shape temp = new Shape(L, W, C, S, N, t);
-            therd_ear_Shapes.Add(temp);
+            therd_ear_Shapes.Add(new Shape(L, W, C, S, N, t));
         }
         
         public Shape therd_ear_GetShape(int Index)

@@ -121,9 +121,7 @@ namespace ClinicApp.EarNoseThroat.DBC
 
         public override Dictionary<string, int> GetColumnsHeaders()
         {
-            TextLabelTools tlk = new TextLabelTools();
-            Dictionary<string, int> headers = base.GetColumnsHeaders();
-            return headers;
+            return base.GetColumnsHeaders();
         }
 
 
