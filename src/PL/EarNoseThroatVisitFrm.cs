@@ -317,11 +317,11 @@ namespace ClinicApp.PL
                     // specialization extra
 
                     // Only EarNoseThrost         
-                    VisitEarNoseThrostProps visiEaNoseThrostPro = new VisitEarNoseThrostProps();
+                    VisitEarNoseThrostProps visEarNoseThrostProps = new VisitEarNoseThrostProps();
                     // ExtraProperties is always set on a valid visit; the casts to
                     // VisitEarNoseThrostProps in the print handlers rely on it.
-                    visiEaNoseThrostPro.NoProps = "";
-                    vis.ExtraProperties = visiEaNoseThrostPro;
+                    visEarNoseThrostProps.NoProps = "";
+                    vis.ExtraProperties = visEarNoseThrostProps;
 
                 }
 
@@ -423,7 +423,7 @@ namespace ClinicApp.PL
                     {
 
 
-                        string oldVideoFile = old_Video_List[0].ToString();
+                        string oldVideoFile = old_Video_List[0];
                         if (!string.IsNullOrEmpty(videoUrl))
                         {
                             File.Delete(oldVideoFile);
@@ -575,7 +575,7 @@ namespace ClinicApp.PL
             return string.Empty;
         }
         #region Form Events
-        private void PediatricsVisitFrm_Load(object sender, EventArgs e)
+        private void EarNoseThroatVisitFrm_Load(object sender, EventArgs e)
         {
             FillComboBoxData();
 
@@ -647,7 +647,7 @@ namespace ClinicApp.PL
         /// Shortcuts go through PerformClick so the same button handlers run. Enter becomes Tab to
         /// move to the next field. F9 is matched but does nothing.
         /// </summary>
-        private void PediatricsVisitFrm_KeyDown(object sender, KeyEventArgs e)
+        private void EarNoseThroatVisitFrm_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyCode)
             {
@@ -823,7 +823,7 @@ namespace ClinicApp.PL
             surgForm.pID = Convert.ToInt32(txt_patId.Text);
             surgForm.vID = vID;
             surgForm.txt_patName.Text = txt_patName.Text;
-            surgForm.VisitDate = Convert.ToDateTime(dtp_visDate.Value);
+            surgForm.VisitDate = dtp_visDate.Value;
             if (sur != null)
             {
                 surgForm.Sur = sur;
@@ -938,7 +938,7 @@ namespace ClinicApp.PL
             aikoMoveImage = visAiko_frm.MoveImage;
             aikoInfo = visAiko_frm.Aiko;
             aikoImgType = visAiko_frm.ImgType;
-            if (SavedImages) { AddVisitPaymentDetails(visAiko_frm.value.ToString(), 1); }
+            if (SavedImages) { AddVisitPaymentDetails(visAiko_frm.value, 1); }
         }
         private void btn_openVisitEndoscopyFrm_Click(object sender, EventArgs e)
         {
@@ -966,7 +966,7 @@ namespace ClinicApp.PL
         }
         #endregion
 
-        #region pediatrics Speical Section
+        #region EarNoseThroat Special Section
         #region Buttons
         private void btn_openAudioGraphFrm_Click(object sender, EventArgs e)
         {
@@ -1003,18 +1003,18 @@ namespace ClinicApp.PL
         }
         private void btn_perPrint_Click(object sender, EventArgs e)
         {
-            // notHavePrinter is true when printing should go ahead: a printer is installed, or the
+            // printAllowed is true when printing should go ahead: a printer is installed, or the
             // user answers Yes. After that Yes the viewer is shown, as with _PRINT_PREVIEW. The
             // report uses the form's current, possibly unsaved, values, read through
             // InstanceItemObject and InstancePatientObject.
-            bool notHavePrinter = false;
+            bool printAllowed = false;
 
             try
             {
-                if (PrinterSettings.InstalledPrinters.Count > 0) { notHavePrinter = true; } else if (MessageBox.Show(tlt.GetTextLabel(370), "", MessageBoxButtons.YesNo) == DialogResult.Yes) { notHavePrinter = true; }
+                if (PrinterSettings.InstalledPrinters.Count > 0) { printAllowed = true; } else if (MessageBox.Show(tlt.GetTextLabel(370), "", MessageBoxButtons.YesNo) == DialogResult.Yes) { printAllowed = true; }
 
 
-                if (notHavePrinter)
+                if (printAllowed)
                 {
                     // Check for isValid for visit
                     // =============================
@@ -1312,7 +1312,7 @@ namespace ClinicApp.PL
                                 {
 
 
-                                    string oldVideoFile = old_Video_List[0].ToString();
+                                    string oldVideoFile = old_Video_List[0];
 
                                     VideoShowFrm videoshow = new VideoShowFrm();
                                     videoshow.axWindowsMediaPlayer1.URL = oldVideoFile;
@@ -1559,8 +1559,8 @@ namespace ClinicApp.PL
             new_dt_Perscription.Columns.Add("hUse");
             new_dt_Perscription.Columns.Add("notes");
 
-            String num = "";
-            String realNum = "";
+            String rowNumber = "";
+            String drugName = "";
 
 
             int numIndex = 0;
@@ -1573,20 +1573,20 @@ namespace ClinicApp.PL
                 if (!String.IsNullOrEmpty(row[0].ToString()))
                 {
                     numIndex++;
-                    num = numIndex.ToString();
-                    realNum = row["drugName"].ToString();
+                    rowNumber = numIndex.ToString();
+                    drugName = row["drugName"].ToString();
                 }
                 else
                 {
-                    realNum = "";
-                    num = "";
+                    drugName = "";
+                    rowNumber = "";
                 }
 
-                dr["ID"] = num;
-                dr["drugIDName"] = realNum;
+                dr["ID"] = rowNumber;
+                dr["drugIDName"] = drugName;
 
-                num = "";
-                realNum = "";
+                rowNumber = "";
+                drugName = "";
 
                 new_dt_Perscription.Rows.Add(dr);
             }
@@ -1769,23 +1769,23 @@ namespace ClinicApp.PL
             DataTable dt_sec = ClinicApp.DBC.ResultLab.GetAllResultLabByMainAndVisitID(vID, false);
             // Check for Print
             bool direct = false;
-            // notHavePrinter is true when the report should go ahead: either a printer is
+            // printAllowed is true when the report should go ahead: either a printer is
             // installed, or there is none and the user answers Yes. In the second case direct is
             // also set, which forces the on-screen viewer below instead of PrintToPrinter.
-            bool notHavePrinter = false;
+            bool printAllowed = false;
             try
             {
 
                 if (PrinterSettings.InstalledPrinters.Count > 0)
                 {
-                    notHavePrinter = true;
+                    printAllowed = true;
 
                 }
 
-                else if (MessageBox.Show(tlt.GetTextLabel(370), "", MessageBoxButtons.YesNo) == DialogResult.Yes) { notHavePrinter = true; direct = true; }
+                else if (MessageBox.Show(tlt.GetTextLabel(370), "", MessageBoxButtons.YesNo) == DialogResult.Yes) { printAllowed = true; direct = true; }
 
 
-                if (notHavePrinter)
+                if (printAllowed)
                 {
                     // Check for isValid for visit
                     // =============================
