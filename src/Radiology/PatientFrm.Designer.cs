@@ -407,7 +407,7 @@ namespace ClinicApp.Radiology
             this.txt_patMobile.Name = "txt_patMobile";
             this.txt_patMobile.Size = new System.Drawing.Size(124, 20);
             this.txt_patMobile.TabIndex = 10;
-            this.txt_patMobile.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_patAge_KeyPress);
+            this.txt_patMobile.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_patPhone_KeyPress);
             // 
             // lbl_patPhone
             // 
@@ -426,7 +426,7 @@ namespace ClinicApp.Radiology
             this.txt_patPhone.Name = "txt_patPhone";
             this.txt_patPhone.Size = new System.Drawing.Size(124, 20);
             this.txt_patPhone.TabIndex = 9;
-            this.txt_patPhone.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_patAge_KeyPress);
+            this.txt_patPhone.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_patPhone_KeyPress);
             // 
             // lbl_patFamily
             // 

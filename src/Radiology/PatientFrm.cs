@@ -467,7 +467,7 @@ namespace ClinicApp.Radiology
             }
         }
 
-        private void txt_patAge_KeyPress(object sender, KeyPressEventArgs e)
+        private void txt_patPhone_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (!(e.KeyChar == (char)(Keys.Enter)) && !(e.KeyChar == (char)(Keys.Tab)))
             {
