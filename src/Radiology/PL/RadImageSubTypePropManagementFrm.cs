@@ -157,11 +157,11 @@ namespace ClinicApp.Radiology.PL
                 if (propId_NewUpdate == -1)
                 {//Add
 
-                    RadImageSubTypeProp tmpType = new RadImageSubTypeProp();
-                    InstanceItemObject(tmpType);
-                    if (tmpType.Is_valid && !tmpType.Is_Exist())
+                    RadImageSubTypeProp tmpProp = new RadImageSubTypeProp();
+                    InstanceItemObject(tmpProp);
+                    if (tmpProp.Is_valid && !tmpProp.Is_Exist())
                     {
-                        if (RadImageSubTypeProp.AddRadImageSubTypeProp(tmpType))
+                        if (RadImageSubTypeProp.AddRadImageSubTypeProp(tmpProp))
                         {
                             MessageBox.Show(tlt.GetTextLabel(1), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             ResetAllFields();
@@ -175,17 +175,17 @@ namespace ClinicApp.Radiology.PL
                     }
                     else
                     {
-                        MessageBox.Show(tmpType.Validation_text, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(tmpProp.Validation_text, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
                 else
                 {// Update
 
-                    RadImageSubTypeProp tmpType = new RadImageSubTypeProp();
-                    InstanceItemObject(tmpType);
-                    if (tmpType.Is_valid)
+                    RadImageSubTypeProp tmpProp = new RadImageSubTypeProp();
+                    InstanceItemObject(tmpProp);
+                    if (tmpProp.Is_valid)
                     {
-                        if (RadImageSubTypeProp.UpdateRadImageSubTypeProp(tmpType, propId_NewUpdate))
+                        if (RadImageSubTypeProp.UpdateRadImageSubTypeProp(tmpProp, propId_NewUpdate))
                         {
                             MessageBox.Show(tlt.GetTextLabel(2), "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             FillPropDGV();
@@ -197,7 +197,7 @@ namespace ClinicApp.Radiology.PL
                     }
                     else
                     {
-                        MessageBox.Show(tmpType.Validation_text, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(tmpProp.Validation_text, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                 }
             }
