@@ -973,10 +973,10 @@ namespace ClinicApp.DBC
                 
                 // The name is split on single spaces, so "Ali  Hasan" with two spaces gives three
                 // parts, one of them empty, and LIKE '%%' matches every name.
-                int q = name.Trim().Split(' ').Length;
+                int wordsCount = name.Trim().Split(' ').Length;
                 // Each word must appear somewhere in fullName, in any order: "Hasan Ali" also
                 // finds "Ali Hasan".
-                if (q > 1)
+                if (wordsCount > 1)
                 {
                     query += " WHERE ( ";
                     int i = 0;
@@ -984,7 +984,7 @@ namespace ClinicApp.DBC
                     {
                         query += " fullName LIKE '%" + EscapeSql(item) + "%' ";
                         i++;
-                        if (i < q)
+                        if (i < wordsCount)
                             query += " AND ";
 
                     }
