@@ -445,7 +445,7 @@ namespace ClinicApp.Women.PL
             // 
             resources.ApplyResources(this.lbl_bset, "lbl_bset");
             this.lbl_bset.Name = "lbl_bset";
-            this.lbl_bset.Click += new System.EventHandler(this.label6_Click);
+            this.lbl_bset.Click += new System.EventHandler(this.lbl_bset_Click);
             // 
             // txt_bheartbeat
             // 
@@ -1144,7 +1144,7 @@ namespace ClinicApp.Women.PL
             resources.ApplyResources(this.dtp_MarriedDate, "dtp_MarriedDate");
             this.dtp_MarriedDate.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dtp_MarriedDate.Name = "dtp_MarriedDate";
-            this.dtp_MarriedDate.ValueChanged += new System.EventHandler(this.dtp_patBirthDate_ValueChanged);
+            this.dtp_MarriedDate.ValueChanged += new System.EventHandler(this.dtp_MarriedDate_ValueChanged);
             this.dtp_MarriedDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.WomenVisitFrm_KeyDown);
             // 
             // gbx_patientwomenInfo
@@ -1170,7 +1170,7 @@ namespace ClinicApp.Women.PL
             resources.ApplyResources(this.txt_durationPMS, "txt_durationPMS");
             this.autocompleteMenu1.SetAutocompleteMenu(this.txt_durationPMS, null);
             this.txt_durationPMS.Name = "txt_durationPMS";
-            this.txt_durationPMS.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox2_KeyDown);
+            this.txt_durationPMS.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_durationPMS_KeyDown);
             this.txt_durationPMS.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_durationPMS_KeyPress);
             // 
             // txt_FrequencyPMS
@@ -1267,7 +1267,7 @@ namespace ClinicApp.Women.PL
             this.autocompleteMenu1.SetAutocompleteMenu(this.txt_Caesarean, null);
             this.txt_Caesarean.Name = "txt_Caesarean";
             this.txt_Caesarean.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_Caesarean_KeyDown);
-            this.txt_Caesarean.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox1_KeyPress);
+            this.txt_Caesarean.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_Caesarean_KeyPress);
             // 
             // lbl_caesarean
             // 
@@ -1331,8 +1331,8 @@ namespace ClinicApp.Women.PL
             resources.ApplyResources(this.txt_BirthsNumber, "txt_BirthsNumber");
             this.autocompleteMenu1.SetAutocompleteMenu(this.txt_BirthsNumber, null);
             this.txt_BirthsNumber.Name = "txt_BirthsNumber";
-            this.txt_BirthsNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_BirthsNimber_KeyDown);
-            this.txt_BirthsNumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_BirthsNimber_KeyPress);
+            this.txt_BirthsNumber.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txt_BirthsNumber_KeyDown);
+            this.txt_BirthsNumber.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txt_BirthsNumber_KeyPress);
             // 
             // txt_Dropping
             // 

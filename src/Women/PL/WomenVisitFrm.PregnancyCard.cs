@@ -286,7 +286,7 @@ namespace ClinicApp.Women.PL
                 SendKeys.Send("{tab}");
         }
 
-        private void label6_Click(object sender, EventArgs e)
+        private void lbl_bset_Click(object sender, EventArgs e)
         {
 
         }

@@ -759,7 +759,7 @@ namespace ClinicApp.Women.PL
             catch (Exception ex) { BL.MyTools.ShowError(ex); }
         }
 
-        private void dtp_patBirthDate_ValueChanged(object sender, EventArgs e)
+        private void dtp_MarriedDate_ValueChanged(object sender, EventArgs e)
         {
 
         }

@@ -564,7 +564,7 @@ namespace ClinicApp.Women.PL
         /// <summary>
         /// Same shortcuts as txt_Dropping_KeyDown.
         /// </summary>
-        private void txt_BirthsNimber_KeyDown(object sender, KeyEventArgs e)
+        private void txt_BirthsNumber_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyCode)
             {
@@ -586,7 +586,7 @@ namespace ClinicApp.Women.PL
         /// <summary>
         /// Same filter as txt_Dropping_KeyPress.
         /// </summary>
-        private void txt_BirthsNimber_KeyPress(object sender, KeyPressEventArgs e)
+        private void txt_BirthsNumber_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar != '\r' && e.KeyChar != '\t')
             { MyTools.KeyPressEnter(sender, e, Color.Azure, true); }
@@ -652,7 +652,7 @@ namespace ClinicApp.Women.PL
         /// <summary>
         /// Same filter as txt_Dropping_KeyPress.
         /// </summary>
-        private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
+        private void txt_Caesarean_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar != '\r' && e.KeyChar != '\t')
             { MyTools.KeyPressEnter(sender, e, Color.Azure, true); }
@@ -841,7 +841,7 @@ namespace ClinicApp.Women.PL
         /// <summary>
         /// Same shortcuts as txt_Dropping_KeyDown.
         /// </summary>
-        private void textBox2_KeyDown(object sender, KeyEventArgs e)
+        private void txt_durationPMS_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyCode)
             {
