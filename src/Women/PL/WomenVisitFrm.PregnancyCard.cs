@@ -83,21 +83,21 @@ namespace ClinicApp.Women.PL
                     {
                         // DateTime.Now includes the time of day. TimeSpan.Days drops the fraction,
                         // so a due date 13 days and 20 hours away gives 13.
-                        DateTime dt = DateTime.Now;
-                        DateTime dtxre = dtp_birthexpected.Value;
+                        DateTime now = DateTime.Now;
+                        DateTime expectedBirth = dtp_birthexpected.Value;
 
 
-                        TimeSpan tsar = dtxre.Subtract(dt);
-                        int rtsar = tsar.Days;
+                        TimeSpan timeLeft = expectedBirth.Subtract(now);
+                        int daysLeft = timeLeft.Days;
                         // The labels are updated only while the due date is still at least one
                         // whole day ahead. At zero or fewer days they keep their earlier text and
                         // colour.
-                        if (rtsar > 0)
+                        if (daysLeft > 0)
                         {
-                            lbl_caldaysreminder.Text = rtsar.ToString();
-                            // Inside this branch rtsar is already at least 1, so the lower bound
+                            lbl_caldaysreminder.Text = daysLeft.ToString();
+                            // Inside this branch daysLeft is already at least 1, so the lower bound
                             // always holds; Red means 1 to 13 days left.
-                            if (rtsar < 14 && rtsar > -1)
+                            if (daysLeft < 14 && daysLeft > -1)
                                 lbl_caldaysreminder.BackColor = System.Drawing.Color.Red;
                             else
                                 lbl_caldaysreminder.BackColor = System.Drawing.Color.Green;
@@ -106,11 +106,11 @@ namespace ClinicApp.Women.PL
                             // division rounding down. For 70 days left, (280 - 70) / 7 = 30; for
                             // 100 days left, 180 / 7 = 25. More than 280 days left gives zero or a
                             // negative week.
-                            int rtsar1 = (280 - rtsar) / 7;
-                            lbl_calcurrentweek.Text = rtsar1.ToString();
+                            int currentWeek = (280 - daysLeft) / 7;
+                            lbl_calcurrentweek.Text = currentWeek.ToString();
                             // Red marks a week count below 2, which includes zero and negative
                             // results.
-                            if (rtsar1 < 2)
+                            if (currentWeek < 2)
                                 lbl_calcurrentweek.BackColor = System.Drawing.Color.Red;
                             else
                                 lbl_calcurrentweek.BackColor = System.Drawing.Color.Green;

@@ -503,49 +503,49 @@ namespace ClinicApp.Women.PL
 
         private void btn_openVisitReviewFrm_Click(object sender, EventArgs e)
         {
-            ClinicApp.PL.VisitReviewFrm VisitRevFomr = new ClinicApp.PL.VisitReviewFrm();
-            VisitRevFomr.VID = vID;
-            VisitRevFomr.Form_mode = form_mode;
-            VisitRevFomr.VisitDate = dtp_visDate.Value;
+            ClinicApp.PL.VisitReviewFrm VisitRevForm = new ClinicApp.PL.VisitReviewFrm();
+            VisitRevForm.VID = vID;
+            VisitRevForm.Form_mode = form_mode;
+            VisitRevForm.VisitDate = dtp_visDate.Value;
             if (visitReview != null)
-                VisitRevFomr.RevList = visitReview;
-            VisitRevFomr.ShowDialog();
+                VisitRevForm.RevList = visitReview;
+            VisitRevForm.ShowDialog();
 
-            visitReview = VisitRevFomr.RevList;
+            visitReview = VisitRevForm.RevList;
         }
 
         private void btn_openVisitAikoFrm_Click(object sender, EventArgs e)
         {
-            ClinicApp.PL.VisitAikoFrm _AikoFomr = new ClinicApp.PL.VisitAikoFrm();
-            _AikoFomr.VID = vID;
-            _AikoFomr.Form_mode = form_mode;
-            _AikoFomr.Aiko = aikoInfo;
-            _AikoFomr.ImgType = aikoImgType;
-            _AikoFomr.Path = aikoImgPath;
-            _AikoFomr.MoveImage = aikoMoveImage;
-            _AikoFomr.patID = txt_patId.Text;
-            _AikoFomr.patName = txt_patName.Text;
-            _AikoFomr.visDate = dtp_visDate.Value.ToShortDateString();
+            ClinicApp.PL.VisitAikoFrm _AikoForm = new ClinicApp.PL.VisitAikoFrm();
+            _AikoForm.VID = vID;
+            _AikoForm.Form_mode = form_mode;
+            _AikoForm.Aiko = aikoInfo;
+            _AikoForm.ImgType = aikoImgType;
+            _AikoForm.Path = aikoImgPath;
+            _AikoForm.MoveImage = aikoMoveImage;
+            _AikoForm.patID = txt_patId.Text;
+            _AikoForm.patName = txt_patName.Text;
+            _AikoForm.visDate = dtp_visDate.Value.ToShortDateString();
             if (imagesPathList != null)
-                _AikoFomr.ImagesPathList = imagesPathList;
+                _AikoForm.ImagesPathList = imagesPathList;
             if (deletedImagesPathList != null)
-                _AikoFomr.DeletedImagesPathList = deletedImagesPathList;
+                _AikoForm.DeletedImagesPathList = deletedImagesPathList;
 
             // Detail type 1 holds the images fee. Its current amount seeds the Aiko dialog.
-            _AikoFomr.value = GetVisitPaymentDetailAmountByTag(1);
+            _AikoForm.value = GetVisitPaymentDetailAmountByTag(1);
 
-            _AikoFomr.ShowDialog();
-            SavedImages = _AikoFomr.saved;
-            deletedImagesPathList = _AikoFomr.DeletedImagesPathList ;
-            imagesPathList = _AikoFomr.ImagesPathList;
-            aikoMoveImage = _AikoFomr.MoveImage;
-            aikoInfo = _AikoFomr.Aiko;
-            aikoImgType = _AikoFomr.ImgType;
+            _AikoForm.ShowDialog();
+            SavedImages = _AikoForm.saved;
+            deletedImagesPathList = _AikoForm.DeletedImagesPathList ;
+            imagesPathList = _AikoForm.ImagesPathList;
+            aikoMoveImage = _AikoForm.MoveImage;
+            aikoInfo = _AikoForm.Aiko;
+            aikoImgType = _AikoForm.ImgType;
             // The images fee is applied to the payment total only when the dialog reports the
             // images as saved.
             if (SavedImages)
             {
-                AddVisitPaymentDetails(_AikoFomr.value.ToString(), 1);
+                AddVisitPaymentDetails(_AikoForm.value.ToString(), 1);
             }
         }
 
@@ -598,22 +598,22 @@ namespace ClinicApp.Women.PL
         private void btn_perPrint_Click(object sender, EventArgs e)
         {
             ClinicApp.PL.CRReportView _frm = null;
-            bool printPemessin = false;
+            bool printAccepted = false;
             try
             {
                 // When there are no installed printers the user is asked whether to go on, and
                 // answering no prints nothing.
                 if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count > 0)
                 {
-                    printPemessin = true;
+                    printAccepted = true;
                 }
                 else
                 {
                     if (MessageBox.Show(tlt.GetTextLabel(370), "", MessageBoxButtons.YesNo) == DialogResult.Yes)
-                        printPemessin = true;
+                        printAccepted = true;
                 }
 
-                if (printPemessin)
+                if (printAccepted)
                 {
                     // The report is built from the current form fields, not from the database, so
                     // unsaved edits are printed.

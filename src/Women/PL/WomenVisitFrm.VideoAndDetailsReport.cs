@@ -130,21 +130,21 @@ namespace ClinicApp.Women.PL
                             // folder. An empty folder setting does nothing. A folder that does not
                             // exist makes Directory.GetFiles throw, which ends in
                             // MyTools.ShowError.
-                            var VisitAikoImgUrlById = Visit.GetVisitAikoImgUrlById(VID);
-                            if (!string.IsNullOrEmpty(VisitAikoImgUrlById))
+                            var visitFolder = Visit.GetVisitAikoImgUrlById(VID);
+                            if (!string.IsNullOrEmpty(visitFolder))
                             {
                                 // Each extension is compared as a "*.ext" item of the pattern, in
                                 // either case.
-                                var files = Directory.GetFiles(VisitAikoImgUrlById, "*.*", SearchOption.AllDirectories)
+                                var files = Directory.GetFiles(visitFolder, "*.*", SearchOption.AllDirectories)
                              .Where(s => videoPattern.Split(',').Contains("*" + Path.GetExtension(s).ToLower()) || videoPattern.Split(',').Contains("*" + Path.GetExtension(s).ToUpper())).ToArray();
                                 if (files.Length > 0)
                                 {
                                     // Only the first matching file is shown when the folder holds
                                     // several.
-                                    string str = files[0].ToString();
+                                    string videoFile = files[0].ToString();
 
                                     var vfrm = new VideoShowFrm();
-                                    vfrm.axWindowsMediaPlayer1.URL = str;
+                                    vfrm.axWindowsMediaPlayer1.URL = videoFile;
                                     vfrm.EndoscopyInfo = endoscopyInfo;
                                     vfrm.ts_saveStatus.Text = "";
                                     vfrm.ts_saveStatus.BackColor = SystemColors.Control;

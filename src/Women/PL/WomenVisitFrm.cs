@@ -352,13 +352,13 @@ namespace ClinicApp.Women.PL
                 // The cast requires ExtraProperties to be either a VisitWomenProps or null. When
                 // it is null, the vital-sign boxes are cleared so values from an earlier visit do
                 // not remain.
-                VisitWomenProps b = (VisitWomenProps)vis.ExtraProperties;
-                if (b != null)
+                VisitWomenProps womenProps = (VisitWomenProps)vis.ExtraProperties;
+                if (womenProps != null)
                 {
-                    txt_Pressure.Text = b.Pressure;
-                    txt_temp.Text = b.Heat;
-                    txt_visWeight.Text = b.Weight;
-                    txt_pulse.Text = b.Pulse;
+                    txt_Pressure.Text = womenProps.Pressure;
+                    txt_temp.Text = womenProps.Heat;
+                    txt_visWeight.Text = womenProps.Weight;
+                    txt_pulse.Text = womenProps.Pulse;
                 }
                 else
                 {
@@ -424,15 +424,15 @@ namespace ClinicApp.Women.PL
         private void ResetAllFormFields()
         {
            
-            foreach (Object obj in gbx_visitInfo.Controls)
+            foreach (Object ctl in gbx_visitInfo.Controls)
             {
-                if ((obj is TextBox))
+                if ((ctl is TextBox))
                 {
-                    ((TextBox)obj).Text = string.Empty;
+                    ((TextBox)ctl).Text = string.Empty;
                 }
-                else if ((obj is ComboBox))
+                else if ((ctl is ComboBox))
                 {
-                    ((ComboBox)obj).Text = string.Empty;
+                    ((ComboBox)ctl).Text = string.Empty;
                 }
             }
 
@@ -442,99 +442,56 @@ namespace ClinicApp.Women.PL
         {
             // This first loop has no try/catch, unlike the loops below it. A resource failure here
             // stops the whole method before any later group box is translated.
-            foreach (Object obj in gbx_visitInfo.Controls)
+            foreach (Object ctl in gbx_visitInfo.Controls)
             {
-                if ((obj is Label))
+                if ((ctl is Label))
                 {
-                    ((Label)obj).Text = MainFrm.res_man.GetString(((Label)obj).Name, MainFrm.cul);
+                    ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
                 }
-                else if ((obj is Button))
+                else if ((ctl is Button))
                 {
-                    ((Button)obj).Text = MainFrm.res_man.GetString(((Button)obj).Name, MainFrm.cul);
+                    ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
                 }
             }
 
-            foreach (Object obj in gbx_main.Controls)
+            foreach (Object ctl in gbx_main.Controls)
             {
                 // A failed lookup is ignored and the control keeps its designer text. Each control
                 // is handled on its own, so one failure does not stop the rest.
                 try
                 {
-                    if (obj is Label)
+                    if (ctl is Label)
                     {
-                        ((Label)obj).Text = MainFrm.res_man.GetString(((Label)obj).Name, MainFrm.cul);
+                        ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
                     }
-                    else if (obj is Button)
+                    else if (ctl is Button)
                     {
-                        ((Button)obj).Text = MainFrm.res_man.GetString(((Button)obj).Name, MainFrm.cul);
+                        ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
                     }
-                    else if (obj is CheckBox)
+                    else if (ctl is CheckBox)
                     {
-                        ((CheckBox)obj).Text = MainFrm.res_man.GetString(((CheckBox)obj).Name, MainFrm.cul);
-                    }
-                }
-                catch
-                {
-                }
-            }
-            foreach (Object obj in gbx_patientInfo.Controls)
-            {
-                try
-                {
-                    if (obj is Label)
-                    {
-                        ((Label)obj).Text = MainFrm.res_man.GetString(((Label)obj).Name, MainFrm.cul);
-                    }
-                    else if (obj is Button)
-                    {
-                        ((Button)obj).Text = MainFrm.res_man.GetString(((Button)obj).Name, MainFrm.cul);
-                    }
-                    else if (obj is CheckBox)
-                    {
-                        ((CheckBox)obj).Text = MainFrm.res_man.GetString(((CheckBox)obj).Name, MainFrm.cul);
+                        ((CheckBox)ctl).Text = MainFrm.res_man.GetString(((CheckBox)ctl).Name, MainFrm.cul);
                     }
                 }
                 catch
                 {
                 }
             }
-
-            foreach (Object obj in gbx_patientwomenInfo.Controls)
+            foreach (Object ctl in gbx_patientInfo.Controls)
             {
                 try
                 {
-                    if (obj is Label)
+                    if (ctl is Label)
                     {
-                        ((Label)obj).Text = MainFrm.res_man.GetString(((Label)obj).Name, MainFrm.cul);
+                        ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
                     }
-                    else if (obj is Button)
+                    else if (ctl is Button)
                     {
-                        ((Button)obj).Text = MainFrm.res_man.GetString(((Button)obj).Name, MainFrm.cul);
+                        ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
                     }
-                    else if (obj is CheckBox)
+                    else if (ctl is CheckBox)
                     {
-                        ((CheckBox)obj).Text = MainFrm.res_man.GetString(((CheckBox)obj).Name, MainFrm.cul);
-                    }
-                }
-                catch
-                {
-                }
-            }
-            foreach (Object obj in gbx_husbandInfo.Controls)
-            {
-                try
-                {
-                    if (obj is Label)
-                    {
-                        ((Label)obj).Text = MainFrm.res_man.GetString(((Label)obj).Name, MainFrm.cul);
-                    }
-                    else if (obj is Button)
-                    {
-                        ((Button)obj).Text = MainFrm.res_man.GetString(((Button)obj).Name, MainFrm.cul);
-                    }
-                    else if (obj is CheckBox)
-                    {
-                        ((CheckBox)obj).Text = MainFrm.res_man.GetString(((CheckBox)obj).Name, MainFrm.cul);
+                        ((CheckBox)ctl).Text = MainFrm.res_man.GetString(((CheckBox)ctl).Name, MainFrm.cul);
                     }
                 }
                 catch
@@ -542,21 +499,42 @@ namespace ClinicApp.Women.PL
                 }
             }
 
-            foreach (Object obj in gbx_PreviousBirths.Controls)
+            foreach (Object ctl in gbx_patientwomenInfo.Controls)
             {
                 try
                 {
-                    if (obj is Label)
+                    if (ctl is Label)
                     {
-                        ((Label)obj).Text = MainFrm.res_man.GetString(((Label)obj).Name, MainFrm.cul);
+                        ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
                     }
-                    else if (obj is Button)
+                    else if (ctl is Button)
                     {
-                        ((Button)obj).Text = MainFrm.res_man.GetString(((Button)obj).Name, MainFrm.cul);
+                        ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
                     }
-                    else if (obj is CheckBox)
+                    else if (ctl is CheckBox)
                     {
-                        ((CheckBox)obj).Text = MainFrm.res_man.GetString(((CheckBox)obj).Name, MainFrm.cul);
+                        ((CheckBox)ctl).Text = MainFrm.res_man.GetString(((CheckBox)ctl).Name, MainFrm.cul);
+                    }
+                }
+                catch
+                {
+                }
+            }
+            foreach (Object ctl in gbx_husbandInfo.Controls)
+            {
+                try
+                {
+                    if (ctl is Label)
+                    {
+                        ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
+                    }
+                    else if (ctl is Button)
+                    {
+                        ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
+                    }
+                    else if (ctl is CheckBox)
+                    {
+                        ((CheckBox)ctl).Text = MainFrm.res_man.GetString(((CheckBox)ctl).Name, MainFrm.cul);
                     }
                 }
                 catch
@@ -564,21 +542,21 @@ namespace ClinicApp.Women.PL
                 }
             }
 
-            foreach (Object obj in gbx_PregnancyCard.Controls)
+            foreach (Object ctl in gbx_PreviousBirths.Controls)
             {
                 try
                 {
-                    if (obj is Label)
+                    if (ctl is Label)
                     {
-                        ((Label)obj).Text = MainFrm.res_man.GetString(((Label)obj).Name, MainFrm.cul);
+                        ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
                     }
-                    else if (obj is Button)
+                    else if (ctl is Button)
                     {
-                        ((Button)obj).Text = MainFrm.res_man.GetString(((Button)obj).Name, MainFrm.cul);
+                        ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
                     }
-                    else if (obj is CheckBox)
+                    else if (ctl is CheckBox)
                     {
-                        ((CheckBox)obj).Text = MainFrm.res_man.GetString(((CheckBox)obj).Name, MainFrm.cul);
+                        ((CheckBox)ctl).Text = MainFrm.res_man.GetString(((CheckBox)ctl).Name, MainFrm.cul);
                     }
                 }
                 catch
@@ -586,21 +564,21 @@ namespace ClinicApp.Women.PL
                 }
             }
 
-            foreach (Object obj in gbx_PregnancyInfo.Controls)
+            foreach (Object ctl in gbx_PregnancyCard.Controls)
             {
                 try
                 {
-                    if (obj is Label)
+                    if (ctl is Label)
                     {
-                        ((Label)obj).Text = MainFrm.res_man.GetString(((Label)obj).Name, MainFrm.cul);
+                        ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
                     }
-                    else if (obj is Button)
+                    else if (ctl is Button)
                     {
-                        ((Button)obj).Text = MainFrm.res_man.GetString(((Button)obj).Name, MainFrm.cul);
+                        ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
                     }
-                    else if (obj is CheckBox)
+                    else if (ctl is CheckBox)
                     {
-                        ((CheckBox)obj).Text = MainFrm.res_man.GetString(((CheckBox)obj).Name, MainFrm.cul);
+                        ((CheckBox)ctl).Text = MainFrm.res_man.GetString(((CheckBox)ctl).Name, MainFrm.cul);
                     }
                 }
                 catch
@@ -608,21 +586,43 @@ namespace ClinicApp.Women.PL
                 }
             }
 
-            foreach (Object obj in gbx_fetalInfo.Controls)
+            foreach (Object ctl in gbx_PregnancyInfo.Controls)
             {
                 try
                 {
-                    if (obj is Label)
+                    if (ctl is Label)
                     {
-                        ((Label)obj).Text = MainFrm.res_man.GetString(((Label)obj).Name, MainFrm.cul);
+                        ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
                     }
-                    else if (obj is Button)
+                    else if (ctl is Button)
                     {
-                        ((Button)obj).Text = MainFrm.res_man.GetString(((Button)obj).Name, MainFrm.cul);
+                        ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
                     }
-                    else if (obj is CheckBox)
+                    else if (ctl is CheckBox)
                     {
-                        ((CheckBox)obj).Text = MainFrm.res_man.GetString(((CheckBox)obj).Name, MainFrm.cul);
+                        ((CheckBox)ctl).Text = MainFrm.res_man.GetString(((CheckBox)ctl).Name, MainFrm.cul);
+                    }
+                }
+                catch
+                {
+                }
+            }
+
+            foreach (Object ctl in gbx_fetalInfo.Controls)
+            {
+                try
+                {
+                    if (ctl is Label)
+                    {
+                        ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
+                    }
+                    else if (ctl is Button)
+                    {
+                        ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
+                    }
+                    else if (ctl is CheckBox)
+                    {
+                        ((CheckBox)ctl).Text = MainFrm.res_man.GetString(((CheckBox)ctl).Name, MainFrm.cul);
                     }
                 }
                 catch
@@ -696,46 +696,46 @@ namespace ClinicApp.Women.PL
 
                     vis.InDe = inDe;
 
-                    VisitWomenProps b = new VisitWomenProps();
+                    VisitWomenProps womenProps = new VisitWomenProps();
 
-                    if (!string.IsNullOrEmpty(txt_visWeight.Text)) { b.Weight = txt_visWeight.Text; } else {b.Weight = "";  }
-                    if (!string.IsNullOrEmpty(txt_temp.Text)) { b.Heat = txt_temp.Text; } else { b.Heat = "";  }
-                    if (!string.IsNullOrEmpty(txt_Pressure.Text)) { b.Pressure = txt_Pressure.Text; } else { b.Pressure = "";  }
-                    if (!string.IsNullOrEmpty(txt_pulse.Text)) { b.Pulse = txt_pulse.Text; } else { b.Pulse = "";  }
-                    b.pregnancexist = ckx_pregnancyexist.Checked;
+                    if (!string.IsNullOrEmpty(txt_visWeight.Text)) { womenProps.Weight = txt_visWeight.Text; } else {womenProps.Weight = "";  }
+                    if (!string.IsNullOrEmpty(txt_temp.Text)) { womenProps.Heat = txt_temp.Text; } else { womenProps.Heat = "";  }
+                    if (!string.IsNullOrEmpty(txt_Pressure.Text)) { womenProps.Pressure = txt_Pressure.Text; } else { womenProps.Pressure = "";  }
+                    if (!string.IsNullOrEmpty(txt_pulse.Text)) { womenProps.Pulse = txt_pulse.Text; } else { womenProps.Pulse = "";  }
+                    womenProps.pregnancexist = ckx_pregnancyexist.Checked;
                     // Empty count-like fields are stored as "0", while empty choice fields are
                     // stored as "". Code that reads these values back depends on this difference.
-                    if (!string.IsNullOrEmpty(txt_lastPregnancy.Text)) { b.LastPregnancies = txt_lastPregnancy.Text; } else { b.LastPregnancies = "0";   }
-                    if (!string.IsNullOrEmpty(txt_lastPregnanyear.Text)) { b.LastPregnanc = txt_lastPregnanyear.Text; } else { b.LastPregnanc = "0";  }
+                    if (!string.IsNullOrEmpty(txt_lastPregnancy.Text)) { womenProps.LastPregnancies = txt_lastPregnancy.Text; } else { womenProps.LastPregnancies = "0";   }
+                    if (!string.IsNullOrEmpty(txt_lastPregnanyear.Text)) { womenProps.LastPregnanc = txt_lastPregnanyear.Text; } else { womenProps.LastPregnanc = "0";  }
                     // The integer fields are set only when the text is non-empty, so an empty box
                     // leaves the property at its default value. Non-numeric text throws here,
                     // which skips every later assignment including ExtraProperties; the caller
                     // shows the error and saves nothing.
-                    if (!string.IsNullOrEmpty(txt_lastbirth.Text)) { b.Lastbirdth = Convert.ToInt32(txt_lastbirth.Text); }
+                    if (!string.IsNullOrEmpty(txt_lastbirth.Text)) { womenProps.Lastbirdth = Convert.ToInt32(txt_lastbirth.Text); }
                     // The last check date always takes the visit date rather than
                     // dtp_lastcheckdate.
-                    b.Lastchekdate = vis.VDate;
-                    b.Lastmenstruation = dtp_lastmenstruation.Value;
-                    b.Expectedbirth = dtp_birthexpected.Value;
-                    if (!string.IsNullOrEmpty(txt_daysreminder.Text)) { b.Reminderdays = Convert.ToInt32(txt_daysreminder.Text); }
-                    if (!string.IsNullOrEmpty(txt_weeksreinder.Text)) { b.Reminderdweeks = Convert.ToInt32(txt_weeksreinder.Text); }
-                    if (!string.IsNullOrEmpty(txt_weekPreg.Text)) { b.Weekpregnan = Convert.ToInt32(txt_weekPreg.Text); }
-                    if (!string.IsNullOrEmpty(cb_Edema.Text)) { b.Edema = cb_Edema.Text; } else { b.Edema = "0"; }
-                    if (!string.IsNullOrEmpty(cb_bmovement.Text)) { b.bmovement = cb_bmovement.Text; } else { b.bmovement = ""; }
-                    if (!string.IsNullOrEmpty(txt_bfirstmovement.Text)) { b.bfirstmovement = txt_bfirstmovement.Text; } else { b.bfirstmovement = "0"; }
-                    if (!string.IsNullOrEmpty(cb_bsex.Text)) { b.bsex = cb_bsex.Text; } else { b.bsex = ""; }
-                    if (!string.IsNullOrEmpty(cb_bSD.Text)) { b.bsd = cb_bSD.Text; } else { b.bsd = ""; }
-                    if (!string.IsNullOrEmpty(cb_bNST.Text)) { b.bnst = cb_bNST.Text; } else { b.bnst = ""; }
-                    if (!string.IsNullOrEmpty(txt_bnumbers.Text)) { b.bnumber = txt_bnumbers.Text; } else { b.bnumber = "0"; }
-                    if (!string.IsNullOrEmpty(cb_buterusbot.Text)) { b.buterusbot = cb_buterusbot.Text; } else { b.buterusbot = ""; }
-                    if (!string.IsNullOrEmpty(txt_bheartbeat.Text)) { b.bheartbeat = txt_bheartbeat.Text; } else { b.bheartbeat = "0"; }
-                    if (!string.IsNullOrEmpty(cb_bset.Text)) { b.bset = cb_bset.Text; } else { b.bset = ""; }
-                    if (!string.IsNullOrEmpty(cb_bplacenta.Text)) { b.bplacenta = cb_bplacenta.Text; } else { b.bplacenta = ""; }
-                    if (!string.IsNullOrEmpty(txt_bmaturation.Text)) { b.bmaturation = txt_bmaturation.Text; } else { b.bmaturation = "0"; }
-                    if (!string.IsNullOrEmpty(txt_buterustall.Text)) { b.buterustall = txt_buterustall.Text; } else { b.buterustall = "0"; }
-                    if (!string.IsNullOrEmpty(txt_bliqidamount.Text)) { b.bliquidamount = txt_bliqidamount.Text; } else { b.bliquidamount = "0"; }
-                    if (!string.IsNullOrEmpty(txt_bweight.Text)) { b.bweight = txt_bweight.Text; } else { b.bweight = "0"; }
-                    vis.ExtraProperties = b;
+                    womenProps.Lastchekdate = vis.VDate;
+                    womenProps.Lastmenstruation = dtp_lastmenstruation.Value;
+                    womenProps.Expectedbirth = dtp_birthexpected.Value;
+                    if (!string.IsNullOrEmpty(txt_daysreminder.Text)) { womenProps.Reminderdays = Convert.ToInt32(txt_daysreminder.Text); }
+                    if (!string.IsNullOrEmpty(txt_weeksreinder.Text)) { womenProps.Reminderdweeks = Convert.ToInt32(txt_weeksreinder.Text); }
+                    if (!string.IsNullOrEmpty(txt_weekPreg.Text)) { womenProps.Weekpregnan = Convert.ToInt32(txt_weekPreg.Text); }
+                    if (!string.IsNullOrEmpty(cb_Edema.Text)) { womenProps.Edema = cb_Edema.Text; } else { womenProps.Edema = "0"; }
+                    if (!string.IsNullOrEmpty(cb_bmovement.Text)) { womenProps.bmovement = cb_bmovement.Text; } else { womenProps.bmovement = ""; }
+                    if (!string.IsNullOrEmpty(txt_bfirstmovement.Text)) { womenProps.bfirstmovement = txt_bfirstmovement.Text; } else { womenProps.bfirstmovement = "0"; }
+                    if (!string.IsNullOrEmpty(cb_bsex.Text)) { womenProps.bsex = cb_bsex.Text; } else { womenProps.bsex = ""; }
+                    if (!string.IsNullOrEmpty(cb_bSD.Text)) { womenProps.bsd = cb_bSD.Text; } else { womenProps.bsd = ""; }
+                    if (!string.IsNullOrEmpty(cb_bNST.Text)) { womenProps.bnst = cb_bNST.Text; } else { womenProps.bnst = ""; }
+                    if (!string.IsNullOrEmpty(txt_bnumbers.Text)) { womenProps.bnumber = txt_bnumbers.Text; } else { womenProps.bnumber = "0"; }
+                    if (!string.IsNullOrEmpty(cb_buterusbot.Text)) { womenProps.buterusbot = cb_buterusbot.Text; } else { womenProps.buterusbot = ""; }
+                    if (!string.IsNullOrEmpty(txt_bheartbeat.Text)) { womenProps.bheartbeat = txt_bheartbeat.Text; } else { womenProps.bheartbeat = "0"; }
+                    if (!string.IsNullOrEmpty(cb_bset.Text)) { womenProps.bset = cb_bset.Text; } else { womenProps.bset = ""; }
+                    if (!string.IsNullOrEmpty(cb_bplacenta.Text)) { womenProps.bplacenta = cb_bplacenta.Text; } else { womenProps.bplacenta = ""; }
+                    if (!string.IsNullOrEmpty(txt_bmaturation.Text)) { womenProps.bmaturation = txt_bmaturation.Text; } else { womenProps.bmaturation = "0"; }
+                    if (!string.IsNullOrEmpty(txt_buterustall.Text)) { womenProps.buterustall = txt_buterustall.Text; } else { womenProps.buterustall = "0"; }
+                    if (!string.IsNullOrEmpty(txt_bliqidamount.Text)) { womenProps.bliquidamount = txt_bliqidamount.Text; } else { womenProps.bliquidamount = "0"; }
+                    if (!string.IsNullOrEmpty(txt_bweight.Text)) { womenProps.bweight = txt_bweight.Text; } else { womenProps.bweight = "0"; }
+                    vis.ExtraProperties = womenProps;
 
                 }
             }
