@@ -47,11 +47,11 @@ namespace ClinicApp.Women.PL
 
                     // The three date pickers are set only when a record exists; the else branch
                     // leaves them, and the pregnancy checkbox, as they were.
-                    dtp_lastmenstruation.Value = Convert.ToDateTime(_visitWomenProps.Lastmenstruation);
+                    dtp_lastmenstruation.Value = _visitWomenProps.Lastmenstruation;
 
-                    dtp_birthexpected.Value = Convert.ToDateTime(_visitWomenProps.Expectedbirth);
+                    dtp_birthexpected.Value = _visitWomenProps.Expectedbirth;
 
-                    dtp_lastcheckdate.Value = Convert.ToDateTime(_visitWomenProps.Lastchekdate);
+                    dtp_lastcheckdate.Value = _visitWomenProps.Lastchekdate;
 
                     txt_daysreminder.Text = _visitWomenProps.Reminderdays.ToString();
 
@@ -149,7 +149,7 @@ namespace ClinicApp.Women.PL
             }
             catch (Exception exc)
             {
-                // Any failure while loading, including a date conversion or a picker value the
+                // Any failure while loading, such as a date or other value the
                 // control rejects, is shown here instead of being thrown to the caller.
                 MyTools.ShowError(exc);
             }
@@ -178,11 +178,11 @@ namespace ClinicApp.Women.PL
 
                     txt_lastbirth.Text = _visitWomenProps.Lastbirdth.ToString();
 
-                    dtp_lastmenstruation.Value = Convert.ToDateTime(_visitWomenProps.Lastmenstruation);
+                    dtp_lastmenstruation.Value = _visitWomenProps.Lastmenstruation;
 
-                    dtp_birthexpected.Value = Convert.ToDateTime(_visitWomenProps.Expectedbirth);
+                    dtp_birthexpected.Value = _visitWomenProps.Expectedbirth;
 
-                    dtp_lastcheckdate.Value = Convert.ToDateTime(_visitWomenProps.Lastchekdate);
+                    dtp_lastcheckdate.Value = _visitWomenProps.Lastchekdate;
 
                     txt_daysreminder.Text = _visitWomenProps.Reminderdays.ToString();
 

@@ -445,7 +445,7 @@ namespace ClinicApp.Women.PL
             _SurgeryForm.pID = Convert.ToInt32(txt_patId.Text);
             _SurgeryForm.vID = vID;
             _SurgeryForm.txt_patName.Text = txt_patName.Text;
-            _SurgeryForm.VisitDate = Convert.ToDateTime(dtp_visDate.Value);
+            _SurgeryForm.VisitDate = dtp_visDate.Value;
             if (sur != null)
                 _SurgeryForm.Sur = sur;
             else if(form_mode == "update"){
@@ -545,7 +545,7 @@ namespace ClinicApp.Women.PL
             // images as saved.
             if (SavedImages)
             {
-                AddVisitPaymentDetails(_AikoForm.value.ToString(), 1);
+                AddVisitPaymentDetails(_AikoForm.value, 1);
             }
         }
 
@@ -691,7 +691,7 @@ namespace ClinicApp.Women.PL
                         
                         // This reads back the XML that InstancePatientObject just produced from
                         // the form.
-                        VisitWomenBasicInfo visbasInfo = (VisitWomenBasicInfo)XMLTools.XMLObjects.DeserializeObjectWithCheck<VisitWomenBasicInfo>(tmpPat.ExtraPropsXML, "VisitWomenBasicInfo");
+                        VisitWomenBasicInfo visbasInfo = XMLTools.XMLObjects.DeserializeObjectWithCheck<VisitWomenBasicInfo>(tmpPat.ExtraPropsXML, "VisitWomenBasicInfo");
                         myReport.SetParameterValue("Pregnancy", visbasInfo.Pregnancy.ToString());
                         myReport.SetParameterValue("Abortion", visbasInfo.Abortion.ToString());
                         myReport.SetParameterValue("dropping", visbasInfo.Dropping.ToString());

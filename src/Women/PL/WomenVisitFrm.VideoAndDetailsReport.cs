@@ -141,7 +141,7 @@ namespace ClinicApp.Women.PL
                                 {
                                     // Only the first matching file is shown when the folder holds
                                     // several.
-                                    string videoFile = files[0].ToString();
+                                    string videoFile = files[0];
 
                                     var vfrm = new VideoShowFrm();
                                     vfrm.axWindowsMediaPlayer1.URL = videoFile;

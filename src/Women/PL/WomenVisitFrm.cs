@@ -424,15 +424,15 @@ namespace ClinicApp.Women.PL
         private void ResetAllFormFields()
         {
            
-            foreach (Object ctl in gbx_visitInfo.Controls)
+            foreach (Control ctl in gbx_visitInfo.Controls)
             {
-                if ((ctl is TextBox))
+                if (ctl is TextBox)
                 {
-                    ((TextBox)ctl).Text = string.Empty;
+                    ctl.Text = string.Empty;
                 }
-                else if ((ctl is ComboBox))
+                else if (ctl is ComboBox)
                 {
-                    ((ComboBox)ctl).Text = string.Empty;
+                    ctl.Text = string.Empty;
                 }
             }
 
@@ -442,19 +442,19 @@ namespace ClinicApp.Women.PL
         {
             // This first loop has no try/catch, unlike the loops below it. A resource failure here
             // stops the whole method before any later group box is translated.
-            foreach (Object ctl in gbx_visitInfo.Controls)
+            foreach (Control ctl in gbx_visitInfo.Controls)
             {
-                if ((ctl is Label))
+                if (ctl is Label)
                 {
-                    ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
+                    ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                 }
-                else if ((ctl is Button))
+                else if (ctl is Button)
                 {
-                    ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
+                    ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                 }
             }
 
-            foreach (Object ctl in gbx_main.Controls)
+            foreach (Control ctl in gbx_main.Controls)
             {
                 // A failed lookup is ignored and the control keeps its designer text. Each control
                 // is handled on its own, so one failure does not stop the rest.
@@ -462,79 +462,36 @@ namespace ClinicApp.Women.PL
                 {
                     if (ctl is Label)
                     {
-                        ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                     else if (ctl is Button)
                     {
-                        ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                     else if (ctl is CheckBox)
                     {
-                        ((CheckBox)ctl).Text = MainFrm.res_man.GetString(((CheckBox)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                 }
                 catch
                 {
                 }
             }
-            foreach (Object ctl in gbx_patientInfo.Controls)
+            foreach (Control ctl in gbx_patientInfo.Controls)
             {
                 try
                 {
                     if (ctl is Label)
                     {
-                        ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                     else if (ctl is Button)
                     {
-                        ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                     else if (ctl is CheckBox)
                     {
-                        ((CheckBox)ctl).Text = MainFrm.res_man.GetString(((CheckBox)ctl).Name, MainFrm.cul);
-                    }
-                }
-                catch
-                {
-                }
-            }
-
-            foreach (Object ctl in gbx_patientwomenInfo.Controls)
-            {
-                try
-                {
-                    if (ctl is Label)
-                    {
-                        ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
-                    }
-                    else if (ctl is Button)
-                    {
-                        ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
-                    }
-                    else if (ctl is CheckBox)
-                    {
-                        ((CheckBox)ctl).Text = MainFrm.res_man.GetString(((CheckBox)ctl).Name, MainFrm.cul);
-                    }
-                }
-                catch
-                {
-                }
-            }
-            foreach (Object ctl in gbx_husbandInfo.Controls)
-            {
-                try
-                {
-                    if (ctl is Label)
-                    {
-                        ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
-                    }
-                    else if (ctl is Button)
-                    {
-                        ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
-                    }
-                    else if (ctl is CheckBox)
-                    {
-                        ((CheckBox)ctl).Text = MainFrm.res_man.GetString(((CheckBox)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                 }
                 catch
@@ -542,21 +499,42 @@ namespace ClinicApp.Women.PL
                 }
             }
 
-            foreach (Object ctl in gbx_PreviousBirths.Controls)
+            foreach (Control ctl in gbx_patientwomenInfo.Controls)
             {
                 try
                 {
                     if (ctl is Label)
                     {
-                        ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                     else if (ctl is Button)
                     {
-                        ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                     else if (ctl is CheckBox)
                     {
-                        ((CheckBox)ctl).Text = MainFrm.res_man.GetString(((CheckBox)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
+                    }
+                }
+                catch
+                {
+                }
+            }
+            foreach (Control ctl in gbx_husbandInfo.Controls)
+            {
+                try
+                {
+                    if (ctl is Label)
+                    {
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
+                    }
+                    else if (ctl is Button)
+                    {
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
+                    }
+                    else if (ctl is CheckBox)
+                    {
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                 }
                 catch
@@ -564,21 +542,21 @@ namespace ClinicApp.Women.PL
                 }
             }
 
-            foreach (Object ctl in gbx_PregnancyCard.Controls)
+            foreach (Control ctl in gbx_PreviousBirths.Controls)
             {
                 try
                 {
                     if (ctl is Label)
                     {
-                        ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                     else if (ctl is Button)
                     {
-                        ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                     else if (ctl is CheckBox)
                     {
-                        ((CheckBox)ctl).Text = MainFrm.res_man.GetString(((CheckBox)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                 }
                 catch
@@ -586,21 +564,21 @@ namespace ClinicApp.Women.PL
                 }
             }
 
-            foreach (Object ctl in gbx_PregnancyInfo.Controls)
+            foreach (Control ctl in gbx_PregnancyCard.Controls)
             {
                 try
                 {
                     if (ctl is Label)
                     {
-                        ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                     else if (ctl is Button)
                     {
-                        ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                     else if (ctl is CheckBox)
                     {
-                        ((CheckBox)ctl).Text = MainFrm.res_man.GetString(((CheckBox)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                 }
                 catch
@@ -608,21 +586,43 @@ namespace ClinicApp.Women.PL
                 }
             }
 
-            foreach (Object ctl in gbx_fetalInfo.Controls)
+            foreach (Control ctl in gbx_PregnancyInfo.Controls)
             {
                 try
                 {
                     if (ctl is Label)
                     {
-                        ((Label)ctl).Text = MainFrm.res_man.GetString(((Label)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                     else if (ctl is Button)
                     {
-                        ((Button)ctl).Text = MainFrm.res_man.GetString(((Button)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                     else if (ctl is CheckBox)
                     {
-                        ((CheckBox)ctl).Text = MainFrm.res_man.GetString(((CheckBox)ctl).Name, MainFrm.cul);
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
+                    }
+                }
+                catch
+                {
+                }
+            }
+
+            foreach (Control ctl in gbx_fetalInfo.Controls)
+            {
+                try
+                {
+                    if (ctl is Label)
+                    {
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
+                    }
+                    else if (ctl is Button)
+                    {
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
+                    }
+                    else if (ctl is CheckBox)
+                    {
+                        ctl.Text = MainFrm.res_man.GetString(ctl.Name, MainFrm.cul);
                     }
                 }
                 catch
@@ -826,7 +826,7 @@ namespace ClinicApp.Women.PL
 
                     if (fileList.Length > 0)
                     {
-                        string fileName = fileList[0].ToString();
+                        string fileName = fileList[0];
 
                         // An existing video is deleted only when a new videoUrl was chosen, either
                         // a file path or "del". With videoUrl empty, the stored video stays in
@@ -890,9 +890,9 @@ namespace ClinicApp.Women.PL
                     txt_Abortion.Text = womenBasicInfo.Abortion.ToString();
                     txt_Pregnancy.Text = womenBasicInfo.Pregnancy.ToString();
                     txt_AgeDifference.Text = womenBasicInfo.AgeDifference.ToString();
-                    // A MarriedDate that cannot be converted throws, so every field assigned after
+                    // A MarriedDate the picker cannot show throws, so every field assigned after
                     // it stays unfilled.
-                    dtp_MarriedDate.Value =Convert.ToDateTime(womenBasicInfo.MarriedDate);
+                    dtp_MarriedDate.Value =womenBasicInfo.MarriedDate;
                     ckx_SyncPMS.Checked = womenBasicInfo.SyncPMS;
                     txt_Dropping.Text = womenBasicInfo.Dropping.ToString();
                     txt_BirthsNumber.Text = womenBasicInfo.BirthsNumber.ToString();
