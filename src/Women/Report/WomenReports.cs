@@ -1,6 +1,6 @@
 using CrystalDecisions.CrystalReports.Engine;
 
-// The women's visit reports. Their layouts (.rpt) are not rebuilt: each report holds the
+// The women's visit reports. Their layouts (.rpt) are not here: each report holds the
 // parameters and tables the visit form gives it (see stubs/CrystalReports.cs).
 namespace ClinicApp.Women.Report
 {
