@@ -371,8 +371,7 @@ namespace ClinicApp.Women.PL
                         row = dt_ImagesPathes.NewRow();
                         row["ID"] = i;
                         // Example: C:\img\a.jpg becomes "file:\\C:\img\a.jpg".
-                        string imagePath = "file:\\\\" + Path.GetFullPath(s);
-                        row["imagePath"] = imagePath;
+                        row["imagePath"] = "file:\\\\" + Path.GetFullPath(s);
 
                         using (FileStream fs = new FileStream(Path.GetFullPath(s), FileMode.Open, FileAccess.Read))
                         using (BinaryReader br = new BinaryReader(fs))
@@ -466,7 +465,6 @@ namespace ClinicApp.Women.PL
                             {
                                 report = new Women.Report.AllVisitDetialsCR();
                             }
-                            ReportDataSet myDs = new ReportDataSet();
                             // These table names and the parameter names below must match those
                             // defined in the report classes.
                             report.Database.Tables["PerscriptionDatatable"].SetDataSource(dtPerscriprion);
