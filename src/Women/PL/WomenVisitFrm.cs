@@ -382,7 +382,7 @@ namespace ClinicApp.Women.PL
             // A new visit id is taken and vID is derived from it. The per-visit state is then
             // cleared so that images, lab results and similar data from an earlier visit do not
             // carry over into the new one.
-            txt_visId.Text = (new ClinicApp.DBC.Visit()).GetNewVisitID().ToString(); ;
+            txt_visId.Text = (new ClinicApp.DBC.Visit()).GetNewVisitID().ToString();
             vID = Convert.ToInt32(txt_visId.Text);
 
             imagesPathList = null;
