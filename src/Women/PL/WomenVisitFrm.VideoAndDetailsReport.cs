@@ -130,21 +130,21 @@ namespace ClinicApp.Women.PL
                             // folder. An empty folder setting does nothing. A folder that does not
                             // exist makes Directory.GetFiles throw, which ends in
                             // MyTools.ShowError.
-                            var VisitAikoImgUrlById = Visit.GetVisitAikoImgUrlById(VID);
-                            if (!string.IsNullOrEmpty(VisitAikoImgUrlById))
+                            var visitFolder = Visit.GetVisitAikoImgUrlById(VID);
+                            if (!string.IsNullOrEmpty(visitFolder))
                             {
                                 // Each extension is compared as a "*.ext" item of the pattern, in
                                 // either case.
-                                var files = Directory.GetFiles(VisitAikoImgUrlById, "*.*", SearchOption.AllDirectories)
+                                var files = Directory.GetFiles(visitFolder, "*.*", SearchOption.AllDirectories)
                              .Where(s => videoPattern.Split(',').Contains("*" + Path.GetExtension(s).ToLower()) || videoPattern.Split(',').Contains("*" + Path.GetExtension(s).ToUpper())).ToArray();
                                 if (files.Length > 0)
                                 {
                                     // Only the first matching file is shown when the folder holds
                                     // several.
-                                    string str = files[0].ToString();
+                                    string videoFile = files[0];
 
                                     var vfrm = new VideoShowFrm();
-                                    vfrm.axWindowsMediaPlayer1.URL = str;
+                                    vfrm.axWindowsMediaPlayer1.URL = videoFile;
                                     vfrm.EndoscopyInfo = endoscopyInfo;
                                     vfrm.ts_saveStatus.Text = "";
                                     vfrm.ts_saveStatus.BackColor = SystemColors.Control;
@@ -371,8 +371,7 @@ namespace ClinicApp.Women.PL
                         row = dt_ImagesPathes.NewRow();
                         row["ID"] = i;
                         // Example: C:\img\a.jpg becomes "file:\\C:\img\a.jpg".
-                        string imagePath = "file:\\\\" + Path.GetFullPath(s);
-                        row["imagePath"] = imagePath;
+                        row["imagePath"] = "file:\\\\" + Path.GetFullPath(s);
 
                         using (FileStream fs = new FileStream(Path.GetFullPath(s), FileMode.Open, FileAccess.Read))
                         using (BinaryReader br = new BinaryReader(fs))
@@ -466,7 +465,6 @@ namespace ClinicApp.Women.PL
                             {
                                 report = new Women.Report.AllVisitDetialsCR();
                             }
-                            ReportDataSet myDs = new ReportDataSet();
                             // These table names and the parameter names below must match those
                             // defined in the report classes.
                             report.Database.Tables["PerscriptionDatatable"].SetDataSource(dtPerscriprion);
@@ -564,7 +562,7 @@ namespace ClinicApp.Women.PL
         /// <summary>
         /// Same shortcuts as txt_Dropping_KeyDown.
         /// </summary>
-        private void txt_BirthsNimber_KeyDown(object sender, KeyEventArgs e)
+        private void txt_BirthsNumber_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyCode)
             {
@@ -586,7 +584,7 @@ namespace ClinicApp.Women.PL
         /// <summary>
         /// Same filter as txt_Dropping_KeyPress.
         /// </summary>
-        private void txt_BirthsNimber_KeyPress(object sender, KeyPressEventArgs e)
+        private void txt_BirthsNumber_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar != '\r' && e.KeyChar != '\t')
             { MyTools.KeyPressEnter(sender, e, Color.Azure, true); }
@@ -652,7 +650,7 @@ namespace ClinicApp.Women.PL
         /// <summary>
         /// Same filter as txt_Dropping_KeyPress.
         /// </summary>
-        private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
+        private void txt_Caesarean_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar != '\r' && e.KeyChar != '\t')
             { MyTools.KeyPressEnter(sender, e, Color.Azure, true); }
@@ -841,7 +839,7 @@ namespace ClinicApp.Women.PL
         /// <summary>
         /// Same shortcuts as txt_Dropping_KeyDown.
         /// </summary>
-        private void textBox2_KeyDown(object sender, KeyEventArgs e)
+        private void txt_durationPMS_KeyDown(object sender, KeyEventArgs e)
         {
             switch (e.KeyCode)
             {
