@@ -24,8 +24,6 @@ namespace ClinicApp.Tests
 
         static void Places()
         {
-            // UpdatePatient also renames the patient's appointments: the front desk's table (issue 5), made here until it lands
-            TransDB.Instance.ExecuteTrans("CREATE TABLE IF NOT EXISTS Appointment (pID INT, pName VARCHAR(200))");
             Db.Clear("Patient", "City", "Town");
             TransDB.Instance.ExecuteTrans("INSERT INTO City VALUES (1, 'دمشق'), (2, 'حلب'); INSERT INTO Town VALUES (1, 'المزة', 1), (2, 'الميدان', 1), (3, 'العزيزية', 2)");
         }
